@@ -1,0 +1,80 @@
+namespace PribeBex.DataContext.Mivonex.Entities
+{
+    /// <summary>
+    /// Same columns as VistaMc plus CpoDias and DocumentoCompra, limited to movements still open.
+    /// Keep the shared columns aligned with VistaMc when either changes.
+    /// </summary>
+    public class VistaMcpendientes
+    {
+        public int IdMovimientoCuenta { get; set; }
+        public string IdCuenta { get; set; } = null!;
+        public DateTime Fecha { get; set; }
+        public DateTime Vencimiento { get; set; }
+        public string Concepto { get; set; } = null!;
+        public string? IdCliente { get; set; }
+        public string? IdProveedor { get; set; }
+        public string? IdPersonal { get; set; }
+        public int? CodigoOrigen { get; set; }
+        public string MonedaTransaccion { get; set; } = null!;
+        public decimal MonedaTasaDeCambio { get; set; }
+        public decimal Monto { get; set; }
+        public decimal? CpoMontoCuenta { get; set; }
+        /// <summary>
+        /// Required decimal of the amount already paid toward Monto; together they bound the open
+        /// balance.
+        /// </summary>
+        public decimal Cancelado { get; set; }
+        public byte Valido { get; set; }
+        public byte Anulado { get; set; }
+        public DateTime? FechaValidacion { get; set; }
+        public DateTime? FechaAnulacion { get; set; }
+        public string RealizadoPor { get; set; } = null!;
+        public string? IdOrigenMovimientoCuenta { get; set; }
+        public DateTime? FechaUltimoPago { get; set; }
+        public string IdCompania { get; set; } = null!;
+        public decimal MontoBruto { get; set; }
+        public decimal TotalRetencionesIva { get; set; }
+        public decimal TotalRetencionesOtros { get; set; }
+        public string? Documentos { get; set; }
+        public byte AplicaPrP { get; set; }
+        public decimal AlicuotaPrP { get; set; }
+        public int DiasPrP { get; set; }
+        public decimal DescuentoPrP { get; set; }
+        public string? DescuentoPrPrealizadoPor { get; set; }
+        public DateTime? DescuentoPrPfecha { get; set; }
+        public int? Doc1 { get; set; }
+        public int? Doc2 { get; set; }
+        public int? Doc3 { get; set; }
+        public byte InteresMoraAplicable { get; set; }
+        public decimal InteresMoraPorcentaje { get; set; }
+        public byte FacturarAlFiniquitarPago { get; set; }
+        public string? IdSedeCompania { get; set; }
+        public int? IdLoteTransporte { get; set; }
+        public string? Cobrador { get; set; }
+        public int? IdVenta { get; set; }
+        public int? IdCompra { get; set; }
+        public int? IdPagoComision { get; set; }
+        public string? IdDefinicionNomina { get; set; }
+        public DateTime? NominaMes { get; set; }
+        public int? NominaPeriodoMes { get; set; }
+        public int? NominaidContratacion { get; set; }
+        /// <summary>
+        /// Nullable remaining balance for the open movement; code grouping results should handle
+        /// null before totalling.
+        /// </summary>
+        public decimal? CpoSaldo { get; set; }
+        /// <summary>
+        /// Extra day count present only in this pending shape, distinct from CpoDiasVencimiento on
+        /// the next line.
+        /// </summary>
+        public int? CpoDias { get; set; }
+        public int? CpoDiasVencimiento { get; set; }
+        public string? CpoD1 { get; set; }
+        public string? CpoD2 { get; set; }
+        public string? CpoD3 { get; set; }
+        /// <summary>
+        /// Purchase document text, nullable; shared with VistaMcsaldado but absent from VistaMc.
+        /// </summary>
+        public string? DocumentoCompra { get; set; }
+    }
+}

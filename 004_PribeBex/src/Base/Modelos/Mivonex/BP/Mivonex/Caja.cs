@@ -1,0 +1,10 @@
+using PribeBex.Base.ModelosGenerados.Mivonex;
+using System.ComponentModel.DataAnnotations;
+
+namespace PribeBex.Base.Modelos.Mivonex.BP.Mivonex;
+/// <summary>
+/// This empty subclass adds nothing, so it behaves exactly like CajaGenerado.
+/// </summary>
+public class Caja : CajaGenerado
+{
+}

@@ -1,0 +1,16 @@
+using PribeBex.Base.Modelos.DB;
+using PribeBex.Base.Modelos.Mivonex.DB;
+using PribeBex.Base.Modelos.Mivonex.DB.Webos.Tablas;
+using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes;
+using PribeBex.Dto.Mivonex.Mivonex.Reporting.Reportes.Cuentas.Renglones;
+
+namespace PribeBex.Dto.Mivonex.Mivonex.Reporting.Reportes.Cuentas
+{
+    /// <summary>
+    /// Receivables or payables summary report whose content is a single CxResumen.
+    /// </summary>
+    public class ReporteCxResumen : ReporteBaseObjeto<CxResumen>
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace PribeBex.Marcaje;
+
+public enum DispositivoMarcaje
+{
+    /* Evitar mismo prefijo de integración */
+    HikVisionIsapi = 3,
+}

@@ -1,0 +1,56 @@
+using PribeBex.Base.Modelos.Mivonex.BO.Companias;
+using PribeBex.Base.Modelos.Mivonex.Usuarios;
+using PribeBex.DataContext.Mivonex.EntitiesInv;
+using PribeBex.Dto.Mivonex.Mivonex.Reporting.Reportes.Ventas;
+using PribeBex.Prime.Models;
+using Microsoft.EntityFrameworkCore;
+
+namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
+{
+    /// <summary>
+    /// Reports the amount settled on account, summed from the settled view for one day or a date
+    /// range.
+    /// </summary>
+    public class MontoSaldadoCuentaFactory : ReporteFechaMivonexInvContextFactoryBase<ReporteMontoSimple>
+    {
+        public MontoSaldadoCuentaFactory(Compania compania, UsuarioDbMivonex usuarioDbMivonex, DateTime Dia, string moneda) : base(compania, usuarioDbMivonex, Dia)
+        {
+            Parametros.CodigoMonedaMostrar = moneda;
+        }
+
+        public MontoSaldadoCuentaFactory(Compania compania, UsuarioDbMivonex usuarioDbMivonex, DateTime FechaDesde, DateTime FechaHasta, string moneda) : base(compania, usuarioDbMivonex, FechaDesde, FechaHasta)
+        {
+            Parametros.CodigoMonedaMostrar = moneda;
+        }
+
+        public override async Task<ReporteMontoSimple> Generar(MivonexInvContext context, CancellationToken cancellationToken = default)
+        {
+            // Fecha < HastaMas1 keeps the whole last day, time of day included. The view filter
+            // compares MonedaTransaccion to the display code, so only sales made in that currency
+            // are counted; nothing is converted.
+            var croom = context.VistaMcsaldado.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == Parametros.CodigoMonedaMostrar && v.IdVenta != null);
+            // Each filter applies only when its code is not blank, so group, company and branch
+            // narrow the result together.
+            if(!string.IsNullOrWhiteSpace(Parametros.CodigoGrupoCompania))
+                croom = croom.Where(v => v.GrupoCompaniaSede == Parametros.CodigoGrupoCompania);
+            if(!string.IsNullOrWhiteSpace(Parametros.CodigoCompania))
+                croom = croom.Where(v => v.IdCompania == Parametros.CodigoCompania);
+            if(!string.IsNullOrWhiteSpace(Parametros.CodigoSedeCompania))
+                croom = croom.Where(v => v.IdSedeCompania == Parametros.CodigoSedeCompania);
+            var vista = await croom.ToListAsync(cancellationToken);
+
+            // A blank display code falls back to the company currency for the label only. The
+            // query above has already filtered on that blank code.
+            var moneda = string.IsNullOrWhiteSpace(Parametros.CodigoMonedaMostrar) ? MonedaModel.GetMonedaModel(Compania.CodigoMoneda) : MonedaModel.GetMonedaModel(Parametros.CodigoMonedaMostrar);
+            ReporteMontoSimple reporte = new()
+            {
+                Contenido = new MontoMonedaModel()
+                { Monto = vista.Sum(v => v.CpoMontoCuenta.GetValueOrDefault(0m)), Moneda = moneda, Ocurrencias = vista.Count },
+                CargadoOk = true
+            };
+            reporte.Info.Titulo = "Monto Saldado Cuenta";
+            reporte.Info.Sumario = Parametros.RangoFecha.DescripcionPeriodo + "\n" + string.Format(Res.Texto.MontoExpresadoEn, moneda.Id);
+            return reporte;
+        }
+    }
+}
