@@ -1,20 +1,14 @@
 using TorraNex.Client.Res;
 using TorraNex.Client.Services.Interfaces.Servicios;
-using TorraNex.Client.Shared.SyretroComponents;
-using PribeBex.Base.Localizacion;
 using PribeBex.Base.Log;
-using PribeBex.Base.Parametros;
 using PribeBex.Prime;
 using PribeBex.Prime.ClienteWeb.ApiExtendido;
 using PribeBex.Prime.Dto.Auth;
-using PribeBex.Prime.Dto.Extendido;
-using PribeBex.Prime.Dto.Mivonex;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.WebAssembly.Authentication;
 using MudBlazor;
 using MudBlazor.Services;
 using System.Security.Claims;
-using Usuario = PribeBex.Prime.Dto.Mivonex.Usuario;
 
 namespace TorraNex.Client
 {

@@ -41,6 +41,11 @@ namespace PribeBex.Feeds.Divisas
     public class ValoresDivisas
     {
         /// <summary>
+        /// Página del BCV de la que se lee la tasa oficial; se puede cambiar por configuración.
+        /// </summary>
+        public static string UrlBcv { get; set; } = "https://bcv.org.ve/";
+
+        /// <summary>
         /// Each call builds a new instance, so references to it are not shared between records.
         /// </summary>
         public static MercadoDivisa MercadoDivisaOficial()

@@ -5,6 +5,11 @@ namespace TorraNex.Controllers
     {
         private IOptions<OpcionesSrv> _opcionesSrv;
 
+        public RestaurantController(ILogger<RestaurantController> logger, IOptions<OpcionesSrv> opcionesSrv, ISyretroService syretroRemoteService) : base(logger, opcionesSrv, syretroRemoteService)
+        {
+            _opcionesSrv = opcionesSrv;
+        }
+
         [Authorize(Policy = "Usuario")]
         [HttpPost]
         public async Task<IActionResult> CuentasAbiertas([FromBody] RequestModelCuentasAbiertas model)

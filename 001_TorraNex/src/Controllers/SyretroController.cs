@@ -159,7 +159,16 @@ public abstract class SyretroController : Controller {
         return Json(RespuestaJsonModel<TRespuesta?>.RespuestaJsonModelErrorDb());
     }
 
-    protected async Task<ActionResult> RespuestaImagen(int Puntero, int? IdOrigen, int? IdOrigenN, bool thn) {
+    protected async Task<IActionResult> RespuestaJsonModeloObjetoAsync<TRespuesta>(string? c, string? s,
+        Func<ISyretroService, Task<TRespuesta>> FuncionServicio, bool exigirUsuario = false,
+        string? impersonarUsuarioPin = null, Func<SemaforoConcurrencia>? FuncionSemaforoConcurrencia = null) =>
+        await RespuestaJsonModeloObjetoAsync(false, c, s, FuncionServicio, exigirUsuario, impersonarUsuarioPin, FuncionSemaforoConcurrencia);
+
+    protected async Task<IActionResult> RespuestaJsonModeloObjetoAsync<TRespuesta>(RequestModelBase? modelo,
+        Func<ISyretroService, Task<TRespuesta>> FuncionServicio) =>
+        await RespuestaJsonModeloObjetoAsync(false, modelo?.c, modelo?.s, FuncionServicio);
+
+    protected async Task<ActionResult> RespuestaImagen(int Puntero, int? IdOrigen, int? IdOrigenN = null, bool thn = false) {
 
         byte[]? blob = null;
         string? extension = null;

@@ -21,7 +21,7 @@ class Bcv
     /// </summary>
     public async Task<List<RenglonMercadoDivisa>> Obtener()
     {
-        String url = "https://bcv.org.ve/";
+        String url = ValoresDivisas.UrlBcv;
         HtmlWeb web = new HtmlWeb();
 
         try

@@ -1,6 +1,5 @@
 using PribeBex.Base;
 using Microsoft.Extensions.Options;
-using PribeBex.Base.Secure;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Authentication.OpenIdConnect;
 

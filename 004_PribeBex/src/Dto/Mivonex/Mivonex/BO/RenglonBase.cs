@@ -1,4 +1,3 @@
-using PribeBex.Base.Modelos.Nucleo.BO;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace PribeBex.Dto.Mivonex.Mivonex.BO
@@ -9,6 +8,7 @@ namespace PribeBex.Dto.Mivonex.Mivonex.BO
     public class RenglonBase : ObservableObject
     {
         public int? Id { get; set; }
+        public bool EnDb => Id.HasValue;
         public bool Seleccionado { get; set; }
     }
 

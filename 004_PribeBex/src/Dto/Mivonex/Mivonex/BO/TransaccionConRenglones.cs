@@ -1,11 +1,5 @@
 using PribeBex.Base.Modelos.BO.Dinero;
-using PribeBex.Base.Modelos.DB.Base;
-using PribeBex.Base.Modelos.Nucleo.BO;
-using PribeBex.Base.Modelos.Mivonex.BO;
 using PribeBex.Base.Modelos.Mivonex.BO.Transacciones;
-using PribeBex.Base.Modelos.Mivonex.Fichas.Fichas.Compras;
-using PribeBex.Base.Modelos.Mivonex.Fichas.Fichas.Ventas;
-using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosDinamicos;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;

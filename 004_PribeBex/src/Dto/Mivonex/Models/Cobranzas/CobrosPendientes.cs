@@ -5,7 +5,6 @@ using System.Linq;
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;
 using PribeBex.Base.Tipos.Listas;
-using PribeBex.Dto.Mivonex.Mivonex.BO;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace PribeBex.Dto.Mivonex.Models.Cobranzas;

@@ -1,4 +1,3 @@
-using PribeBex.Base.Res;
 
 namespace PribeBex.Dto.Mivonex.Models.Compras;
 

@@ -1,4 +1,3 @@
-using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Prime.Models;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;

@@ -1,4 +1,3 @@
-using PribeBex.Base.Modelos.Mivonex.BO.Sistema;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;
 

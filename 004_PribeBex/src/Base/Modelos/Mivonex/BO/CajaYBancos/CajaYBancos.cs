@@ -1,5 +1,4 @@
 using PribeBex.Base.Modelos.BO.Dinero;
-using PribeBex.Base.Modelos.Fichas.Renglones;
 using PribeBex.Base.Tipos;
 using PribeBex.Prime.Models;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -23,7 +22,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos
 		}
 		public override string ToString() => $"{Id} ({Banco})";
 	}
-	public partial class FormaDePagoRenglon : RenglonBase
+	public partial class FormaDePagoRenglon
 	{
 
 		public string DescripcionParaMostrar => $"{MedioDePago.Id} {Monto:N2}";

@@ -1,8 +1,4 @@
-using PribeBex.Base.Fichas.ControlesBusqueda;
-using PribeBex.Base.Fichas.ControlesBusqueda.ControlesDB.DB.PeldaLix.CajayBancos;
-using PribeBex.Base.Modelos.Mivonex.Utilitarios;
-using PribeBex.Prime.Modelos;
-using CommunityToolkit.Mvvm.ComponentModel;
+using PribeBex.Prime.Models;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
@@ -24,14 +20,4 @@ public partial class FormaDePagoRenglon : ModelBaseNombre
     /// </summary>
     public decimal Cambio { get; set; } = 0;
     public string? Control { get; set; }
-    [Display(Name = "Medio de Pago", AutoGenerateFilter = true)]
-    [ObservableProperty]
-    public decimal? _montoPagado;
-    [Display(Name = "Numero", AutoGenerateFilter = false)]
-    [ObservableProperty]
-    public string? _numero;
-    [ObservableProperty]
-    public string? _medioDePago;
-    [ObservableProperty]
-    public decimal? _monto;
 }

@@ -1,5 +1,4 @@
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
-using PribeBex.Base.Tipos;
 using PribeBex.Dto.Mivonex.Models;
 using PribeBex.Prime.Models;
 using System;

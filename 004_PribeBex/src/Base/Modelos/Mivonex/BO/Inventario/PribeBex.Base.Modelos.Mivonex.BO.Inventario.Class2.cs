@@ -1,15 +1,6 @@
-using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 
 using PribeBex.Base.Modelos.BO.Dinero;
-using PribeBex.Base.Modelos.Exceptions;
-using PribeBex.Base.Modelos.Fis.Fichas;
-using PribeBex.Base.Modelos.Fis.Fichas.ListadosRapidos.Encabezados;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Profiling;
-using PribeBex.Base.Modelos.Mivonex.Fichas;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
-using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Encabezados;
-using PribeBex.Base.Modelos.Mivonex.Lib.Inventario;
-using PribeBex.Base.Modelos.TiposEnum;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario

@@ -1,8 +1,6 @@
-using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Utils.Texto;
-using System.Text.Json.Serialization;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
 

@@ -1,10 +1,11 @@
-using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 
 using System;
 using System.Text;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant
 {
+    // The sibling namespace BO.Environment would otherwise hide System.Environment here.
+    using Environment = System.Environment;
     /// <summary>
     /// A printable pro-forma line; a null summary means that detail is absent, while an empty
     /// string still counts as present.

@@ -1,26 +1,16 @@
-using CommunityToolkit.Mvvm.ComponentModel;
 using PribeBex.Base.Modelos;
 using PribeBex.Base.Modelos.BO;
-using PribeBex.Base.Modelos.BO.Commands.Results;
 using PribeBex.Base.Modelos.BO.Dinero;
-using PribeBex.Base.Modelos.ExtensionMethods;
-using PribeBex.Base.Modelos.Fis.Fichas;
-using PribeBex.Base.Modelos.Mivonex.BO.Agenda;
-using PribeBex.Base.Modelos.Mivonex.BO.Comandas;
-using PribeBex.Base.Modelos.Mivonex.BO.SubCategorias;
-using PribeBex.Base.Modelos.Mivonex.BO.ServiciosPagados;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
-using PribeBex.Base.Modelos.Mivonex.Fichas;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
-using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Encabezados;
-using PribeBex.Base.Modelos.Mivonex.ItemComponentes;
-using PribeBex.Base.Modelos.TiposEnum;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant
 {
+    // The sibling namespace BO.Environment would otherwise hide System.Environment here.
+    using Environment = System.Environment;
     /// <summary>
     /// An order line on a restaurant account; every line must be tied to a Boton, and setting
     /// variants or combo options clears the cached display text so it is rebuilt on next read.

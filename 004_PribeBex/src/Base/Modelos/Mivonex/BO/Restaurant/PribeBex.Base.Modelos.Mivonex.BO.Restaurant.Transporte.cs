@@ -1,6 +1,4 @@
-using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 
-using PribeBex.Base.Modelos.BO.Commands.Results;
 using PribeBex.Base.Modelos.BO.Dinero;
 using System;
 using System.Collections.Generic;

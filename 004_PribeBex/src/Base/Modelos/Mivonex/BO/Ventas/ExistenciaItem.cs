@@ -1,4 +1,3 @@
-using PribeBex.Base.Utils;
 using PribeBex.Base.Utils.Texto;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas;

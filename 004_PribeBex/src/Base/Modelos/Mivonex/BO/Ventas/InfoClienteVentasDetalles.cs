@@ -1,4 +1,3 @@
-using PribeBex.Base.Modelos.Mivonex.Dto.Cobros.CuentasPorCobrar.PagosMixtos;
 using PribeBex.Base.Utils;
 using PribeBex.Base.Utils.Texto;
 using PribeBex.Dto.Mivonex.Models.GeoLocalizacion;

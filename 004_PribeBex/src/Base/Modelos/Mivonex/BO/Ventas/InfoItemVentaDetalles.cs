@@ -1,5 +1,4 @@
 using PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
 using PribeBex.Base.Utils;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Inventario;

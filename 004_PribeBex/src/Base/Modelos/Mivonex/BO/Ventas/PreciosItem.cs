@@ -1,4 +1,3 @@
-using PribeBex.Base.Constantes;
 using PribeBex.Base.Interfaces;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
 

@@ -1,4 +1,3 @@
-using PribeBex.Base.Constantes;
 using PribeBex.Base.Interfaces;
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Costos;

@@ -1,7 +1,6 @@
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
 using CommunityToolkit.Mvvm.ComponentModel;
-using System.Text.Json.Serialization;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 

@@ -1,5 +1,4 @@
 using PribeBex.Base.ModelosGenerados.Mivonex.Contabilidad;
-using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace PribeBex.Base.Modelos.Mivonex.BP.Contabilidad;

@@ -1,5 +1,4 @@
 using PribeBex.Base.ModelosGenerados.Mivonex.Inventario;
-using System.ComponentModel.DataAnnotations;
 
 namespace PribeBex.Base.Modelos.Mivonex.BP.Inventario;
 /// <summary>

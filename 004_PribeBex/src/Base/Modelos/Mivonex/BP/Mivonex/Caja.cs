@@ -1,5 +1,4 @@
 using PribeBex.Base.ModelosGenerados.Mivonex;
-using System.ComponentModel.DataAnnotations;
 
 namespace PribeBex.Base.Modelos.Mivonex.BP.Mivonex;
 /// <summary>

@@ -1,4 +1,3 @@
-using PribeBex.Base.Interfaces;
 using PribeBex.Base.Modelos.Reporting;
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes;
 public class DatosCompaniaReporte

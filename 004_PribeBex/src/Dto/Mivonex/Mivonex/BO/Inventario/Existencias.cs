@@ -1,5 +1,4 @@
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
-using PribeBex.Prime.Models;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,6 +1,4 @@
-using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.Imagenes;
-using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Tipos.Media;
 
 namespace PribeBex.Dto.Mivonex.Mivonex.BO.Inventario

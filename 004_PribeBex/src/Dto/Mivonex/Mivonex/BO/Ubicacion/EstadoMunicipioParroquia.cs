@@ -1,4 +1,3 @@
-using PribeBex.Base.Modelos.DB;
 using PribeBex.Prime.Models;
 
 namespace PribeBex.Dto.Mivonex.Mivonex.BO.Ubicacion

@@ -1,4 +1,3 @@
-using PribeBex.Base.MVVM;
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;
 using PribeBex.Base.Tipos;
@@ -10,7 +9,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Cuentas.CX;
 /// <summary>
 /// Payment reported by a customer, with a status history whose last entry is the current status.
 /// </summary>
-public class PagoReportado : BaseDataObject, IHistorialStatus<StatusPagoReportado>
+public partial class PagoReportado : IHistorialStatus<StatusPagoReportado>
 {
     public DateTime FechaCreacion { get; set; } = DateTime.Now;
 
@@ -35,6 +34,10 @@ public class PagoReportado : BaseDataObject, IHistorialStatus<StatusPagoReportad
     }
 
     private decimal _monto;
+    /// <summary>
+    /// Monto is kept out of generated fields and filters, while MontoPagado can be filtered.
+    /// </summary>
+    [System.ComponentModel.DataAnnotations.Display(Name = "Monto", AutoGenerateFilter = false, AutoGenerateField = false)]
     public decimal Monto
     {
         get => _monto;

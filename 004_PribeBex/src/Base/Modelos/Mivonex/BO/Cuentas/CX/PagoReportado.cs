@@ -1,8 +1,4 @@
-using PribeBex.Base.Fichas.ControlesBusqueda;
-using PribeBex.Base.Fichas.ControlesBusqueda.ControlesDB.DB.PeldaLix.CajayBancos;
-using PribeBex.Base.Fichas.ControlesBusqueda.ControlesDB.DB.PeldaLix.ControlesBD;
-using PribeBex.Base.Modelos.Mivonex.Utilitarios;
-using PribeBex.Prime.Modelos;
+using PribeBex.Prime.Models;
 using CommunityToolkit.Mvvm.ComponentModel;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -27,12 +23,6 @@ public partial class PagoReportado : ModelBaseNombre
     [ObservableProperty]
     [Display(Name = "Numero", AutoGenerateFilter = false)]
     public string? _numero;
-    /// <summary>
-    /// Monto is kept out of generated fields and filters, while MontoPagado can be filtered.
-    /// </summary>
-    [ObservableProperty]
-    [Display(Name = "Monto", AutoGenerateFilter = false, AutoGenerateField = false)]
-    public decimal? _monto;
     [ObservableProperty]
     [Display(Name = "Monto pagado", AutoGenerateFilter = true)]
     public decimal? _montoPagado;

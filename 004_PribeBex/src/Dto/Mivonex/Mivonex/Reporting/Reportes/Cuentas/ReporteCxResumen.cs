@@ -1,6 +1,3 @@
-using PribeBex.Base.Modelos.DB;
-using PribeBex.Base.Modelos.Mivonex.DB;
-using PribeBex.Base.Modelos.Mivonex.DB.Webos.Tablas;
 using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes;
 using PribeBex.Dto.Mivonex.Mivonex.Reporting.Reportes.Cuentas.Renglones;
 

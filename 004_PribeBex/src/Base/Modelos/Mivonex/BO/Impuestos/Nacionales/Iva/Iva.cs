@@ -1,6 +1,5 @@
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
 using System.Collections.ObjectModel;
-using System.Diagnostics.CodeAnalysis;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva;
 

@@ -1,4 +1,3 @@
-using PribeBex.Prime.Models;
 
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones;
 

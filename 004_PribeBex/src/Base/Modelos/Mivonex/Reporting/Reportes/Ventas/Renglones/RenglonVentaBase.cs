@@ -1,4 +1,3 @@
-using PribeBex.Base.Modelos.Mivonex.Catalogos.Presupuestos;
 using PribeBex.Base.Utils;
 
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones;

@@ -1,8 +1,4 @@
-using PribeBex.Base.Interfaces;
-using PribeBex.Base.Modelos.Mivonex.BO.Articulo;
-using PribeBex.Base.Modelos.Mivonex.Utilitarios;
 using PribeBex.Prime.Models;
-using CommunityToolkit.Mvvm.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones;

@@ -1,8 +1,3 @@
-using PribeBex.Base.Modelos.DB;
-using PribeBex.Base.Modelos.DB.Facturas;
-using PribeBex.Base.Modelos.DB.Webos.Reporting.Reportes.CuentasPorCobrarPagar.Relaciones;
-using PribeBex.Base.Modelos.DB.Webos.Reporting.Reportes.Ventas.Relaciones;
-using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosDinamicos;
 using PribeBex.Base.Tipos;
 using PribeBex.Prime.Models;
 

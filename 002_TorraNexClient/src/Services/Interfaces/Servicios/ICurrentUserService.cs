@@ -1,0 +1,6 @@
+namespace TorraNex.Client.Services.Interfaces.Servicios
+{
+    public interface ICurrentUserService
+    {
+    }
+}

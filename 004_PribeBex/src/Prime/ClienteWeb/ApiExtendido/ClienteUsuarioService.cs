@@ -1,0 +1,8 @@
+namespace PribeBex.Prime.ClienteWeb.ApiExtendido;
+
+/// <summary>
+/// Servicio del cliente web que los componentes (TorraNex.Client.BaseComponent) reciben; nadie usa aún sus miembros.
+/// </summary>
+public class ClienteUsuarioService
+{
+}

@@ -1,0 +1,30 @@
+namespace PribeBex.Prime.Models;
+
+/// <summary>
+/// Una acción registrada sobre un documento: quién (Por) y cuándo (Fecha).
+/// </summary>
+public class AccionUsuarioModel
+{
+    public AccionUsuarioModel()
+    {
+    }
+
+    public AccionUsuarioModel(DateTime? fecha, string? codigoUsuario, string? nombreUsuario)
+    {
+        Fecha = fecha;
+        Por = new ModelBaseNombre { Id = codigoUsuario, Nombre = nombreUsuario };
+    }
+
+    /// <summary>
+    /// La acción está vigente (por ejemplo, un renglón anulado).
+    /// </summary>
+    public bool Activo { get; set; } = true;
+
+    public ModelBaseNombre? Por { get; set; }
+
+    public DateTime? Fecha { get; set; }
+
+    public string? Comentarios { get; set; }
+
+    public override string ToString() => $"{Por} {Fecha:g}".Trim();
+}

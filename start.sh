@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Arranca TorraNex con sus stand-ins: certificado de localhost (stubs/certs), base de datos PostgreSQL
+# (stubs/db/preparar-db.sh) y servidor de identidad (stubs/Identity, https://localhost:5001, en segundo plano);
+# luego el servidor en https://localhost:7001 (entorno Development: Swagger y archivos estáticos de la compilación).
+# Los argumentos pasan al servidor, p. ej.  ./start.sh --preparar-db true --sql-server localhost ...
+# Ctrl+C detiene el servidor y el servidor de identidad.
+set -euo pipefail
+cd "$(dirname "$0")"
+
+bash stubs/certs/make-cert.sh >/dev/null
+bash stubs/db/preparar-db.sh
+
+LOG_IDENTIDAD="${TMPDIR:-/tmp}/torranex-identity.log"
+if curl -fsS https://localhost:5001/.well-known/openid-configuration >/dev/null 2>&1; then
+    echo "Servidor de identidad ya activo en https://localhost:5001"
+else
+    dotnet build stubs/Identity/Identity.csproj -nologo -v q >/dev/null
+    (cd stubs/Identity && exec dotnet bin/Debug/net10.0/Identity.dll) >"$LOG_IDENTIDAD" 2>&1 &
+    PID_IDENTIDAD=$!
+    trap 'kill "$PID_IDENTIDAD" 2>/dev/null || true' EXIT
+    for _ in $(seq 1 120); do
+        curl -fsS https://localhost:5001/.well-known/openid-configuration >/dev/null 2>&1 && break
+        kill -0 "$PID_IDENTIDAD" 2>/dev/null || { cat "$LOG_IDENTIDAD" >&2; exit 1; }
+        sleep 1
+    done
+    echo "Servidor de identidad en https://localhost:5001 (registro: $LOG_IDENTIDAD)"
+fi
+
+ASPNETCORE_ENVIRONMENT=Development dotnet run --project 001_TorraNex --launch-profile https -- "$@"
