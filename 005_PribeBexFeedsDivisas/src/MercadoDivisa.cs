@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using PribeBex.Base.Log;
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Feeds.Divisas.Proveedores.Paginas;
-using PribeBex.Prime.Models;
 using HtmlAgilityPack;
 
 namespace PribeBex.Feeds.Divisas

@@ -108,10 +108,10 @@ namespace Microsoft.EntityFrameworkCore.Infrastructure
 
             foreach (var entidad in model.GetEntityTypes())
             {
-                if (entidad.GetTableName() is { } tabla)
-                    entidad.SetTableName(tabla.ToLowerInvariant());
                 if (entidad.GetViewName() is { } vista)
                     entidad.SetViewName(vista.ToLowerInvariant());
+                else if (entidad.GetTableName() is { } tabla)
+                    entidad.SetTableName(tabla.ToLowerInvariant());
 
                 foreach (var propiedad in entidad.GetDeclaredProperties())
                 {

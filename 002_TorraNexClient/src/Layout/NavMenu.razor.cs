@@ -1,5 +1,4 @@
 using TorraNex.Client.ApiClients;
-using PribeBex.Dto.Mivonex.Configuracion;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Routing;

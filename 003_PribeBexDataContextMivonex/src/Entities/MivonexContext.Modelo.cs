@@ -37,7 +37,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<AjusteInventarioRenglonesSerialesA>(entity =>
         {
-            entity.HasKey(e => e.IdMovimientoInventario);
+            entity.HasKey(e => new { e.IdMovimientoInventario, e.Serial });
             entity.HasOne(d => d.IdMovimientoInventarioNavigation).WithMany(p => p.AjusteInventarioRenglonesSerialesA).HasForeignKey(d => d.IdMovimientoInventario);
         });
         modelBuilder.Entity<AjusteInventarioTomas>(entity =>
@@ -75,7 +75,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<AmbientesDepositos>(entity =>
         {
-            entity.HasKey(e => new { e.IdAmbiente, e.Inv });
+            entity.HasKey(e => new { e.IdAmbiente, e.Inv, e.IdDeposito });
             entity.HasOne(d => d.Depositos).WithMany(p => p.AmbientesDepositos).HasForeignKey(d => d.IdDeposito);
             entity.HasOne(d => d.IdAmbienteNavigation).WithMany(p => p.AmbientesDepositos).HasForeignKey(d => d.IdAmbiente);
         });
@@ -215,7 +215,7 @@ public partial class MivonexContext
         modelBuilder.Entity<BioHuellas>(entity => entity.HasKey(e => e.IdBioHuella));
         modelBuilder.Entity<BioHuellasDetalle>(entity =>
         {
-            entity.HasKey(e => e.IdBioHuella);
+            entity.HasKey(e => new { e.IdBioHuella, e.Dedo });
             entity.HasOne(d => d.IdBioHuellaNavigation).WithMany(p => p.BioHuellasDetalle).HasForeignKey(d => d.IdBioHuella);
         });
         modelBuilder.Entity<BonificacionesPersonal>(entity =>
@@ -278,7 +278,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<ChequeoInventarioRenglonesSerialesA>(entity =>
         {
-            entity.HasKey(e => e.IdMovimientoInventario);
+            entity.HasKey(e => new { e.IdMovimientoInventario, e.Serial });
             entity.HasOne(d => d.IdItemCompuestoNavigation).WithMany(p => p.ChequeoInventarioRenglonesSerialesA).HasForeignKey(d => d.IdItemCompuesto);
             entity.HasOne(d => d.IdMovimientoInventarioNavigation).WithMany(p => p.ChequeoInventarioRenglonesSerialesA).HasForeignKey(d => d.IdMovimientoInventario);
         });
@@ -305,7 +305,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<ClientesCompaniasSede>(entity =>
         {
-            entity.HasKey(e => new { e.IdCliente, e.IdCompania });
+            entity.HasKey(e => new { e.IdCliente, e.IdCompania, e.IdSedeCompania });
             entity.HasOne(d => d.IdClienteNavigation).WithMany(p => p.ClientesCompaniasSede).HasForeignKey(d => d.IdCliente);
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.ClientesCompaniasSede).HasForeignKey(d => new { d.IdCompania, d.IdSedeCompania });
             entity.HasOne(d => d.LimiteCreditoMonedaNavigation).WithMany(p => p.ClientesCompaniasSede).HasForeignKey(d => d.LimiteCreditoMoneda);
@@ -384,7 +384,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<CobrosReportadosMontos>(entity =>
         {
-            entity.HasKey(e => e.IdCobroReportado);
+            entity.HasKey(e => new { e.IdCobroReportado, e.NumeroCobro });
             entity.HasOne(d => d.IdCobroReportadoNavigation).WithMany(p => p.CobrosReportadosMontos).HasForeignKey(d => d.IdCobroReportado);
         });
         modelBuilder.Entity<CobrosReportadosStatus>(entity =>
@@ -475,7 +475,7 @@ public partial class MivonexContext
         modelBuilder.Entity<ConceptosItems>(entity => entity.HasKey(e => e.IdConceptoItem));
         modelBuilder.Entity<ConceptosItemsDetalle>(entity =>
         {
-            entity.HasKey(e => new { e.IdConceptoItem, e.IdItem });
+            entity.HasKey(e => new { e.IdConceptoItem, e.IdItem, e.IdUnidad });
             entity.HasOne(d => d.IdConceptoItemNavigation).WithMany(p => p.ConceptosItemsDetalle).HasForeignKey(d => d.IdConceptoItem);
             entity.HasOne(d => d.ItemsUnidades).WithMany(p => p.ConceptosItemsDetalle).HasForeignKey(d => new { d.IdItem, d.IdUnidad });
         });
@@ -522,7 +522,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<DatosClientesB2b>(entity =>
         {
-            entity.HasKey(e => e.IdCliente);
+            entity.HasKey(e => new { e.IdCliente, e.Orden });
             entity.HasOne(d => d.IdClienteNavigation).WithMany(p => p.DatosClientesB2b).HasForeignKey(d => d.IdCliente);
         });
         modelBuilder.Entity<DatosItemsB2b>(entity =>
@@ -537,7 +537,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<DdDireccionesCiudades>(entity =>
         {
-            entity.HasKey(e => e.IdEstado);
+            entity.HasKey(e => new { e.IdEstado, e.Descripcion });
             entity.HasOne(d => d.IdEstadoNavigation).WithMany(p => p.DdDireccionesCiudades).HasForeignKey(d => d.IdEstado);
         });
         modelBuilder.Entity<DdDireccionesEstados>(entity =>
@@ -548,7 +548,7 @@ public partial class MivonexContext
         modelBuilder.Entity<DdDireccionesPaises>(entity => entity.HasKey(e => e.IdPais));
         modelBuilder.Entity<DeclaracionIva>(entity =>
         {
-            entity.HasKey(e => e.IdCompania);
+            entity.HasKey(e => new { e.IdCompania, e.Periodo });
             entity.HasOne(d => d.IdCompaniaNavigation).WithMany(p => p.DeclaracionIva).HasForeignKey(d => d.IdCompania);
             entity.HasOne(d => d.MonedaTransaccionNavigation).WithMany(p => p.DeclaracionIva).HasForeignKey(d => d.MonedaTransaccion);
         });
@@ -565,7 +565,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<DepartamentosCompanias>(entity =>
         {
-            entity.HasKey(e => new { e.IdDepartamento, e.IdCompania });
+            entity.HasKey(e => new { e.IdDepartamento, e.IdCompania, e.IdSedeCompania });
             entity.HasOne(d => d.IdDepartamentoNavigation).WithMany(p => p.DepartamentosCompanias).HasForeignKey(d => d.IdDepartamento);
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.DepartamentosCompanias).HasForeignKey(d => new { d.IdCompania, d.IdSedeCompania });
         });
@@ -643,7 +643,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<DocumentosExt>(entity =>
         {
-            entity.HasKey(e => e.IdFactura);
+            entity.HasKey(e => new { e.IdFactura, e.Tipo });
             entity.HasOne(d => d.IdFacturaNavigation).WithMany(p => p.DocumentosExt).HasForeignKey(d => d.IdFactura);
         });
         modelBuilder.Entity<DocumentosExtEc>(entity =>
@@ -704,13 +704,13 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<EcPagosPedidos>(entity =>
         {
-            entity.HasKey(e => e.IdPedido);
+            entity.HasKey(e => new { e.IdPedido, e.NumeroPago });
             entity.HasOne(d => d.IdPedidoNavigation).WithMany(p => p.EcPagosPedidos).HasForeignKey(d => d.IdPedido);
         });
         modelBuilder.Entity<EcPedidos>(entity => entity.HasKey(e => e.IdPedido));
         modelBuilder.Entity<EcPedidosDetalle>(entity =>
         {
-            entity.HasKey(e => new { e.IdPedido, e.IdItem });
+            entity.HasKey(e => new { e.IdPedido, e.OrdenRenglon });
             entity.HasOne(d => d.IdPedidoNavigation).WithMany(p => p.EcPedidosDetalle).HasForeignKey(d => d.IdPedido);
         });
         modelBuilder.Entity<EcRenombrarCodigos>(entity =>
@@ -723,7 +723,7 @@ public partial class MivonexContext
         modelBuilder.Entity<EcRequisitos>(entity => entity.HasKey(e => e.IdRequisitos));
         modelBuilder.Entity<EcRequisitosCampos>(entity =>
         {
-            entity.HasKey(e => e.IdRequisitos);
+            entity.HasKey(e => new { e.IdRequisitos, e.NumeroCampo });
             entity.HasOne(d => d.IdRequisitosNavigation).WithMany(p => p.EcRequisitosCampos).HasForeignKey(d => d.IdRequisitos);
         });
         modelBuilder.Entity<EcRespuestaTransaccion>(entity => entity.HasKey(e => e.IdRespuesta));
@@ -901,7 +901,7 @@ public partial class MivonexContext
         modelBuilder.Entity<GaaCategoriaOcupacionPersona>(entity => entity.HasKey(e => e.IdCategoria));
         modelBuilder.Entity<GaaCategoriaOcupacionPersonaPrecios>(entity =>
         {
-            entity.HasKey(e => new { e.IdCategoria, e.Inv });
+            entity.HasKey(e => new { e.IdCategoria, e.Inv, e.Canal, e.IdLista });
             entity.HasOne(d => d.CanalNavigation).WithMany(p => p.GaaCategoriaOcupacionPersonaPrecios).HasForeignKey(d => d.Canal);
             entity.HasOne(d => d.IdCategoriaNavigation).WithMany(p => p.GaaCategoriaOcupacionPersonaPrecios).HasForeignKey(d => d.IdCategoria);
             entity.HasOne(d => d.IdListaNavigation).WithMany(p => p.GaaCategoriaOcupacionPersonaPrecios).HasForeignKey(d => d.IdLista);
@@ -915,7 +915,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<GaaCategoriasInmueblesLocalesPrecios>(entity =>
         {
-            entity.HasKey(e => new { e.IdCategoria, e.Inv });
+            entity.HasKey(e => new { e.IdCategoria, e.Inv, e.Canal, e.IdLista });
             entity.HasOne(d => d.CanalNavigation).WithMany(p => p.GaaCategoriasInmueblesLocalesPrecios).HasForeignKey(d => d.Canal);
             entity.HasOne(d => d.IdCategoriaNavigation).WithMany(p => p.GaaCategoriasInmueblesLocalesPrecios).HasForeignKey(d => d.IdCategoria);
             entity.HasOne(d => d.IdListaNavigation).WithMany(p => p.GaaCategoriasInmueblesLocalesPrecios).HasForeignKey(d => d.IdLista);
@@ -937,7 +937,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<GaaContratosClientes>(entity =>
         {
-            entity.HasKey(e => e.IdContrato);
+            entity.HasKey(e => new { e.IdContrato, e.IdCliente });
             entity.HasOne(d => d.IdClienteNavigation).WithMany(p => p.GaaContratosClientes).HasForeignKey(d => d.IdCliente);
             entity.HasOne(d => d.IdContratoNavigation).WithMany(p => p.GaaContratosClientes).HasForeignKey(d => d.IdContrato);
             entity.HasOne(d => d.IdMandatoNavigation).WithMany(p => p.GaaContratosClientes).HasForeignKey(d => d.IdMandato);
@@ -1045,7 +1045,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<GaaMandatosAdministracionBeneficiarios>(entity =>
         {
-            entity.HasKey(e => e.IdMandato);
+            entity.HasKey(e => new { e.IdMandato, e.Rif });
             entity.HasOne(d => d.IdMandatoNavigation).WithMany(p => p.GaaMandatosAdministracionBeneficiarios).HasForeignKey(d => d.IdMandato);
         });
         modelBuilder.Entity<GaaPersonalDeLimpieza>(entity =>
@@ -1216,7 +1216,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<ItemContenidoAweb>(entity =>
         {
-            entity.HasKey(e => e.IdItem);
+            entity.HasKey(e => new { e.IdItem, e.Orden });
             entity.HasOne(d => d.IdItemNavigation).WithMany(p => p.ItemContenidoAweb).HasForeignKey(d => d.IdItem);
         });
         modelBuilder.Entity<ItemMateriaPrima>(entity =>
@@ -1249,7 +1249,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<ItemsBaremos>(entity =>
         {
-            entity.HasKey(e => new { e.IdItem, e.IdAseguradora });
+            entity.HasKey(e => new { e.IdItem, e.IdAseguradora, e.IdPlan, e.CodigoBaremo });
             entity.HasOne(d => d.AseguradorasBaremos).WithMany(p => p.ItemsBaremos).HasForeignKey(d => new { d.IdAseguradora, d.IdPlan, d.CodigoBaremo });
             entity.HasOne(d => d.IdItemNavigation).WithMany(p => p.ItemsBaremos).HasForeignKey(d => d.IdItem);
         });
@@ -1282,7 +1282,7 @@ public partial class MivonexContext
         modelBuilder.Entity<ItemsInstancias>(entity => entity.HasKey(e => e.Instancia));
         modelBuilder.Entity<ItemsTags>(entity =>
         {
-            entity.HasKey(e => e.IdItem);
+            entity.HasKey(e => new { e.IdItem, e.Tag });
             entity.HasOne(d => d.IdItemNavigation).WithMany(p => p.ItemsTags).HasForeignKey(d => d.IdItem);
             entity.HasOne(d => d.TagNavigation).WithMany(p => p.ItemsTags).HasForeignKey(d => d.Tag);
         });
@@ -1374,7 +1374,7 @@ public partial class MivonexContext
         modelBuilder.Entity<Listados>(entity => entity.HasKey(e => e.IdListado));
         modelBuilder.Entity<ListadosDetalle>(entity =>
         {
-            entity.HasKey(e => e.IdListado);
+            entity.HasKey(e => new { e.IdListado, e.Texto });
             entity.HasOne(d => d.IdListadoNavigation).WithMany(p => p.ListadosDetalle).HasForeignKey(d => d.IdListado);
         });
         modelBuilder.Entity<LoteTransporteSubida>(entity => entity.HasKey(e => e.IdLoteTransporte));
@@ -1483,7 +1483,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<MonedasDenominaciones>(entity =>
         {
-            entity.HasKey(e => e.IdMoneda);
+            entity.HasKey(e => new { e.IdMoneda, e.Monto });
             entity.HasOne(d => d.IdMonedaNavigation).WithMany(p => p.MonedasDenominaciones).HasForeignKey(d => d.IdMoneda);
         });
         modelBuilder.Entity<MonedasEscalas>(entity =>
@@ -1617,7 +1617,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<MovimientosCuentaRetenciones>(entity =>
         {
-            entity.HasKey(e => new { e.IdMovimientoCuenta, e.IdPagoRetencion, e.IdPagoCuentaHistorico });
+            entity.HasKey(e => new { e.IdMovimientoCuenta, e.IdPagoRetencion });
             entity.HasOne(d => d.IdMovimientoCuentaNavigation).WithMany(p => p.MovimientosCuentaRetenciones).HasForeignKey(d => d.IdMovimientoCuenta);
             entity.HasOne(d => d.IdPagoRetencionNavigation).WithMany(p => p.MovimientosCuentaRetenciones).HasForeignKey(d => d.IdPagoRetencion);
         });
@@ -1758,7 +1758,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<NbeJornadas>(entity =>
         {
-            entity.HasKey(e => e.IdPersonal);
+            entity.HasKey(e => new { e.Fecha, e.IdPersonal });
             entity.HasOne(d => d.IdPersonalNavigation).WithMany(p => p.NbeJornadas).HasForeignKey(d => d.IdPersonal);
         });
         modelBuilder.Entity<NbeLecturasDispositivosReloj>(entity =>
@@ -1874,7 +1874,7 @@ public partial class MivonexContext
             entity.HasOne(d => d.CambioidEntradaNavigation).WithMany(p => p.OrdenServicios).HasForeignKey(d => d.CambioidEntrada);
             entity.HasOne(d => d.CambioidSalidaNavigation).WithMany(p => p.OrdenServicios).HasForeignKey(d => d.CambioidSalida);
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.OrdenServicios).HasForeignKey(d => new { d.IdCompania, d.IdSedeCompania });
-            entity.HasOne(d => d.HistoriaNavigation).WithMany(p => p.OrdenServicios).HasForeignKey(d => d.Historia);
+            entity.HasOne(d => d.HistoriaNavigation).WithMany(p => p.OrdenServicios).HasPrincipalKey(p => p.CodigoHistoria).HasForeignKey(d => d.Historia);
             entity.HasOne(d => d.IdClienteNavigation).WithMany(p => p.OrdenServicios).HasForeignKey(d => d.IdCliente);
             entity.HasOne(d => d.IdPersonalNavigation).WithMany(p => p.OrdenServicios).HasForeignKey(d => d.IdPersonal);
             entity.HasOne(d => d.InvNavigation).WithMany(p => p.OrdenServicios).HasForeignKey(d => d.Inv);
@@ -2211,7 +2211,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<PuntosTags>(entity =>
         {
-            entity.HasKey(e => e.IdPunto);
+            entity.HasKey(e => new { e.IdPunto, e.Tag });
             entity.HasOne(d => d.IdPuntoNavigation).WithMany(p => p.PuntosTags).HasForeignKey(d => d.IdPunto);
         });
         modelBuilder.Entity<PuntosUsuarioDnn>(entity =>
@@ -2363,7 +2363,7 @@ public partial class MivonexContext
         modelBuilder.Entity<TablaRetencionesDetalleTarifas>(entity => entity.HasKey(e => e.IdTarifa));
         modelBuilder.Entity<TablaRetencionesDetalleTarifasDetalle>(entity =>
         {
-            entity.HasKey(e => e.IdTarifa);
+            entity.HasKey(e => new { e.IdTarifa, e.MinimoUt });
             entity.HasOne(d => d.IdTarifaNavigation).WithMany(p => p.TablaRetencionesDetalleTarifasDetalle).HasForeignKey(d => d.IdTarifa);
         });
         modelBuilder.Entity<Tablas>(entity => entity.HasKey(e => e.NombreTabla));
@@ -2528,7 +2528,7 @@ public partial class MivonexContext
         });
         modelBuilder.Entity<VentasMesa>(entity =>
         {
-            entity.HasKey(e => new { e.IdVenta, e.IdAmbiente });
+            entity.HasKey(e => new { e.IdVenta, e.IdAmbiente, e.IdMesa });
             entity.HasOne(d => d.IdVentaNavigation).WithMany(p => p.VentasMesa).HasForeignKey(d => d.IdVenta);
             entity.HasOne(d => d.Mesas).WithMany(p => p.VentasMesa).HasForeignKey(d => d.IdMesa);
         });

@@ -2,7 +2,6 @@ using PribeBex.Base.Interfaces;
 using PribeBex.Base.Modelos.DB;
 using PribeBex.Base.Modelos.Mivonex.BO;
 using PribeBex.Base.Modelos.Mivonex.BO.Transacciones;
-using PribeBex.Base.Modelos.Mivonex.DAO;
 using PribeBex.Base.Modelos.Mivonex.EstacionDeTrabajo;
 using PribeBex.DataContext.Mivonex.Entities;
 using Microsoft.EntityFrameworkCore;

@@ -3,15 +3,8 @@ using PribeBex.Base.Tipos;
 using PribeBex.DataContext.Mivonex.Entities;
 using Microsoft.EntityFrameworkCore;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Depositos;
-using PribeBex.Base.Modelos.Mivonex.BO.Personas;
 using PribeBex.Base.Modelos.Mivonex.BO.Usuarios;
-using PribeBex.Base.Modelos.Mivonex.DAO.Constantes;
-using PribeBex.Base.Modelos.Mivonex.DAO.Personas;
-using PribeBex.Base.Modelos.Mivonex.Datos.Mivonex.Validaciones;
 using PribeBex.Base.Modelos.Mivonex.EstacionDeTrabajo;
-using Talvazo.EventosComerciales.Base;
-using Talvazo.EventosComerciales.Servicios.Ventas;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO;
 

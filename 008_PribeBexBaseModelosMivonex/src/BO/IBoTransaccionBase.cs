@@ -1,6 +1,4 @@
-using PribeBex.Base.Modelos.Core.Base;
 using PribeBex.Base.Modelos.Mivonex.BO;
-using PribeBex.Base.Modelos.Mivonex.BO.Costo;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Costos;
 using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas;
 using System.Text.Json.Nodes;

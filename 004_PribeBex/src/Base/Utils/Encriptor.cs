@@ -13,10 +13,9 @@ public static class Encriptor
     private const int LargoEtiqueta = 16;
 
     /// <summary>
-    /// Frase de la que se deriva la clave; la variable de entorno PRIBEBEX_CLAVE_ENCRIPTOR la sustituye.
+    /// Clave AES de 256 bits derivada de una frase fija.
     /// </summary>
-    private static readonly byte[] Clave = SHA256.HashData(Encoding.UTF8.GetBytes(
-        Environment.GetEnvironmentVariable("PRIBEBEX_CLAVE_ENCRIPTOR") ?? "PribeBex.Base.Utils.Encriptor"));
+    private static readonly byte[] Clave = SHA256.HashData(Encoding.UTF8.GetBytes("PribeBex.Base.Utils.Encriptor"));
 
     /// <summary>
     /// Cifra el texto; null o vacío da cadena vacía.

@@ -2,7 +2,7 @@ namespace PribeBex.Base.Utils;
 
 public static class Fechas
 {
-    public static DateTime QuitarHora(DateTime fecha) => fecha.Date;
+    public static DateTime QuitarHora(this DateTime fecha) => fecha.Date;
 
     /// <summary>
     /// Tiempo transcurrido entre dos fechas en palabras: "hace un momento", "hace 5 min", "hace 2 h", "hace 3 días".

@@ -2,7 +2,6 @@ using PribeBex.Base.Utils;
 using PribeBex.Base.Interfaces;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
 using PribeBex.Base.Modelos.Mivonex.BO.Dinero;
-using PribeBex.Base.Modelos.Mivonex.BO.Seguridad;
 using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using Microsoft.EntityFrameworkCore;
@@ -352,7 +351,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Companias
         /// Names, email, address and tax id are stored encrypted and decrypted here. The codes are
         /// used as stored.
         /// </summary>
-        private void CargarDesdeEntidad(Companias registroCompania, CompaniasSede registroSede)
+        private void CargarDesdeEntidad(DataContext.Mivonex.EntitiesSecurity.Companias registroCompania, CompaniasSede registroSede)
         {
             CodigoCompania = registroCompania.IdCompania;
             NombreCompania = Encriptor.Decrypt(registroCompania.Descripcion);

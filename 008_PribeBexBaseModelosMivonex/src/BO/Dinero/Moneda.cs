@@ -1,5 +1,4 @@
 using PribeBex.Base.Modelos.BO.Dinero;
-using PribeBex.Base.Modelos.DTO.Documentos;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
 using PribeBex.Base.Modelos.Mivonex.Res;
 using PribeBex.DataContext.Mivonex.EntitiesInv;

@@ -176,6 +176,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
         {
             Serie = serie;
             SetTipo(context, tipo);
+            Cargar(context);
         }
 
 
@@ -227,6 +228,17 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
                 context.SaveChanges();
                 CargarEntidad(context);
             }
+        }
+
+        /// <summary>
+        /// Reads the stored sequence row of this company, site and document (or control) type.
+        /// </summary>
+        internal void CargarEntidad(MivonexContext context)
+        {
+            int idDocumento = EsControl ? (int)TipoDocumentoControl : (int)GetTipo();
+            Entidad = context.Correlativo.FirstOrDefault(c => c.IdDocumento == idDocumento &&
+                c.IdCompania == Compania.CodigoCompania && c.IdSedeCompania == Compania.CodigoSede);
+            CargadoOk = Entidad != null;
         }
 
         private bool TieneCampos()

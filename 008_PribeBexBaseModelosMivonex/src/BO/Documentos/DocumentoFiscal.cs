@@ -1,9 +1,6 @@
-using PribeBex.Base.Modelos.BO.Documentos;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Tipos.Documentos;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
-using PribeBex.Dto.EntitiesMivonex.ClasesBases;
-using PribeBex.Prime.Extensions;
 
 using Microsoft.EntityFrameworkCore;
 
@@ -13,7 +10,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
-using static PribeBex.Base.Modelos.Mivonex.BO.Documentos.DocumentoCorrelativoCalculado;
+using PribeBex.Base.Modelos.Mivonex.Res.DocumentoCorrelativoExistente;
 namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
 {
     

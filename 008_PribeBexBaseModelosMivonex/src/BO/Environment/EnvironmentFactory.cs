@@ -2,11 +2,11 @@ using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.Base.Utils;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.EntityFrameworkCore;
-using PribeBex.DataContext.Mivonex.Entities;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
-using PribeBex.DataContext.Mivonex.EntitiesMarcaje;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
-using PribeBex.Marcaje.Dto.Fichaje.Marcado;
+using CompaniasSede = PribeBex.DataContext.Mivonex.EntitiesSecurity.CompaniasSede;
+using FechaDb = PribeBex.DataContext.Mivonex.EntitiesSecurity.FechaDb;
+using InstanciaDb = PribeBex.DataContext.Mivonex.EntitiesSecurity.InstanciaDb;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Environment;
 
@@ -63,7 +63,7 @@ public static class EnvironmentFactory
                     .ToListAsync();
                 
                 salida.Caps.CompaniasSedes.Elementos = compSedes
-                    .Select(cs => new Dto.Mivonex.Mivonex.BO.Sistema.CompaniaSede
+                    .Select(cs => new CompaniaSede
                     {
                         CodigoCompania = cs.IdCompania,
                         CodigoSede = cs.IdCompaniaSede,
@@ -180,7 +180,7 @@ public static class EnvironmentFactory
     }
     
     
-    public static async Task<List<Dto.Mivonex.Mivonex.BO.Sistema.Workspace>?> ProcesoContexto_ListadoWorkspaces(MivonexSecurityContext e, 
+    public static async Task<List<Workspace>?> ProcesoContexto_ListadoWorkspaces(MivonexSecurityContext e, 
         UsuarioDbMivonex usuario, string nombreModulo)
     {
         // Unauthenticated or null users get null rather than an empty list.
@@ -189,7 +189,7 @@ public static class EnvironmentFactory
             var wsDb = await e.GruposAreaDeTrabajo.Where(g => g.IdGrupo ==  usuario.Grupo && g.IdModulo ==  nombreModulo).ToListAsync();
             
             return  wsDb?
-                .Select(s => new Dto.Mivonex.Mivonex.BO.Sistema.Workspace()
+                .Select(s => new Workspace()
                 {
                     Id = s.IdArea,
                     Desde = FechaDb.FechaActual(e),
@@ -201,7 +201,7 @@ public static class EnvironmentFactory
         return  null;
     }
     
-    public static async Task<List<Dto.Mivonex.Mivonex.BO.Sistema.CompaniaSede>> ListadoCompaniasSede(MivonexSecurityContext context, 
+    public static async Task<List<CompaniaSede>> ListadoCompaniasSede(MivonexSecurityContext context, 
         UsuarioDbMivonex usuario)
     {
         IQueryable<CompaniasSede> qCompaniasSede = context.CompaniasSede
@@ -222,7 +222,7 @@ public static class EnvironmentFactory
         var lista = await qCompaniasSede.ToListAsync();
         
         var salida = lista
-            .Select(cs => new Dto.Mivonex.Mivonex.BO.Sistema.CompaniaSede
+            .Select(cs => new CompaniaSede
             {
                 CodigoCompania = cs.IdCompania,
                 CodigoSede = cs.IdCompaniaSede,

@@ -8,6 +8,7 @@ using PribeBex.Prime.Models;
 using PribeBex.DataContext.Mivonex.Entities;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
+using ArchivosExternos = PribeBex.DataContext.Mivonex.EntitiesSecurity.ArchivosExternos;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Imagenes;
 

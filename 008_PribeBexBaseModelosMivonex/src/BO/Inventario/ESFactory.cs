@@ -1,8 +1,5 @@
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.DB;
-using PribeBex.Base.Modelos.Mivonex.BO.Calculo;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Interfaces;
-using PribeBex.Base.Modelos.Mivonex.BO.Series;
 using PribeBex.Base.Modelos.Mivonex.BO.Transacciones;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
 using PribeBex.Dto.Mivonex.Mivonex.BO;

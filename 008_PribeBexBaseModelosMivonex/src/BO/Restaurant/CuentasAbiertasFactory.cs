@@ -1,4 +1,3 @@
-using PribeBex.Base.BO;
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.DB;
 using PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;
@@ -6,7 +5,6 @@ using PribeBex.Base.Modelos.Mivonex.BO.Companias;
 using PribeBex.Base.Modelos.Mivonex.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
-using PribeBex.Base.Modelos.Mivonex.BO.Ventas.Condiciones;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
 using PribeBex.Base.Modelos.Mivonex.Res;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;

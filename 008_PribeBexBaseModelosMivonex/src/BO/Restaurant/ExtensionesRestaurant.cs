@@ -1,19 +1,10 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.EntityFrameworkCore;
-using PribeBex.Base.Extends;
 using PribeBex.Base.Log;
-using PribeBex.Base.Messaging.MonedaTransaccion;
 using PribeBex.Base.Modelos.BO;
-using PribeBex.Base.Modelos.Mivonex.BO.AFEConta;
-using PribeBex.Base.Modelos.Mivonex.BO.Comodities;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
-using PribeBex.Base.Modelos.Mivonex.BO.Empresa;
-using PribeBex.Base.Modelos.Mivonex.BO.Visuales;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
-using PribeBex.Base.Global;
 using PribeBex.Base.Modelos.BO.Dinero;
-using PribeBex.Base.Modelos.Mivonex.BO.Tesoreria;
-using PribeBex.Base.Modelos.Mivonex.BO.Tesoreria.Parametros;
 using PribeBex.Base.Modelos.Mivonex.EstacionDeTrabajo;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
 using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Restaurant;
@@ -26,6 +17,7 @@ using PribeBex.Dto.Mivonex.Models.GeoLocalizacion;
 using PribeBex.Dto.Mivonex.Mivonex.BO;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
+using Clientes = PribeBex.DataContext.Mivonex.EntitiesInv.Clientes;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
 

@@ -20,13 +20,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using PribeBex.Dto.Mivonex.Mivonex.BO.Impuestos.Nacionales.Iva;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Encabezados;
-using PribeBex.Dto.Mivonex.Mivonex.BO.Dinero;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Inventario;
-using PribeBex.Dto.Mivonex.Mivonex.BO.Restaurant;
-using PribeBex.Dto.Mivonex.Mivonex.BO.Inventario.Costos;
-using static PribeBex.Base.Interfaces.Mivonex.BO.Inventario.Ventas.IVenta;
 using PribeBex.Base.Modelos.BO.Dinero;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas

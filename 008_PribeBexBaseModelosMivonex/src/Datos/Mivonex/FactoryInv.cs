@@ -1,12 +1,11 @@
 using PribeBex.Base.Interfaces;
 using PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva;
-using PribeBex.Base.Modelos.Mivonex.DAO.Companias;
+using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
 using PribeBex.Base.Modelos.Mivonex.DAO.Transacciones;
 using PribeBex.Base.Tipos.Cobranzas;
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
 using PribeBex.Base.Utils;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
-using Talvazo.EventosComerciales.Servicios.Ventas.DTOs;
 
 namespace PribeBex.Base.Modelos.Mivonex.Datos.Mivonex;
 
@@ -168,7 +167,7 @@ public static class FactoryInv
             ItemCapaCodigo = "DEF",
             RequiereSerialesCompuesto = (byte)BoolSiNoSqlDb.No,
             DescuentoPrP = decimal.Zero,
-            ClaseI = (int)SubKeyMovimientoInventario.Ventas,
+            ClaseI = (int)TipoMovimientoInventario.Venta,
             RequiereServidores = (byte)BoolSiNoSqlDb.No,
             InfoPresentacionPzas = 1,
             ContieneInfoBulto = (byte)BoolSiNoSqlDb.No,

@@ -1,11 +1,11 @@
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
 using PribeBex.Base.Tipos.Documentos;
-using PribeBex.Base.Tipos.Impuestos.Configuracion.Nacionales;
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
 using PribeBex.Base.Utils;
 using PribeBex.Base.Utils.Fiscal;
 using PribeBex.DataContext.Mivonex.Entities;
 using Microsoft.EntityFrameworkCore;
+using Personal = PribeBex.DataContext.Mivonex.Entities.Personal;
 
 namespace PribeBex.Base.Modelos.Mivonex.Datos.Mivonex;
 

@@ -5,15 +5,16 @@ namespace PribeBex.Base.Tipos.Documentos;
 /// </summary>
 public enum TiposDocumentosCorrelativo
 {
-    Facturas = 1,
+    Facturas = 0,
     Factura = Facturas,
     F = Facturas,
-    NotaEntrega = 2,
-    Presupuestos = 3,
-    Pedidos = 4,
+    NotaEntrega = 1,
+    Presupuestos = 2,
+    Pedidos = 3,
     Pedido = Pedidos,
-    NotasCredito = 5,
-    NotasDebito = 6,
+    // Documentos.Tipo: 0 factura, 5 nota de débito, 6 nota de crédito (Ventas.TieneDocumentoFiscal).
+    NotasDebito = 5,
+    NotasCredito = 6,
     NotaDebito = NotasDebito,
     NotasCreditoCuenta = 7,
     NotasDebitoCuenta = 8,

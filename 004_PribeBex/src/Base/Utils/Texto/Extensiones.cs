@@ -24,6 +24,11 @@ public static class Extensiones
     }
 
     /// <summary>
+    /// Solo dígitos (al menos uno): "00123" sí, "12a", "" y null no.
+    /// </summary>
+    public static bool IsNumeric(this string? texto) => !string.IsNullOrEmpty(texto) && texto.All(char.IsAsciiDigit);
+
+    /// <summary>
     /// Quita los espacios de ambos extremos sin fallar con null.
     /// </summary>
     public static string? Trim(string? texto) => texto?.Trim();

@@ -1,8 +1,4 @@
-using PribeBex.Base.Atributos;
 using PribeBex.Base.Modelos.Mivonex.BO;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Almacenes;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Items;
-using PribeBex.Base.Modelos.Mivonex.BO.Producciones;
 using PribeBex.Base.Modelos.Mivonex.BO.Transacciones;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 

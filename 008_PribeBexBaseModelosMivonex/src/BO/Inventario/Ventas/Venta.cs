@@ -12,6 +12,7 @@ using PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
 using PribeBex.Base.Modelos.Mivonex.BO.Transacciones;
 using PribeBex.Base.Modelos.Mivonex.BO.Ubicacion;
 using PribeBex.Base.Modelos.Mivonex.Datos.Mivonex;
+using PribeBex.Base.Modelos.Mivonex.Res.DocumentoCorrelativoExistente;
 using PribeBex.Base.Modelos.Mivonex.EstacionDeTrabajo;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
@@ -30,6 +31,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using IvaBd = PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva.Iva;
 using VentasBd = PribeBex.DataContext.Mivonex.EntitiesInv.Ventas;
+using CompaniasSede = PribeBex.DataContext.Mivonex.EntitiesInv.CompaniasSede;
 using DocumentosBd = PribeBex.DataContext.Mivonex.EntitiesInv.Documentos;
 using Transporte = PribeBex.Base.Modelos.Mivonex.BO.Restaurant.Transporte;
 

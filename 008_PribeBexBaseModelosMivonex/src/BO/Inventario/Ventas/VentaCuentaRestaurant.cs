@@ -2,36 +2,19 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using PribeBex.Base.Modelos.BO.Contabilidades;
-using PribeBex.Base.Modelos.BO.Inventario.Comprobantes;
-using PribeBex.Base.Modelos.BO.Personas;
-using PribeBex.Base.Modelos.DTO.Restaurant;
 using PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas.Renglones;
-using PribeBex.Base.Modelos.Mivonex.BO.Personas;
 using PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
-using PribeBex.Base.Modelos.Mivonex.BO.Venta;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
-using PribeBex.DataContext.Mivonex.EntitiesSecurity.DTO;
-using PribeBex.Base.Modelos.DTO.Ventas;
 using Microsoft.EntityFrameworkCore;
 using System.Security.Claims;
-using PribeBex.Base.Modelos.Mivonex.Inventario;
-using PribeBex.Base.Modelos.BO.Ventas.Comandas;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventario.Recetas;
 using PribeBex.Dto.Mivonex.Mivonex.BO;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
-using PribeBex.DataContext.Mivonex.EntitiesPropiedades;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
-using PribeBex.Base.Modelos.Mivonex.Fichas.Restaurant;
-using PribeBex.Base.Modelos.Mivonex.BO.Ventas.HablaDot;
-using PribeBex.Base.Modelos.Mivonex.BO.Ventas.Comanderas;
-using PribeBex.Base.Modelos.BO.Ventas;
 
-using static PribeBex.Base.Modelos.Mivonex.BO.Civaica.ExtensionesCivaicaEnum;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 {

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using PribeBex.Base.Utils.Texto;
 
 namespace PribeBex.Marcaje.Proveedores.Hikvision.Isapi.Dto;
 

@@ -3,7 +3,6 @@ using PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Modelos.Mivonex.Datos.Mivonex;
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
-using PribeBex.DataContext.Mivonex.Entities;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -14,6 +13,8 @@ using TasaDeCambio = PribeBex.Base.Modelos.BO.Dinero.TasaDeCambio;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva
 {
+    using Compras = PribeBex.DataContext.Mivonex.EntitiesInv.Compras;
+
     public static class ExtensionesIva
     {
         public static AlicuotaIva GetAlicuotaImpuestoVentas(this PribeBex.DataContext.Mivonex.Entities.Impuestos entidad)

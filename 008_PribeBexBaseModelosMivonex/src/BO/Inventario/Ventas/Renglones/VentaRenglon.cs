@@ -7,7 +7,6 @@ using Microsoft.EntityFrameworkCore;
 using PribeBex.Base.Utils;
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
 using PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva;
-using PribeBex.Base.Tipos.Mivonex.Ventas.Renglones;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;

@@ -1,3 +1,4 @@
+using PribeBex.Base.Modelos.Mivonex.BO.Documentos;
 using PribeBex.Base.Tipos.Documentos;
 using PribeBex.Base.Utils;
 using PribeBex.Prime.Models;

@@ -1,4 +1,4 @@
-namespace PribeBex.Base.Utils;
+namespace PribeBex.Base.Tipos;
 
 /// <summary>
 /// Códigos ISO 3166 de los países que el sistema trata de forma especial.

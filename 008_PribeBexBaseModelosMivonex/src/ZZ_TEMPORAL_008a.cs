@@ -1,0 +1,1 @@
+namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Restaurant { } // TEMPORAL helper-008a: borrar
