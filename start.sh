@@ -15,7 +15,7 @@ if curl -fsS https://localhost:5001/.well-known/openid-configuration >/dev/null 
     echo "Servidor de identidad ya activo en https://localhost:5001"
 else
     dotnet build stubs/Identity/Identity.csproj -nologo -v q >/dev/null
-    (cd stubs/Identity && exec dotnet bin/Debug/net10.0/Identity.dll) >"$LOG_IDENTIDAD" 2>&1 &
+    dotnet stubs/Identity/bin/Debug/net10.0/Identity.dll --contentRoot "$PWD/stubs/Identity" >"$LOG_IDENTIDAD" 2>&1 &
     PID_IDENTIDAD=$!
     trap 'kill "$PID_IDENTIDAD" 2>/dev/null || true' EXIT
     for _ in $(seq 1 120); do

@@ -5,18 +5,13 @@ using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using TorraNex.Services;
 using PribeBex.Dto.Mivonex.Models;
 using PribeBex.Base.Fichas;
-using PribeBex.Base.Fichas.Mixins;
 using PribeBex.Base.Modelos.Mivonex.Fichas;
 using PribeBex.Dto.Mivonex.Models.Ventas;
-using PribeBex.Base.Ventas;
 using ElementosBusqueda = PribeBex.Base.Fichas.ElementosBusqueda;
-using PribeBex.Base.Modelos.Mivonex.BO.Generico;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
 using PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
-using PribeBex.Base.Modelos.Mivonex.BO.Busqueda;
 using PribeBex.Dto.Mivonex.Models.Restaurant;
-using PribeBex.Dto.Mivonex.Models.Ventas.Busqueda;
 
 namespace TorraNex.Controllers;
 

@@ -1,21 +1,13 @@
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using PribeBex.Base.Modelos.Mivonex.BO.Busqueda;
 using PribeBex.Dto.Mivonex.Models;
-using PribeBex.Dto.Mivonex.Models.ClientesPotenciales;
 using PribeBex.Base.Modelos.Mivonex.Fichas;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
-using PribeBex.Base.Modelos.Mivonex.BO.Antares;
-using PribeBex.Prime.Modelos.Legal;
 using PribeBex.Base.Modelos.Mivonex.BO.Cuentas.Clientes;
-using PribeBex.Base.Modelos.Mivonex.Persistencia.Ventas;
-using PribeBex.Dto.Mivonex.Models.Messaging;
-using PribeBex.DataContext.Mivonex.Migraciones.Antares.AT002;
 using PribeBex.Dto.Mivonex.Models.Ventas;
-using PribeBex.Base.Ventas;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 
 namespace TorraNex.Controllers;

@@ -1,4 +1,3 @@
-using PribeBex.Base.Modelos.Web;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
 using PribeBex.DataContext.Mivonex.Entities;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
@@ -125,7 +124,7 @@ namespace TorraNex.Services
         /// </summary>
         public async Task<bool> HayCompaniaPredeterminada(string codigoCompania, string codigoSede)
         {
-            if (_companiaPredeterminada?.CodigoCompania == codigoCompania && _companiaPredeterminada?.CodigoSede == codigoSede)
+            if (_companiaPredeterminada != null && _companiaPredeterminada.CodigoCompania == codigoCompania && _companiaPredeterminada.CodigoSede == codigoSede)
             {
                 return true;
             }//Ya cargó.

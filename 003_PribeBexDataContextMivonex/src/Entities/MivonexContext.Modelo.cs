@@ -433,10 +433,10 @@ public partial class MivonexContext
         modelBuilder.Entity<CompaniasUsuarios>(entity =>
         {
             entity.HasKey(e => new { e.IdCompania, e.IdSedeCompania, e.IdUsuario });
-            entity.Property(e => e.EstadoServicio).HasColumnName("estado_servicio");
-            entity.Property(e => e.TablaComisionServicio).HasColumnName("tablacomision_servicio");
-            entity.Property(e => e.EstadoVenta).HasColumnName("estado_venta");
-            entity.Property(e => e.TablaComisionVenta).HasColumnName("tablacomision_venta");
+            entity.Property(e => e.EstadoServicio).HasColumnName("Estado_Servicio");
+            entity.Property(e => e.TablaComisionServicio).HasColumnName("TablaComision_Servicio");
+            entity.Property(e => e.EstadoVenta).HasColumnName("Estado_Venta");
+            entity.Property(e => e.TablaComisionVenta).HasColumnName("TablaComision_Venta");
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.CompaniasUsuarios).HasForeignKey(d => new { d.IdCompania, d.IdSedeCompania });
             entity.HasOne(d => d.IdUsuarioNavigation).WithMany(p => p.CompaniasUsuarios).HasForeignKey(d => d.IdUsuario);
         });
@@ -1184,7 +1184,7 @@ public partial class MivonexContext
         modelBuilder.Entity<InstanciaDb>(entity =>
         {
             entity.HasKey(e => e.InstanciaDb1);
-            entity.Property(e => e.InstanciaDb1).HasColumnName("instanciadb");
+            entity.Property(e => e.InstanciaDb1).HasColumnName("InstanciaDB");
         });
         modelBuilder.Entity<InstantaneasInventario>(entity =>
         {
@@ -1769,7 +1769,7 @@ public partial class MivonexContext
         modelBuilder.Entity<NbeLecturasDispositivosRelojDetalle>(entity =>
         {
             entity.HasKey(e => e.IdDetalle);
-            entity.ToTable("nbelecturasdispositivosreloj_detalle");
+            entity.ToTable("nbeLecturasDispositivosReloj_Detalle");
             entity.HasOne(d => d.IdLecturaNavigation).WithMany(p => p.NbeLecturasDispositivosRelojDetalle).HasForeignKey(d => d.IdLectura);
         });
         modelBuilder.Entity<NbeMotivosRegistroManual>(entity => entity.HasKey(e => e.Motivo));
@@ -2025,11 +2025,11 @@ public partial class MivonexContext
         {
             entity.HasKey(e => new { e.IdPersonal, e.IdCompania, e.IdSedeCompania });
             entity.Property(e => e.Creado).HasDefaultValueSql("(getdate())");
-            entity.Property(e => e.EstadoServicio).HasColumnName("estado_servicio");
-            entity.Property(e => e.TablaComisionServicio).HasColumnName("tablacomision_servicio");
-            entity.Property(e => e.EstadoVenta).HasColumnName("estado_venta");
-            entity.Property(e => e.TablaComisionVenta).HasColumnName("tablacomision_venta");
-            entity.Property(e => e.EstadoTransportista).HasColumnName("estado_transportista");
+            entity.Property(e => e.EstadoServicio).HasColumnName("Estado_Servicio");
+            entity.Property(e => e.TablaComisionServicio).HasColumnName("TablaComision_Servicio");
+            entity.Property(e => e.EstadoVenta).HasColumnName("Estado_Venta");
+            entity.Property(e => e.TablaComisionVenta).HasColumnName("TablaComision_Venta");
+            entity.Property(e => e.EstadoTransportista).HasColumnName("Estado_Transportista");
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.PersonalCompaniaSede).HasForeignKey(d => new { d.IdCompania, d.IdSedeCompania });
             entity.HasOne(d => d.IdPersonalNavigation).WithMany(p => p.PersonalCompaniaSede).HasForeignKey(d => d.IdPersonal);
             entity.HasOne(d => d.RutaAsignadaNavigation).WithMany(p => p.PersonalCompaniaSede).HasForeignKey(d => d.RutaAsignada);

@@ -59,6 +59,16 @@ public class FormasDePago
     public byte Orden { get; set; }
 
     /// <summary>
+    /// Codes of this payment method in other systems. The table has no such columns, so they are not mapped
+    /// and a query that filters on them cannot be translated.
+    /// </summary>
+    [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+    public string IdMivonex { get; set; }
+
+    [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+    public string IdCrm { get; set; }
+
+    /// <summary>
     /// IdCaja is a many-to-many collection of Cajas, not a key.
     /// </summary>
     public virtual ICollection<Cajas> IdCaja { get; set; } = new List<Cajas>();

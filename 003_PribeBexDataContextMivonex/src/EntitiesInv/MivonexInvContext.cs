@@ -489,7 +489,7 @@ public partial class MivonexInvContext : DbContext
         modelBuilder.Entity<InstanciaDb>(entity =>
         {
             entity.HasKey(e => e.InstanciaDb1);
-            entity.Property(e => e.InstanciaDb1).HasColumnName("instanciadb");
+            entity.Property(e => e.InstanciaDb1).HasColumnName("InstanciaDB");
         });
         modelBuilder.Entity<Inventarios>(entity =>
         {
@@ -671,11 +671,11 @@ public partial class MivonexInvContext : DbContext
         {
             entity.HasKey(e => new { e.IdPersonal, e.IdCompania, e.IdSedeCompania });
             entity.Property(e => e.Creado).HasDefaultValueSql("(getdate())");
-            entity.Property(e => e.EstadoServicio).HasColumnName("estado_servicio");
-            entity.Property(e => e.TablaComisionServicio).HasColumnName("tablacomision_servicio");
-            entity.Property(e => e.EstadoVenta).HasColumnName("estado_venta");
-            entity.Property(e => e.TablaComisionVenta).HasColumnName("tablacomision_venta");
-            entity.Property(e => e.EstadoTransportista).HasColumnName("estado_transportista");
+            entity.Property(e => e.EstadoServicio).HasColumnName("Estado_Servicio");
+            entity.Property(e => e.TablaComisionServicio).HasColumnName("TablaComision_Servicio");
+            entity.Property(e => e.EstadoVenta).HasColumnName("Estado_Venta");
+            entity.Property(e => e.TablaComisionVenta).HasColumnName("TablaComision_Venta");
+            entity.Property(e => e.EstadoTransportista).HasColumnName("Estado_Transportista");
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.PersonalCompaniaSede).HasForeignKey(d => new { d.IdCompania, d.IdSedeCompania });
             entity.HasOne(d => d.IdPersonalNavigation).WithMany(p => p.PersonalCompaniaSede).HasForeignKey(d => d.IdPersonal);
         });

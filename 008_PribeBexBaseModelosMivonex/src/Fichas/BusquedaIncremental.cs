@@ -1,7 +1,6 @@
 using PribeBex.Base.Modelos.Mivonex.BO.Restaurant;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
-using PribeBex.Base.Modelos.Mivonex.Fichas.Ventas.Ventas;
 using PribeBex.Base.Utils;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.Dto.Mivonex.Models;
@@ -15,6 +14,7 @@ using System.Linq;
 using System.Reflection.Metadata.Ecma335;
 using System.Threading;
 using System.Threading.Tasks;
+using Cliente = PribeBex.Base.Modelos.Mivonex.BO.Ventas.Cliente;
 
 namespace PribeBex.Base.Modelos.Mivonex.Fichas
 {

@@ -36,8 +36,22 @@ public class RangoFechas
     /// <summary>
     /// El rango va del primer al último día de un mismo mes.
     /// </summary>
-    public bool EsTodoUnMes => Desde.Date.Day == 1 && Desde.Year == Hasta.Year && Desde.Month == Hasta.Month
+    public bool EsTodoUnMes() => Desde.Date.Day == 1 && Desde.Year == Hasta.Year && Desde.Month == Hasta.Month
                                && Hasta.Date.Day == DateTime.DaysInMonth(Hasta.Year, Hasta.Month);
+
+    /// <summary>
+    /// La fecha cae entre Desde y el final del día Hasta.
+    /// </summary>
+    public bool FechaEstaDentroDelRango(DateTime fecha) => fecha >= Desde && fecha < HastaMas1;
+
+    /// <summary>
+    /// Hace del rango un solo día entero.
+    /// </summary>
+    public void EstablecerDia(DateTime dia)
+    {
+        Desde = dia.Date;
+        Hasta = dia.Date;
+    }
 
     /// <summary>
     /// "10/05/2024" para un día, "Mayo 2024" para un mes completo, "01/05/2024 al 15/05/2024" en otro caso.
@@ -47,7 +61,7 @@ public class RangoFechas
         get
         {
             if (Desde.Date == Hasta.Date) return Desde.ToString("dd/MM/yyyy");
-            if (EsTodoUnMes)
+            if (EsTodoUnMes())
             {
                 var mes = Desde.ToString("MMMM yyyy", new CultureInfo("es-VE"));
                 return char.ToUpper(mes[0]) + mes[1..];

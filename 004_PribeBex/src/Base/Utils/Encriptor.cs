@@ -35,7 +35,7 @@ public static class Encriptor
     /// <summary>
     /// Descifra un texto hecho con <see cref="Encrypt"/>. Un valor que no esté cifrado con esta clave da cadena vacía.
     /// </summary>
-    public static string Decrypt(string? textoCifrado)
+    public static string Decrypt(this string? textoCifrado)
     {
         if (string.IsNullOrWhiteSpace(textoCifrado)) return string.Empty;
         try

@@ -3,6 +3,11 @@ namespace PribeBex.Base.Utils;
 public static class Numeros
 {
     /// <summary>
+    /// 1 para verdadero y 0 para falso, como se guardan los sí/no en las columnas tinyint.
+    /// </summary>
+    public static byte Numero10(this bool valor) => valor ? (byte)1 : (byte)0;
+
+    /// <summary>
     /// Valor absoluto: los montos negativos (devoluciones, notas de crédito) se tratan como positivos.
     /// </summary>
     public static decimal AsegurarPositivo(decimal valor) => Math.Abs(valor);

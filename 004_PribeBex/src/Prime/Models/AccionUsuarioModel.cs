@@ -9,7 +9,7 @@ public class AccionUsuarioModel
     {
     }
 
-    public AccionUsuarioModel(DateTime? fecha, string? codigoUsuario, string? nombreUsuario)
+    public AccionUsuarioModel(DateTime? fecha, string? codigoUsuario, string? nombreUsuario = null)
     {
         Fecha = fecha;
         Por = new ModelBaseNombre { Id = codigoUsuario, Nombre = nombreUsuario };

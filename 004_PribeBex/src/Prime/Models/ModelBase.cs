@@ -32,6 +32,16 @@ public class ModelBaseNombre<TId> : ModelBase<TId>
 /// </summary>
 public class ModelBaseNombre : ModelBaseNombre<string>
 {
+    public ModelBaseNombre()
+    {
+    }
+
+    public ModelBaseNombre(string? id, string? nombre)
+    {
+        Id = id;
+        Nombre = nombre;
+    }
+
     /// <summary>
     /// Tiene un código (Id) no vacío.
     /// </summary>

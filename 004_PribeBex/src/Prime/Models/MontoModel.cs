@@ -33,5 +33,15 @@ public class MontoMonedaModel
 
     public decimal Monto { get; set; }
 
+    /// <summary>
+    /// Cuántos registros se sumaron para dar el monto.
+    /// </summary>
+    public int Ocurrencias { get; set; }
+
+    /// <summary>
+    /// El monto con la forma de pago, el cambio y el redondeo con que se registra en un cierre de caja.
+    /// </summary>
+    public PribeBex.Dto.Mivonex.Mivonex.BO.CajaYBancos.MontoMonedaMedioPagoCierreCaja.MontoMonedaPolitica? MontoMonedaPolitica { get; set; }
+
     public override string ToString() => $"{Moneda?.Simbolo} {Monto:N2}".Trim();
 }

@@ -1,13 +1,8 @@
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
-using PribeBex.Base.Modelos.Mivonex.BO.Localizacion.Organigrama;
-using PribeBex.Base.Modelos.Mivonex.BO.TipoMatriz;
 using PribeBex.Base.Tipos;
 using PribeBex.Base.Utils.Texto;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.Dto.Mivonex.Mivonex.BO.CajaYBancos;
-using PribeBex.Dto.Mivonex.Mivonex.BO.Items;
-using PribeBex.Dto.Mivonex.Mivonex.BO.Localizacion.Organigrama;
-using PribeBex.Prime.Extensions;
 using PribeBex.Prime.Models;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -24,11 +19,11 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;
     /// the matched rows. Register filtering applies only when a company is given, because the
     /// register id is matched together with company and site.
     /// </summary>
-    public static async Task<PribeBex.Dto.Mivonex.Mivonex.BO.CajaYBancos.CierreDeCaja?> GenerarCierreDeCaja(ContextoDb contextoDb, Compania? compania, string? codigoCajaAbierta, int? codigoJornada, bool quitarAnulados, CancellationToken cancellationToken)
+    public static async Task<PribeBex.Dto.Mivonex.Mivonex.BO.CajaYBancos.CierreDeCaja?> GenerarCierreDeCaja(MivonexInvContext contextoDb, Compania? compania, string? codigoCajaAbierta, int? codigoJornada, bool quitarAnulados, CancellationToken cancellationToken)
     {
         bool filtrarPorCaja = false;
         IQueryable<VistaCierreDeCaja> query = contextoDb.VistaCierreDeCaja;
-        IQueryable<Ventas> queryVentas = contextoDb.Ventas
+        IQueryable<PribeBex.DataContext.Mivonex.EntitiesInv.Ventas> queryVentas = contextoDb.Ventas
             .Where(v => v.VentaRealizada == 1);
         IQueryable<MovimientoInventarioA> queryInventario = contextoDb.MovimientoInventarioA
             .Where(m => m.Valido == 1 && m.Anulado == 0 && m.IdVentaNavigation.VentaRealizada == 1 && m.IdVentaNavigation.Anulado == 0);

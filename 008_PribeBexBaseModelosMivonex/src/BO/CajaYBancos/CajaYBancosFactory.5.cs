@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
+using PribeBex.Base.Tipos;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
 using PribeBex.Dto.Mivonex.Mivonex.BO.CajaYBancos;
@@ -94,6 +95,26 @@ public static partial class CajaYBancosFactory
         r = ordered.ToList();
 
         return new InfoPagoValidacion {DisponibleContado = true, MediosDePagoDisponibles = r};
+    }
+
+    /// <summary>
+    /// Llena las cuentas y los puntos que ofrece el medio de pago; las listas quedan vacías, nunca null, cuando
+    /// el medio no pide banco o no usa punto. Un medio en moneda extranjera ofrece solo las cuentas de esa
+    /// moneda; uno en moneda local, todas. Los puntos son los de la forma de pago cuya cuenta destino está entre
+    /// las cuentas dadas y, si la caja tiene puntos asignados, solo esos.
+    /// </summary>
+    private static void completeBO(MedioDePago medio, Cajas registroCaja, List<CuentasBancos> cuentasBancos, List<PuntosDePago> puntosDePago)
+    {
+        medio.CuentasBancariasDisponibles = !medio.RequiereBanco ? [] : cuentasBancos
+            .Where(c => medio.Moneda?.CodigoMoneda is null || c.Moneda == medio.Moneda.CodigoMoneda)
+            .Select(c => new ElementoCompania<string> { CodigoCompania = c.IdCompania, Elemento = c.IdCb })
+            .ToList();
+
+        medio.PuntosDePagoDisponibles = !medio.UtilizaPunto ? [] : puntosDePago
+            .Where(p => p.IdFormaDePago == medio.Id
+                && (registroCaja.IdPuntoDePago.Count == 0 || registroCaja.IdPuntoDePago.Any(r => r.IdPunto == p.IdPunto)))
+            .Join(cuentasBancos, p => p.IdCbdestino, c => c.IdCb, (p, c) => new ElementoCompania<string> { CodigoCompania = c.IdCompania, Elemento = p.IdPunto })
+            .ToList();
     }
 
     #endregion

@@ -1,5 +1,4 @@
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
-using PribeBex.Base.Modelos.Mivonex.BO.Inventarios;
 using PribeBex.Base.Modelos.Mivonex.BO.LoteTransporte;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.Dto.Mivonex.Mivonex.BO.CajaYBancos;

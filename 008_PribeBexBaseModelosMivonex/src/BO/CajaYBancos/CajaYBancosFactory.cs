@@ -1,8 +1,6 @@
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
 using PribeBex.Base.Modelos.Mivonex.BO.Dinero;
-using PribeBex.Base.Modelos.Mivonex.BO.Monedas.Cotizaciones;
-using PribeBex.Base.Modelos.Mivonex.BO.Movimientos;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Modelos.Mivonex.Db.Document;
 using PribeBex.Base.Modelos.Mivonex.Ger.Dto;
@@ -18,10 +16,12 @@ using PribeBex.Prime.Models;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.ObjectModel;
 using Moneda = PribeBex.Base.Modelos.Mivonex.BO.Dinero.Moneda;
+using TArea = System.Threading.Tasks.Task;
+using TCultureInfo = System.Globalization.CultureInfo;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos
 {
-    public static class CajaYBancosFactory
+    public static partial class CajaYBancosFactory
     {
         public static async Task<InfoPagoValidacion> ProcesoContexto_MediosDePagoDisponibles(MivonexInvContext contextoDb, MivonexSecurityContext contextoSecurity, Compania compania, string codigoCaja)
         {
@@ -34,7 +34,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos
             // Each delegate is async, so StartNew returns the outer task, and the await here
             // covers only the start of each query unless TArea unwraps it.
             List<Task> proxTasks = [
-TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.CajaApertura.Where(ca => ca.IdUsuario == usuarioActual.CodigoUsuario && ca.IdEmpresa == compania.CodigoCompania && ca.Finalizado== BaseConstantes.NO && ca.SedeConfig == compania.CodigoSede).FirstOrDefaultAsync(); }),
+TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.CajaApertura.Where(ca => ca.IdUsuario == usuarioActual.Login && ca.IdEmpresa == compania.CodigoCompania && ca.Finalizado== BaseConstantes.NO && ca.SedeConfig == compania.CodigoSede).FirstOrDefaultAsync(); }),
                     TArea.Factory.StartNew(async () => { tablaJornada = await contextoDb.JornadaCaja.AsNoTracking().Where(t => t.IdCompania == compania.CodigoCompania && t.IdSedeCompania == compania.CodigoSede).ToListAsync(); }),
                     TArea.Factory.StartNew(async () => { tablaCajasAbiertas = await contextoDb.CajaAbierta.AsNoTracking().Where(t => t.IdCompania == compania.CodigoCompania && t.IdSedeCompania == compania.CodigoSede).ToListAsync(); }),
 ];

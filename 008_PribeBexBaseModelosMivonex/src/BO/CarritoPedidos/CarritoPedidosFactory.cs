@@ -6,6 +6,7 @@ using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
 using Microsoft.EntityFrameworkCore;
+using FechaDb = PribeBex.DataContext.Mivonex.EntitiesInv.FechaDb;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.CarritoPedidos;
 
@@ -23,6 +24,12 @@ public class CarritoPedidosFactory : ObjetoNegocioMivonexCompaniaBase
     /// </summary>
     private ConfiguracionHablador _configuracionHablador;
     public ConfiguracionHablador ConfiguracionHablador { get => _configuracionHablador; set => _configuracionHablador = value; }
+
+    public CarritoPedidosFactory(Compania compania, UsuarioDbMivonex usuario) : base(compania)
+    {
+        companiaCarritoPedidosFact = compania;
+        usuarioCarritoPedidosFact = usuario;
+    }
 
     /// <summary>
     /// Returns the current cart with only active lines. Returns null when no cart loads or the
@@ -104,7 +111,7 @@ public class CarritoPedidosFactory : ObjetoNegocioMivonexCompaniaBase
             return null;
         }
 
-        if(await v.ProcesoContextoGuardar(contextoDb, soloCrearTransaccion:false, usuarioDb:usuarioCarritoPedidosFact.ClienteAsignado, login:usuarioCarritoPedidosFact.Login, cancellationToken: cancellationToken) == false)
+        if(await v.ProcesoContextoGuardar(contextoDb, validar:false, clienteCarritoAsignado:usuarioCarritoPedidosFact.ClienteAsignado, usuarioCarritoAsignado:usuarioCarritoPedidosFact.Login, cancellationToken: cancellationToken) == false)
         {
             return null;
         }

@@ -105,6 +105,18 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Dinero
         }
 
 
+        /// <summary>
+        /// Tasa de esta moneda con el factor de cálculo de precios de venta.
+        /// </summary>
+        public TasaDeCambio TasaCalculoPvp() => TasaDeCambio.NuevaTasaDeCambio(FactorCalculoPVP, CodigoMoneda);
+
+        /// <summary>
+        /// Tasa de esta moneda para pagos: con el factor de precios en moneda extranjera si el precio está guardado
+        /// en esa moneda, si no con el de precios en moneda local.
+        /// </summary>
+        public TasaDeCambio TasaPagos(bool precioEnMonedaExtranjera = false)
+            => TasaDeCambio.NuevaTasaDeCambio(precioEnMonedaExtranjera ? FactorPagosPreciosMonedaExt : FactorPagosPreciosLocal, CodigoMoneda);
+
         public string TextoExpresadoEn()
         {
             return $"{string.Format(Texto.ExpresadoEn, this.Simbolo)}";
@@ -124,6 +136,15 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Dinero
                 return nuevaMoneda;
             }
             return null;
+        }
+
+        /// <summary>
+        /// La moneda local de la instancia (la marcada MonedaLocal en la tabla de monedas); null si no hay una.
+        /// </summary>
+        public static async Task<Moneda?> ObtenerMonedaDefecto(MivonexSecurityContext contextoMivonex, CancellationToken cancellationToken = default)
+        {
+            var codigoMoneda = await contextoMivonex.Monedas.AsNoTracking().Where(m => m.MonedaLocal == 1).OrderBy(m => m.IdMoneda).Select(m => m.IdMoneda).FirstOrDefaultAsync(cancellationToken);
+            return codigoMoneda is null ? null : await ObtenerMonedaExtranjera(contextoMivonex, null, codigoMoneda, cancellationToken);
         }
     }
 }

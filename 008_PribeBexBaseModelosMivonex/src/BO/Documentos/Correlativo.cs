@@ -231,12 +231,12 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
         }
 
         /// <summary>
-        /// Reads the stored sequence row of this company, site and document (or control) type.
+        /// Reads the stored sequence row of this company, site, series and document (or control) type.
         /// </summary>
         internal void CargarEntidad(MivonexContext context)
         {
             int idDocumento = EsControl ? (int)TipoDocumentoControl : (int)GetTipo();
-            Entidad = context.Correlativo.FirstOrDefault(c => c.IdDocumento == idDocumento &&
+            Entidad = context.Correlativo.FirstOrDefault(c => c.IdDocumento == idDocumento && c.Serie == Serie &&
                 c.IdCompania == Compania.CodigoCompania && c.IdSedeCompania == Compania.CodigoSede);
             CargadoOk = Entidad != null;
         }

@@ -5,6 +5,7 @@ using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
+using static PribeBex.Base.Utils.Validacion;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Encabezados;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Inventario;

@@ -197,11 +197,11 @@ public abstract class InventarioRenglonBase : RenglonBase
         // The field is written directly, so no change notification is raised for CostoUnitario.
         // DatosIvaMi must already be set, because the call below dereferences it with !.
         _costoUnitario = precioBaseImponible;
-        // An exempt line puts the whole amount in the second slot with a zero first slot; a
-        // taxable line puts it in the first slot, followed by the quantity.
+        // An exempt line puts the whole amount in the exempt slot with a zero base; a taxable
+        // line puts it in the base, followed by the quantity.
         if (exentoIva)
         {
-            DatosIvaMi!.EstablecerMontoUnico(0.00m, precioBaseImponible * cantidad, cantidad,
+            DatosIvaMi!.EstablecerMontoUnico(0.00m, cantidad, precioBaseImponible * cantidad,
                 ivaClaseAlicuota);
         }
         else
@@ -403,7 +403,7 @@ public abstract class InventarioRenglonBase : RenglonBase
             // from VAT, stores zero instead of a stale value from an earlier save.
             entidad.Impuesto = 0.00m;
             entidad.AlicuotaImpuesto = 0.00m;
-            if (Monedas.TieneTasaDeCambioOk(TasaDeCambioPvp))
+            if (TasaDeCambioPvp?.Valido == true)
             {
                 entidad.ExtFactorCambio = TasaDeCambioPvp!.Tasa;
                 entidad.ExtMoneda = TasaDeCambioPvp.Divisa!.CodigoMoneda;
@@ -441,7 +441,7 @@ public abstract class InventarioRenglonBase : RenglonBase
             }
 
             entidad.UtilizaBalanzaVenta = UtilizaBalanzaVenta;
-            entidad.RequiereSeriales = RequiereSeriales ? 1 : 0;
+            entidad.RequiereSeriales = (byte)(RequiereSeriales ? 1 : 0);
             entidad.IdDeposito = Almacen;
             entidad.IdUnidad = _unidad;
             entidad.Cant = Cantidad;
@@ -453,9 +453,9 @@ public abstract class InventarioRenglonBase : RenglonBase
             entidad.CostoTotalNeto = _costoUnitario * entidad.Cant;
             entidad.DescuentoUnitario = DctoUnit;
             entidad.DescuentoTotalNeto = entidad.DescuentoUnitario * entidad.Cant;
-            entidad.CostoModificadoManual = CostoModificadoManual ? 1 : 0;
+            entidad.CostoModificadoManual = (byte)(CostoModificadoManual ? 1 : 0);
             entidad.ClaseI = (int)ClaseI;
-            entidad.Exento = _exento ? 1 : 0;
+            entidad.Exento = (byte)(_exento ? 1 : 0);
             entidad.ClaseIinc = (int?)ClaseIInc;
             entidad.ClaseIincExento = ClaseIInc == null ? null : false;
             entidad.ModoCantX1 = ModoCantidadX1;

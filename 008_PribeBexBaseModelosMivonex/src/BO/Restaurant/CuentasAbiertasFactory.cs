@@ -21,6 +21,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using FechaDb = PribeBex.DataContext.Mivonex.EntitiesInv.FechaDb;
+using Personal = PribeBex.DataContext.Mivonex.EntitiesInv.Personal;
+using PersonalCompaniaSede = PribeBex.DataContext.Mivonex.EntitiesInv.PersonalCompaniaSede;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant
 {
@@ -710,8 +713,8 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant
             */
             if (reentranteOk)
             {
-                // SolicitarProforma is a nullable bool: null means no pro-forma was requested, and
-                // its true/false value is passed on to TextoPlanoProforma.
+                // SolicitarProforma is nullable: null means no pro-forma was requested, and its
+                // value is the pro-forma mode passed on to TextoPlanoProforma (0 with detail).
                 if (cuenta.SolicitarProforma!=null)
                 {
                     if (cuenta.IdVenta != null)
@@ -720,7 +723,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant
                         {
                             // The plain-text pro-forma is kept on the result as well as being
                             // turned into the print job in the next step.
-                            resultado.CuentasAbiertas.UltimaProformaGenerada = await ExtensionesRestaurant.TextoPlanoProforma(contextoDb, contextoSecurity, cuenta.IdVenta.Value, (bool)cuenta.SolicitarProforma, false, cancellationToken);
+                            resultado.CuentasAbiertas.UltimaProformaGenerada = await ExtensionesRestaurant.TextoPlanoProforma(contextoDb, contextoSecurity, cuenta.IdVenta.Value, (int)cuenta.SolicitarProforma, false, cancellationToken);
 
                             resultado.PrinterProforma = await ExtensionesRestaurant.GenerarProforma(contextoDb, resultado.CuentasAbiertas.UltimaProformaGenerada, estacionDeTrabajo, cancellationToken);
                         }

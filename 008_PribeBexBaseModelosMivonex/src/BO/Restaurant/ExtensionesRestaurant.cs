@@ -205,7 +205,7 @@ public static class ExtensionesRestaurant
                 }
                 else
                 {
-                    textoPlano.AgregarEtiquetaMonto($"{Environment.NewLine}{RenglonProformaRestaurant.DescripcionCompleta(x, incluirDetalle)}  {x.Cant:N0} x {x.PrecioUnitario:N2} c/u", x.PrecioTotalNeto);
+                    textoPlano.AgregarEtiquetaMonto($"{System.Environment.NewLine}{RenglonProformaRestaurant.DescripcionCompleta(x, incluirDetalle)}  {x.Cant:N0} x {x.PrecioUnitario:N2} c/u", x.PrecioTotalNeto);
                 }
 
                 // A blank line separates items that carry compound options from the next line.

@@ -1,19 +1,12 @@
 using System.Linq.Expressions;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
-using PribeBex.Base.Modelos.Mivonex.BO.Menu;
 using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.Claves;
-using PribeBex.Base.Modelos.Mivonex.Fichas.ListadosRapidos.info;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
-using PribeBex.Base.Modelos.Mivonex.Ope;
 using PribeBex.Base.Modelos.Mivonex.Res;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.Base.Utils;
 using PribeBex.Base.Utils.Texto;
-using PribeBex.DataContext.Listados;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
-using PribeBex.DataContext.Mivonex.EntitiesMivonex;
-using PribeBex.Dto.Base;
-using PribeBex.Dto.Prime.Listados;
 using PribeBex.Dto.Mivonex.Models;
 using PribeBex.Dto.Mivonex.Models.Afiliados;
 using PribeBex.Dto.Mivonex.Models.Terceros;
@@ -23,8 +16,6 @@ using PribeBex.Dto.Mivonex.Mivonex.BO.Afiliados.Renglones;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Encabezados;
 using PribeBex.Prime.Models;
 using Microsoft.EntityFrameworkCore;
-using PribeBex.DataContext;
-using PribeBex.DataContext.Base.Config.Db;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Terceros;
 

@@ -23,6 +23,7 @@ using System.Threading.Tasks;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Encabezados;
 using PribeBex.Dto.Mivonex.Mivonex.BO.Inventario;
 using PribeBex.Base.Modelos.BO.Dinero;
+using Clientes = PribeBex.DataContext.Mivonex.EntitiesInv.Clientes;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas
 {

@@ -1,7 +1,6 @@
 using PribeBex.Base.Interfaces;
 using PribeBex.Base.Modelos.Mivonex.BO;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
-using PribeBex.Base.Modelos.Mivonex.Constantes;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.DataContext.Mivonex.Entities;
 using Microsoft.EntityFrameworkCore;

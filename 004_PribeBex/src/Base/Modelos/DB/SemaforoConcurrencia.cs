@@ -32,16 +32,20 @@ public class SemaforoConcurrencia
     }
 
     /// <summary>
-    /// La versión de la base de datos es la misma que se leyó. Sin versión leída no hay nada que comparar y se acepta.
+    /// La versión de la base de datos es la misma que se leyó; si no, lo anota en <see cref="HuboError"/> (así
+    /// CuentasAbiertasFactory.GuardarCuenta rechaza guardar una cuenta cargada con una versión vieja).
+    /// Sin versión leída no hay nada que comparar y se acepta.
     /// </summary>
     public bool Validar(byte[]? valorEnDb)
     {
         if (ValorActual is null) return true;
-        return valorEnDb is not null && ValorActual.AsSpan().SequenceEqual(valorEnDb);
+        var ok = valorEnDb is not null && ValorActual.AsSpan().SequenceEqual(valorEnDb);
+        if (!ok) HuboError = true;
+        return ok;
     }
 
     /// <summary>
-    /// Como <see cref="Validar"/>, pero anota el fallo en <see cref="HuboError"/>.
+    /// Igual que <see cref="Validar"/>.
     /// </summary>
     public bool TryValidar(byte[]? valorEnDb)
     {

@@ -57,4 +57,17 @@ public static class Extensiones
         texto = texto.Trim();
         return char.ToUpper(texto[0]) + texto[1..].ToLower();
     }
+
+    /// <summary>
+    /// Correo con el usuario oculto salvo su primera y última letra: "juanperez@gmail.com" da "j*******z@gmail.com".
+    /// </summary>
+    public static string? EnmascararEmail(this string? email)
+    {
+        if (string.IsNullOrWhiteSpace(email)) return email;
+        int arroba = email.IndexOf('@');
+        string usuario = arroba < 0 ? email : email[..arroba];
+        string dominio = arroba < 0 ? string.Empty : email[arroba..];
+        if (usuario.Length <= 2) return new string('*', usuario.Length) + dominio;
+        return usuario[0] + new string('*', usuario.Length - 2) + usuario[^1] + dominio;
+    }
 }

@@ -10,6 +10,16 @@ public class RequestModelBase
     public string? c { get; set; }
 
     public string? s { get; set; }
+
+    /// <summary>
+    /// Grupo de compañías (filtro de informes).
+    /// </summary>
+    public string? g { get; set; }
+
+    /// <summary>
+    /// Incluir operaciones intercompañía (filtro de informes; 0 = no).
+    /// </summary>
+    public int i { get; set; }
 }
 
 /// <summary>
@@ -25,7 +35,7 @@ public class RequestModelBase<T> : RequestModelBase
 /// </summary>
 public class RequestModelPinBase : RequestModelBase
 {
-    public string? Pin { get; set; }
+    public string? p { get; set; }
 }
 
 /// <summary>

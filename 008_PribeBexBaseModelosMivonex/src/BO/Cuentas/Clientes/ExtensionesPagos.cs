@@ -7,9 +7,9 @@ using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.DataContext.Mivonex.EntitiesSecurity;
 using PribeBex.Dto.Mivonex.Models;
 using PribeBex.Dto.Mivonex.Models.Cuentas.Clientes;
-using PribeBex.Prime.Linq;
 using PribeBex.Prime.Models;
 using Microsoft.EntityFrameworkCore;
+using FechaDb = PribeBex.DataContext.Mivonex.EntitiesInv.FechaDb;
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Cuentas.Clientes;
 

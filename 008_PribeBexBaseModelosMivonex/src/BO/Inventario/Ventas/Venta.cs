@@ -32,6 +32,7 @@ using System.Threading.Tasks;
 using IvaBd = PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva.Iva;
 using VentasBd = PribeBex.DataContext.Mivonex.EntitiesInv.Ventas;
 using CompaniasSede = PribeBex.DataContext.Mivonex.EntitiesInv.CompaniasSede;
+using FechaDb = PribeBex.DataContext.Mivonex.EntitiesInv.FechaDb;
 using DocumentosBd = PribeBex.DataContext.Mivonex.EntitiesInv.Documentos;
 using Transporte = PribeBex.Base.Modelos.Mivonex.BO.Restaurant.Transporte;
 
@@ -621,12 +622,12 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 				};
 
 				var r1 = await DocumentoFiscal.FuncionContexto_TieneDocumentoFiscal(contextoDb, idVenta,
-					asegurarUsuario: false,
+					reverso: false,
 					cancellationToken);
 				DocumentoCorrelativo = r1;
 
 				var r2 = await DocumentoFiscal.FuncionContexto_TieneDocumentoFiscal(contextoDb, idVenta,
-					asegurarUsuario: true,
+					reverso: true,
 					cancellationToken);
 				DocumentoReversoCorrelativo = r2;
 
@@ -635,7 +636,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 				{
 					var r3 = await DocumentoFiscal.FuncionContexto_TieneDocumentoFiscal(contextoDb,
 						entidadVenta.IdVentaAfectada!.Value,
-						asegurarUsuario: false,
+						reverso: false,
 						cancellationToken);
 					DocumentoCorrelativoAfectado = r3;
 				}

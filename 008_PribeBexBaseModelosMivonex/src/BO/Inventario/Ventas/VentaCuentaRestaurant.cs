@@ -14,6 +14,7 @@ using PribeBex.Dto.Mivonex.Mivonex.BO;
 using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
+using FechaDb = PribeBex.DataContext.Mivonex.EntitiesInv.FechaDb;
 
 
 namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
@@ -21,6 +22,11 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
     public class VentaCuentaRestaurant : Venta
     {
         UsuarioDbMivonex tk;
+
+        public VentaCuentaRestaurant(Companias.Compania compania, UsuarioDbMivonex usuario) : base(compania, usuario)
+        {
+            tk = usuario;
+        }
 
         public static async Task<bool> ProcesoContextoQuitarRenglonCuenta(
             MivonexInvContext contextoDb,

@@ -8,13 +8,8 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Cuentas
 
     using static PribeBex.Base.Modelos.Mivonex.Res.Texto;
 
-    using static PribeBex.Dto.Mivonex.Globals;
-
-    using static PribeBex.Prime.Helpers.CalendarioHelper;
-    using static PribeBex.Prime.Helpers.FormatoHelper;
-
     public class CxResumenFactory(BO.Companias.Compania compania
-                                        , Usuarios.UsuarioDbMivonex usuarioDbMivonex
+                                        , Mivonex.Usuarios.UsuarioDbMivonex usuarioDbMivonex
                                         , DateTime FechaDesde
                                         , DateTime FechaHasta)
         : ReporteFechaFactoryBase<ReporteCxResumen>(compania, usuarioDbMivonex, FechaDesde, FechaHasta)

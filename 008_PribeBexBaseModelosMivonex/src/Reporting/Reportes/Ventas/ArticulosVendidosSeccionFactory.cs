@@ -1,3 +1,11 @@
+using Microsoft.EntityFrameworkCore;
+using PribeBex.Base.Modelos.Mivonex.Res;
+using PribeBex.DataContext.Mivonex.EntitiesInv;
+using Cpa = PribeBex.Base.Modelos.Mivonex.BO.Companias;
+using MA = PribeBex.Prime.Models;
+using RErVen = PribeBex.Dto.Mivonex.Mivonex.Reporting.Reportes.Ventas;
+using Usu = PribeBex.Base.Modelos.Mivonex.Usuarios;
+
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas;
 
 public class ArticulosVendidosSeccionFactory : ReporteFechaMivonexInvContextFactoryBase<RErVen.ReporteArticulosVendidosSeccion>

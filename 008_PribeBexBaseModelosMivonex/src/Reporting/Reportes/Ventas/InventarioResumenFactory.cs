@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 
-using PribeBex.Base.Extensions;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
 using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas;
 using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones;
@@ -8,6 +7,7 @@ using PribeBex.Base.Modelos.Mivonex.Res;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.DataContext.Mivonex.Entities;
 using PribeBex.Prime.Models;
+using Cantidades = PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones.Cantidades;
 
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas;
 

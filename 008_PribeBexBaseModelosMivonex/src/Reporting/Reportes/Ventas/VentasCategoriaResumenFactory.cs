@@ -3,9 +3,9 @@ using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.Dto.Mivonex.Mivonex.Reporting.Reportes.Ventas;
-using PribeBex.Dto.Mivonex.Mivonex.Reporting.Solicitud.Reglas;
 using PribeBex.Prime.Models;
 using Microsoft.EntityFrameworkCore;
+using Cantidades = PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones.Cantidades;
 
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
 {

@@ -1,4 +1,3 @@
-using PribeBex.Prime.Extensiones;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
 using PribeBex.Base.Modelos.Mivonex.Res;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;

@@ -1,6 +1,4 @@
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
-using PribeBex.Base.Modelos.Mivonex.ModelosEf.Util.StaticClass;
-using PribeBex.Base.Modelos.Mivonex.Reporting.RangoFechas;
 using PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones;
 using PribeBex.Base.Modelos.Mivonex.Res;
 using PribeBex.Base.Modelos.Mivonex.Usuarios;

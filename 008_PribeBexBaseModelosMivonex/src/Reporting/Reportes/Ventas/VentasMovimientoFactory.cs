@@ -6,6 +6,7 @@ using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.Dto.Mivonex.Mivonex.Reporting.Reportes.Ventas;
 using PribeBex.Prime.Models;
 using Microsoft.EntityFrameworkCore;
+using Cantidades = PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones.Cantidades;
 
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas;
 

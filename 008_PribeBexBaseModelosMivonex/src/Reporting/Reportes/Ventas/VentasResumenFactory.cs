@@ -13,6 +13,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Res = PribeBex.Base.Modelos.Mivonex.Res;
+using Cantidades = PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas.Renglones.Cantidades;
 
 namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
 {

@@ -7,6 +7,11 @@ public class ClaveBase<T>
 {
     public T Codigo { get; set; }
 
+    /// <summary>
+    /// Texto que se sugiere al usuario para el elemento en una lista de resultados.
+    /// </summary>
+    public string? Sugestion { get; set; }
+
     public virtual string Titulo => Codigo?.ToString() ?? string.Empty;
 
     public override string ToString() => Titulo;

@@ -12,6 +12,11 @@ public class Divisa
     public string? Simbolo { get; set; }
 
     /// <summary>
+    /// Nombre de la moneda según los datos de región de .NET ("bolívar soberano"), o su código si no se conoce.
+    /// </summary>
+    public string? DescripcionMoneda => PribeBex.Prime.Models.MonedaModel.GetMonedaModel(CodigoMoneda).Nombre ?? CodigoMoneda;
+
+    /// <summary>
     /// Monto con dos decimales precedido del símbolo (o del código si no hay símbolo): "$ 1,234.50".
     /// Un monto null da cadena vacía.
     /// </summary>

@@ -5,6 +5,8 @@ namespace PribeBex.Base.Modelos.Fichas.ListadosRapidos;
 /// </summary>
 public class RenglonListadoTituloDescripcion
 {
+    public string? Codigo { get; set; }
+
     public string? Titulo { get; set; }
 
     public string? Descripcion { get; set; }
@@ -17,7 +19,7 @@ public class RenglonListadoTituloDescripcion
 /// </summary>
 public class RenglonListadoTituloDescripcion<T> : RenglonListadoTituloDescripcion
 {
-    public T Codigo { get; set; }
+    public new T Codigo { get; set; }
 }
 
 public class RenglonListadoTituloDescripcionMonto : RenglonListadoTituloDescripcion

@@ -38,7 +38,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva
         /// Same mapping for the inventory context, also flagging the rate as non-applicable when
         /// esNa is true.
         /// </summary>
-        public static AlicuotaIva GetAlicuotaImpuestoVentas(this PribeBex.DataContext.Mivonex.EntitiesInv.Impuestos entidad, Boolean esNa)
+        public static AlicuotaIva GetAlicuotaImpuestoVentas(this PribeBex.DataContext.Mivonex.EntitiesInv.Impuestos entidad, Boolean esNa = false)
         {
             var loAlicuota = new AlicuotaIva
             {

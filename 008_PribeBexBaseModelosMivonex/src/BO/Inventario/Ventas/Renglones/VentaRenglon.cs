@@ -136,7 +136,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas.Renglones
             // a non-exempt line does the reverse.
             if (exentoIva)
             {
-                DatosIvaMi.EstablecerMontoUnico(0, precioBaseImponible * cantidad, cantidad, ivaClaseAlicuota);
+                DatosIvaMi.EstablecerMontoUnico(0, cantidad, precioBaseImponible * cantidad, ivaClaseAlicuota);
             }
             else
             {

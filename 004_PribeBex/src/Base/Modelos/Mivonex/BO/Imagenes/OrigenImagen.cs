@@ -7,6 +7,8 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Imagenes;
 public enum OrigenImagen
 {
     OrigenImagenFichaItem = 1,
+    ITEM = OrigenImagenFichaItem,
+    Item = OrigenImagenFichaItem,
     OrigenImagenLogoReportes = 400,
     OrigenImagenFirmaCompania = 800,
     OrigenImagenDocumentoEntradaInventario=100,
@@ -23,9 +25,12 @@ public enum OrigenImagen
     OrigenImagenCierreCajaCierreLote=701,
     OrigenImagenCierreCajaOtrosDocumentos=702,
     OrigenImagenAdRotator = 703,
+    Rotator = OrigenImagenAdRotator,
     OrigenImagenDocumentoWaterMark = 704,
     OrigenImagenSolicitudItemAgregar =705,
+    SOLICITUD_ITEM_AGREGAR = OrigenImagenSolicitudItemAgregar,
     OrigenImagenNotificacionPagoCliente = 706,
+    NotificacionPago = OrigenImagenNotificacionPagoCliente,
     OrigenImagenRutaEntrega =707,
     
 }

@@ -10,5 +10,9 @@ public enum TipoAmbiente
     ConjuntoMesas=2,
     Barra=3,
     VentaCreditoClientesRegistrados = 4,
-    Delivery=5
+    Delivery=5,
+    /// <summary>
+    /// Terminal de punto de venta: mayor que los demás tipos, que son los ambientes de cuentas.
+    /// </summary>
+    TerminalDePuntoDeVenta = 6
 }

@@ -9,6 +9,52 @@ public class CierreDeCaja
 {
     public int? Jornada { get; set; }
 
+    public string? CodigoCaja { get; set; }
+
+    public string? CodigoCompania { get; set; }
+
+    public string? CodigoSede { get; set; }
+
+    /// <summary>
+    /// Del primer al último movimiento incluido en el cierre.
+    /// </summary>
+    public RangoFechasModel? RangoFechas { get; set; }
+
+    public string? DescriptorPeriodo { get; set; }
+
+    /// <summary>
+    /// El último movimiento de cierre registrado en la caja; los movimientos posteriores son los abiertos.
+    /// </summary>
+    public int? CodigoUltimoCierre { get; set; }
+
+    public int? JornadaAnterior { get; set; }
+
+    public DateTime? FechaCierreJornadaAnterior { get; set; }
+
+    public int? JornadaSiguiete { get; set; }
+
+    public DateTime? FechaCierreJornadaSiguiente { get; set; }
+
+    /// <summary>
+    /// Saldo por medio de pago y moneda, para cuadrar la caja.
+    /// </summary>
+    public List<MontoMonedaMedioDePago> Cuadre { get; set; } = [];
+
+    /// <summary>
+    /// Saldo de la caja en moneda local: la suma del cuadre.
+    /// </summary>
+    public decimal SaldoMonedaLocal => Cuadre?.Sum(c => c.MontoMonedaLocal) ?? 0m;
+
+    /// <summary>
+    /// Lote de transporte con que se cerró la caja.
+    /// </summary>
+    public int? NumeroDeComprobanteTransporte { get; set; }
+
+    /// <summary>
+    /// Por qué no se pudo cerrar la caja, si falló.
+    /// </summary>
+    public string? MensajeError { get; set; }
+
     public TotalesPorMonedaModel Fondeos { get; set; } = new() { Titulo = "FONDEOS" };
 
     public TotalesPorMonedaModel Ingresos { get; set; } = new() { Titulo = "INGRESOS" };
@@ -30,6 +76,10 @@ public class CierreDeCaja
     public TotalesPorMonedaModel IngresoCajaUsd { get; set; } = new() { Titulo = "INGRESOS MONEDA EXTRANJERA" };
 
     public TotalesPorMonedaModel EgresoCajaUsd { get; set; } = new() { Titulo = "EGRESOS MONEDA EXTRANJERA" };
+
+    public TotalesPorMonedaModel EgresosGenerales { get; set; } = new() { Titulo = "OTROS EGRESOS" };
+
+    public TotalesPorMonedaModel TotalCajaUsd { get; set; } = new() { Titulo = "TOTAL MONEDA EXTRANJERA" };
 
     public TotalesPorMonedaModel Propinas { get; set; } = new() { Titulo = "PROPINAS" };
 

@@ -10,4 +10,26 @@ public class InfoPagoValidacion
     public bool DisponibleContado { get; set; }
 
     public List<MedioDePago>? MediosDePagoDisponibles { get; set; }
+
+    /// <summary>
+    /// Monedas de la caja y factores del día.
+    /// </summary>
+    public Base.Modelos.BO.Dinero.ReferenciaMonetaria? Referencia { get; set; }
+
+    /// <summary>
+    /// Formas de pago con que se puede dar vuelto, primero las que lo permiten.
+    /// </summary>
+    public IReadOnlyList<MedioDePagoEncabezado>? FormasDePagoVuelto { get; set; }
+
+    public bool RequiereVuelto { get; set; }
+
+    public bool RequiereOVueltoAcumulado { get; set; }
+
+    public bool CajaValida { get; set; }
+
+    public decimal MontoCaja { get; set; }
+
+    public Base.Modelos.BO.Dinero.Moneda? MonedaCaja { get; set; }
+
+    public Base.Modelos.BO.Dinero.Moneda? MonedaCompania { get; set; }
 }

@@ -1,5 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using PribeBex.Base.Interfaces;
+using PribeBex.Base.Modelos.Mivonex.BO.Inventario;
+using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
 
 namespace PribeBex.Dto.Mivonex.Mivonex.BO.Encabezados;
 
@@ -13,6 +15,12 @@ public class InfoItemEncabezado : ObservableObject, IConsumeBaseDeDatos
     public string? DescripcionItem { get; set; }
 
     public int? PunteroImagen { get; set; }
+
+    public IvaClaseAlicuota ClaseI { get; set; }
+
+    public bool Exento { get; set; }
+
+    public TipoItem TipoItem { get; set; }
 
     public bool CargadoOk { get; set; }
 }

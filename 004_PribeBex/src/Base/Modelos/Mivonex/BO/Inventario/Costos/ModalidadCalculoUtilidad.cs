@@ -7,4 +7,5 @@ public enum ModalidadCalculoUtilidad: byte
 {
     CalculoUtilidadRespectoAlCosto = 0,
     CalculoUtilidadRespectoPrecioFinal=1,
+    MargenSobrePvp = CalculoUtilidadRespectoPrecioFinal,
 }

@@ -1,1 +1,0 @@
-namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Restaurant { } // TEMPORAL helper-008a: borrar

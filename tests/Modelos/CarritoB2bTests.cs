@@ -1,0 +1,37 @@
+using PribeBex.Base.Modelos.Mivonex.BO.CarritoPedidos;
+using PribeBex.Base.Modelos.Mivonex.BO.Companias;
+using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
+
+namespace Backend.Tests.Modelos;
+
+/// <summary>
+/// Carrito B2B (J22): agregar un renglón y quitarlo, en el carrito de un usuario nuevo de la compañía de la semilla.
+/// </summary>
+public class CarritoB2bTests
+{
+    [Fact]
+    public async Task Agrega_un_renglon_al_carrito_del_usuario_y_lo_quita()
+    {
+        using var sec = BaseDatosPrueba.Seguridad();
+        using var inv = BaseDatosPrueba.Inventario();
+        var compania = await Compania.GetCompania(sec, "EMP01", "DEF");
+        var usuario = await BaseDatosPrueba.VendedorAutenticadoAsync(sec, inv);
+        await BaseDatosPrueba.AsegurarRegistrosDefAsync(inv);
+        var item = await BaseDatosPrueba.CrearItemAsync(inv, 365m);
+        var factory = new CarritoPedidosFactory(compania, usuario) { ConfiguracionHablador = new ConfiguracionHablador() };
+
+        Assert.Null(await factory.ObtenerCarritoB2b(inv, sec));
+
+        var carrito = await factory.AgregarRenglonACarritoB2b(inv, sec, BaseDatosPrueba.Renglon(item, 2));
+
+        Assert.NotNull(carrito);
+        var agregado = Assert.Single(carrito.Renglones);
+        Assert.Equal((item, 2m), (agregado.Clave.Codigo, agregado.Cant));
+        // 2 x 365 más el 16% de IVA.
+        Assert.Equal(846.8m, carrito.MontoActual);
+        Assert.Equal(carrito.IdVenta, (await factory.ObtenerCarritoB2b(inv, sec))!.IdVenta);
+
+        var vacio = await factory.QuitarRenglonDelCarritoB2b(inv, sec, usuario, agregado.Id!.Value);
+        Assert.Empty(vacio.Renglones);
+    }
+}

@@ -1,0 +1,163 @@
+using System.Diagnostics;
+using System.Net.Http.Json;
+using System.Text.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Npgsql;
+
+namespace Backend.Tests.Server;
+
+/// <summary>
+/// El servidor TorraNex en proceso (WebApplicationFactory sobre su Program) con los stand-ins reales: el certificado
+/// de stubs/certs, el servidor de identidad de stubs/Identity en https://localhost:5001 (se reutiliza si ya responde,
+/// si no se arranca como proceso) y la base de datos preparada por stubs/db.
+/// </summary>
+public sealed class ServidorFixture : IAsyncLifetime
+{
+    public const string Autoridad = "https://localhost:5001";
+    public const string Usuario = "usuario@torranex.local";
+    public const string Contrasena = "Usuario.123";
+
+    /// <summary>
+    /// Base de datos propia de estas pruebas, preparada como la de stubs/db (tablas, vistas y semilla), para que los
+    /// datos que otras pruebas agregan a `mivonex` no cambien lo que el usuario sembrado ve.
+    /// </summary>
+    public const string BaseDatos = "mivonex_servidor";
+    public const string Cadena = "Server=localhost;Database=" + BaseDatos + ";User ID=postgres;Password=postgres";
+
+    public static readonly string Raiz = BuscarRaiz();
+
+    private Process? _identidad;
+
+    public WebApplicationFactory<Program> Fabrica { get; private set; } = null!;
+
+    /// <summary>Cliente http real (certificado de confianza del sistema) para hablar con el servidor de identidad.</summary>
+    public HttpClient Identidad { get; } = new(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(Autoridad) };
+
+    /// <summary>Cliente del servidor en proceso, en la dirección que el servidor de identidad conoce.</summary>
+    public HttpClient CrearCliente(bool manejarCookies = true) => Fabrica.CreateClient(new WebApplicationFactoryClientOptions
+    {
+        BaseAddress = new Uri("https://localhost:7001"),
+        AllowAutoRedirect = false,
+        HandleCookies = manejarCookies,
+    });
+
+    public async Task InitializeAsync()
+    {
+        Ejecutar("bash", "stubs/certs/make-cert.sh");
+        await PrepararBaseDatos();
+        // La cadena llega al Program como el resto de la configuración de la fábrica (argumentos del host).
+        Fabrica = new WebApplicationFactory<Program>()
+            .WithWebHostBuilder(b => b.UseSetting("ConnectionStrings:DefaultConnection", Cadena));
+        if (!await IdentidadResponde())
+        {
+            var dll = Directory.GetFiles(Path.Combine(Raiz, "stubs", "Identity", "bin"), "Identity.dll", SearchOption.AllDirectories)
+                .OrderByDescending(File.GetLastWriteTimeUtc).First();
+            _identidad = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\"")
+            {
+                WorkingDirectory = Path.Combine(Raiz, "stubs", "Identity"),
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            })!;
+            _identidad.OutputDataReceived += (_, _) => { };
+            _identidad.ErrorDataReceived += (_, _) => { };
+            _identidad.BeginOutputReadLine();
+            _identidad.BeginErrorReadLine();
+            var limite = DateTime.UtcNow.AddSeconds(60);
+            while (!await IdentidadResponde())
+            {
+                if (_identidad.HasExited || DateTime.UtcNow > limite)
+                    throw new InvalidOperationException("El servidor de identidad (stubs/Identity) no arrancó en https://localhost:5001.");
+                await Task.Delay(250);
+            }
+        }
+    }
+
+    public async Task DisposeAsync()
+    {
+        if (Fabrica is not null)
+            await Fabrica.DisposeAsync();
+        Identidad.Dispose();
+        if (_identidad is { HasExited: false })
+        {
+            _identidad.Kill(entireProcessTree: true);
+            await _identidad.WaitForExitAsync();
+        }
+    }
+
+    /// <summary>Access token del usuario sembrado por el grant password del servidor de identidad.</summary>
+    public async Task<string> ObtenerAccessToken()
+    {
+        using var respuesta = await Identidad.PostAsync("/connect/token", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            ["grant_type"] = "password",
+            ["client_id"] = "TorraNex",
+            ["client_secret"] = "TorraNex.Secreto",
+            ["username"] = Usuario,
+            ["password"] = Contrasena,
+            ["scope"] = "openid profile email api.mivonex",
+        }));
+        respuesta.EnsureSuccessStatusCode();
+        var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
+        return json.GetProperty("access_token").GetString()!;
+    }
+
+    private static async Task PrepararBaseDatos()
+    {
+        await using (var conexion = new NpgsqlConnection("Host=localhost;Database=postgres;Username=postgres;Password=postgres"))
+        {
+            await conexion.OpenAsync();
+            await using var borrar = new NpgsqlCommand($"DROP DATABASE IF EXISTS {BaseDatos} WITH (FORCE)", conexion);
+            await borrar.ExecuteNonQueryAsync();
+            await using var crear = new NpgsqlCommand($"CREATE DATABASE {BaseDatos}", conexion);
+            await crear.ExecuteNonQueryAsync();
+        }
+        // stubs/db/preparar-db.sh (run-tests.sh) ya lo compiló; si no, dotnet run lo compila.
+        var programa = Path.Combine(Raiz, "stubs", "db", "bin", "Release", "net10.0", "PrepararDb.dll");
+        Ejecutar("dotnet", File.Exists(programa)
+            ? $"\"{programa}\" \"{Cadena}\""
+            : $"run --project stubs/db/PrepararDb.csproj -c Release -- \"{Cadena}\"");
+    }
+
+    private async Task<bool> IdentidadResponde()
+    {
+        try
+        {
+            using var respuesta = await Identidad.GetAsync("/.well-known/openid-configuration");
+            return respuesta.IsSuccessStatusCode;
+        }
+        catch (HttpRequestException)
+        {
+            return false;
+        }
+    }
+
+    private static void Ejecutar(string programa, string argumentos)
+    {
+        using var proceso = Process.Start(new ProcessStartInfo(programa, argumentos)
+        {
+            WorkingDirectory = Raiz,
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+        })!;
+        var salida = proceso.StandardOutput.ReadToEndAsync();
+        var error = proceso.StandardError.ReadToEnd();
+        proceso.WaitForExit();
+        if (proceso.ExitCode != 0)
+            throw new InvalidOperationException($"{programa} {argumentos}: {salida.Result}{error}");
+    }
+
+    private static string BuscarRaiz()
+    {
+        var carpeta = new DirectoryInfo(AppContext.BaseDirectory);
+        while (carpeta is not null && !File.Exists(Path.Combine(carpeta.FullName, "Backend.sln")))
+            carpeta = carpeta.Parent;
+        return carpeta?.FullName ?? throw new InvalidOperationException("No se encontró Backend.sln.");
+    }
+}
+
+[CollectionDefinition(Nombre)]
+public sealed class ServidorColeccion : ICollectionFixture<ServidorFixture>
+{
+    public const string Nombre = "Servidor TorraNex";
+}
