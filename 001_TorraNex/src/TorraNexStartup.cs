@@ -245,18 +245,20 @@ namespace TorraNex
                 };
 
                 //Configuración de injección de seguridad para el visualizador swagger.
-                var securiryRequirement = new OpenApiSecurityRequirement
+                // The reference needs the document it lives in: without it the requirement is written as {} and
+                // Swagger UI sends no token.
+                Func<OpenApiDocument, OpenApiSecurityRequirement> securiryRequirement = d => new OpenApiSecurityRequirement
                 {
                     [new OpenApiSecuritySchemeReference(
                         referenceId: "oauth2",
-                        hostDocument: null,
+                        hostDocument: d,
                         externalResource: null)] = new List<string>()
                 };
 
                 // The "oauth2" id must match the referenceId in the requirement. The empty scope
                 // list means no particular scope is demanded.
                 options.AddSecurityDefinition("oauth2", securityScheme);
-                options.AddSecurityRequirement(d => securiryRequirement);
+                options.AddSecurityRequirement(securiryRequirement);
             });
 
             services.AddHttpContextAccessor();

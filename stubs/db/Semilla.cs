@@ -10,8 +10,9 @@ namespace PrepararDb;
 /// <summary>
 /// Small seed to try the jobs: company EMP01 / site DEF (inventory INV01) in bolívares (VES), a second
 /// currency USD with its rate, users (usuario@torranex.local with PIN 12345, INVITADO, DEMO, VENDEDOR1), a
-/// customer, two items with unit, layer, stock, barcode and price, and a restaurant area with tables and
-/// buttons. Company names, e-mail, tax id and addresses are stored encrypted, as the code decrypts them.
+/// customer, IVA 16 % (stored as the fraction 0.16: AlicuotaIva multiplies by it), two items with unit, layer,
+/// stock, barcode and price, and a restaurant area with tables and buttons. Company names, e-mail, tax id and
+/// addresses are stored encrypted, as the code decrypts them.
 /// </summary>
 internal static class Semilla
 {
@@ -72,7 +73,8 @@ internal static class Semilla
         inv.Marcas.Add(new Marcas { IdMarca = "GEN", Descripcion = "Genérica" });
         inv.Departamentos.AddRange(new Departamentos { IdDepartamento = "COM", Descripcion = "Comidas" },
             new Departamentos { IdDepartamento = "BEB", Descripcion = "Bebidas" });
-        inv.Impuestos.Add(new Impuestos { IdImpuesto = "IVA", Siglas = "IVA", Alicuota = 16, Activo = 1, Visible = 1, Clase = "IVA", CodigoImpuesto = "IVA" });
+        inv.Impuestos.Add(new Impuestos { IdImpuesto = "IVA", Siglas = "IVA", Alicuota = 0.16m, Activo = 1, Visible = 1, Clase = "General", IndiceClase = 1,
+            CodigoImpuesto = "IVA", TipoAlicuota = 0 });
         inv.Depositos.Add(new Depositos { IdDeposito = "DEP01", Descripcion = "Depósito principal", Inv = "INV01", DisponiblePuntoDeVenta = 1,
             DisponibleEntrada = 1, DisponibleSalida = 1, DisponibleAjuste = 1, DisponibleTrasladoDesde = 1, DisponibleTrasladoHasta = 1, ExistenciaReal = 1, FechaCreacion = ahora });
         inv.ListaDePrecios.Add(new ListaDePrecios { IdLista = "PVP", Descripcion = "Precio de venta", PrecisionDec = 2, VigenteSiempre = 1, Primera = 1 });

@@ -45,7 +45,7 @@ public class VentaTests
         Assert.Equal((1030m, 116.8m, 1146.8m, "VES"), (registro.SubTotal, registro.Impuestos, registro.GranTotal, registro.MonedaTransaccion));
         Assert.Equal((36.5m, "USD"), (registro.FactorDeCambioUtilizado, registro.MonedaExtranjeraUtilizada));
         Assert.Equal(31.42m, decimal.Round(registro.GranTotalSegunTasaDeCambio, 2));
-        // La estación que guardó la venta es la que el registro (stubs: archivo) conserva entre ejecuciones.
+        // La estación que guardó la venta es la que el registro de Windows (aquí un archivo) conserva entre ejecuciones.
         Assert.Equal(EstacionDeTrabajo.GetEstacionDeTrabajo(inv)!.IdWS, registro.Estacion);
 
         var leida = new VentaCuentaRestaurant(compania, venta.UsuarioDbMivonex);

@@ -1,5 +1,7 @@
 using System.Diagnostics;
+using System.Net;
 using System.Net.Http.Json;
+using System.Net.Sockets;
 using System.Text.Json;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -8,31 +10,28 @@ using Npgsql;
 namespace Backend.Tests.Server;
 
 /// <summary>
-/// El servidor TorraNex en proceso (WebApplicationFactory sobre su Program) con los stand-ins reales: el certificado
-/// de stubs/certs, el servidor de identidad de stubs/Identity en https://localhost:5001 (se reutiliza si ya responde,
-/// si no se arranca como proceso) y la base de datos preparada por stubs/db.
+/// El servidor TorraNex en proceso (WebApplicationFactory sobre su Program) con los stand-ins reales: el certificado de
+/// stubs/certs, el servidor de identidad de stubs/Identity (un proceso) y una base de datos preparada por stubs/db.
+/// Servidor de identidad y base de datos son propios de cada corrida (puerto libre, nombre con el id del proceso), así
+/// que ni otras pruebas ni otra corrida a la vez cambian lo que el usuario sembrado ve.
 /// </summary>
 public sealed class ServidorFixture : IAsyncLifetime
 {
-    public const string Autoridad = "https://localhost:5001";
     public const string Usuario = "usuario@torranex.local";
     public const string Contrasena = "Usuario.123";
 
-    /// <summary>
-    /// Base de datos propia de estas pruebas, preparada como la de stubs/db (tablas, vistas y semilla), para que los
-    /// datos que otras pruebas agregan a `mivonex` no cambien lo que el usuario sembrado ve.
-    /// </summary>
-    public const string BaseDatos = "mivonex_servidor";
-    public const string Cadena = "Server=localhost;Database=" + BaseDatos + ";User ID=postgres;Password=postgres";
-
     public static readonly string Raiz = BuscarRaiz();
+
+    public string BaseDatos { get; } = $"mivonex_servidor_{Environment.ProcessId}";
+    public string Cadena => $"Server=localhost;Database={BaseDatos};User ID=postgres;Password=postgres";
+    public string Autoridad { get; } = $"https://localhost:{PuertoLibre()}";
 
     private Process? _identidad;
 
     public WebApplicationFactory<Program> Fabrica { get; private set; } = null!;
 
     /// <summary>Cliente http real (certificado de confianza del sistema) para hablar con el servidor de identidad.</summary>
-    public HttpClient Identidad { get; } = new(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(Autoridad) };
+    public HttpClient Identidad { get; private set; } = null!;
 
     /// <summary>Cliente del servidor en proceso, en la dirección que el servidor de identidad conoce.</summary>
     public HttpClient CrearCliente(bool manejarCookies = true) => Fabrica.CreateClient(new WebApplicationFactoryClientOptions
@@ -46,43 +45,26 @@ public sealed class ServidorFixture : IAsyncLifetime
     {
         Ejecutar("bash", "stubs/certs/make-cert.sh");
         await PrepararBaseDatos();
-        // La cadena llega al Program como el resto de la configuración de la fábrica (argumentos del host).
-        Fabrica = new WebApplicationFactory<Program>()
-            .WithWebHostBuilder(b => b.UseSetting("ConnectionStrings:DefaultConnection", Cadena));
-        if (!await IdentidadResponde())
-        {
-            var dll = Directory.GetFiles(Path.Combine(Raiz, "stubs", "Identity", "bin"), "Identity.dll", SearchOption.AllDirectories)
-                .OrderByDescending(File.GetLastWriteTimeUtc).First();
-            _identidad = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\"")
-            {
-                WorkingDirectory = Path.Combine(Raiz, "stubs", "Identity"),
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            })!;
-            _identidad.OutputDataReceived += (_, _) => { };
-            _identidad.ErrorDataReceived += (_, _) => { };
-            _identidad.BeginOutputReadLine();
-            _identidad.BeginErrorReadLine();
-            var limite = DateTime.UtcNow.AddSeconds(60);
-            while (!await IdentidadResponde())
-            {
-                if (_identidad.HasExited || DateTime.UtcNow > limite)
-                    throw new InvalidOperationException("El servidor de identidad (stubs/Identity) no arrancó en https://localhost:5001.");
-                await Task.Delay(250);
-            }
-        }
+        await ArrancarIdentidad();
+        // Llegan al Program como el resto de la configuración de la fábrica (argumentos del host), antes de que
+        // TorraNexStartup los lea.
+        Fabrica = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
+            .UseSetting("ConnectionStrings:DefaultConnection", Cadena)
+            .UseSetting("ApiAuthority:Authority", Autoridad)
+            .UseSetting("OpenIdConnect:Authority", Autoridad));
     }
 
     public async Task DisposeAsync()
     {
         if (Fabrica is not null)
             await Fabrica.DisposeAsync();
-        Identidad.Dispose();
+        Identidad?.Dispose();
         if (_identidad is { HasExited: false })
         {
             _identidad.Kill(entireProcessTree: true);
             await _identidad.WaitForExitAsync();
         }
+        await EjecutarSql($"DROP DATABASE IF EXISTS {BaseDatos} WITH (FORCE)");
     }
 
     /// <summary>Access token del usuario sembrado por el grant password del servidor de identidad.</summary>
@@ -102,21 +84,44 @@ public sealed class ServidorFixture : IAsyncLifetime
         return json.GetProperty("access_token").GetString()!;
     }
 
-    private static async Task PrepararBaseDatos()
+    private async Task PrepararBaseDatos()
     {
-        await using (var conexion = new NpgsqlConnection("Host=localhost;Database=postgres;Username=postgres;Password=postgres"))
-        {
-            await conexion.OpenAsync();
-            await using var borrar = new NpgsqlCommand($"DROP DATABASE IF EXISTS {BaseDatos} WITH (FORCE)", conexion);
-            await borrar.ExecuteNonQueryAsync();
-            await using var crear = new NpgsqlCommand($"CREATE DATABASE {BaseDatos}", conexion);
-            await crear.ExecuteNonQueryAsync();
-        }
+        await EjecutarSql($"DROP DATABASE IF EXISTS {BaseDatos} WITH (FORCE)");
+        await EjecutarSql($"CREATE DATABASE {BaseDatos}");
         // stubs/db/preparar-db.sh (run-tests.sh) ya lo compiló; si no, dotnet run lo compila.
         var programa = Path.Combine(Raiz, "stubs", "db", "bin", "Release", "net10.0", "PrepararDb.dll");
         Ejecutar("dotnet", File.Exists(programa)
             ? $"\"{programa}\" \"{Cadena}\""
             : $"run --project stubs/db/PrepararDb.csproj -c Release -- \"{Cadena}\"");
+    }
+
+    /// <summary>
+    /// stubs/Identity (compilado por la referencia del proyecto de pruebas) en el puerto de Autoridad, con esa misma
+    /// dirección como emisor de los tokens.
+    /// </summary>
+    private async Task ArrancarIdentidad()
+    {
+        var dll = Directory.GetFiles(Path.Combine(Raiz, "stubs", "Identity", "bin"), "Identity.dll", SearchOption.AllDirectories)
+            .OrderByDescending(File.GetLastWriteTimeUtc).First();
+        _identidad = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Autoridad} --Identidad:Authority={Autoridad}")
+        {
+            WorkingDirectory = Path.Combine(Raiz, "stubs", "Identity"),
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+        })!;
+        _identidad.OutputDataReceived += (_, _) => { };
+        _identidad.ErrorDataReceived += (_, _) => { };
+        _identidad.BeginOutputReadLine();
+        _identidad.BeginErrorReadLine();
+
+        Identidad = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(Autoridad) };
+        var limite = DateTime.UtcNow.AddSeconds(60);
+        while (!await IdentidadResponde())
+        {
+            if (_identidad.HasExited || DateTime.UtcNow > limite)
+                throw new InvalidOperationException($"El servidor de identidad (stubs/Identity) no arrancó en {Autoridad}.");
+            await Task.Delay(250);
+        }
     }
 
     private async Task<bool> IdentidadResponde()
@@ -130,6 +135,23 @@ public sealed class ServidorFixture : IAsyncLifetime
         {
             return false;
         }
+    }
+
+    private static int PuertoLibre()
+    {
+        var escucha = new TcpListener(IPAddress.Loopback, 0);
+        escucha.Start();
+        var puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
+        escucha.Stop();
+        return puerto;
+    }
+
+    private static async Task EjecutarSql(string sql)
+    {
+        await using var conexion = new NpgsqlConnection("Host=localhost;Database=postgres;Username=postgres;Password=postgres");
+        await conexion.OpenAsync();
+        await using var comando = new NpgsqlCommand(sql, conexion);
+        await comando.ExecuteNonQueryAsync();
     }
 
     private static void Ejecutar(string programa, string argumentos)

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 namespace Backend.Tests.Server;
 
 /// <summary>
-/// J01, J03, J07, J08 y el 401 de JwtBearer, por el servidor real (su Program) con los stand-ins.
+/// J01, J03, J04, J07, J08 y el 401 de JwtBearer, por el servidor real (su Program) con los stand-ins.
 /// </summary>
 [Collection(ServidorColeccion.Nombre)]
 public class ServidorTests(ServidorFixture f)
@@ -41,7 +41,7 @@ public class ServidorTests(ServidorFixture f)
         using var login = await cliente.GetAsync("/Account/Login?returnUrl=/");
         Assert.Equal(HttpStatusCode.Redirect, login.StatusCode);
         var autorizar = login.Headers.Location!;
-        Assert.StartsWith(ServidorFixture.Autoridad + "/connect/authorize", autorizar.AbsoluteUri);
+        Assert.StartsWith(f.Autoridad + "/connect/authorize", autorizar.AbsoluteUri);
 
         // El servidor de identidad inicia la sesión del usuario configurado y devuelve el código (form_post o query).
         using var codigo = await f.Identidad.GetAsync(autorizar);
@@ -89,6 +89,19 @@ public class ServidorTests(ServidorFixture f)
 
         Assert.True(json.GetProperty("respuestaOk").GetBoolean(), json.ToString());
         Assert.NotEmpty(json.GetProperty("contenido").EnumerateArray());
+    }
+
+    [Fact]
+    public async Task J04_SwaggerEnDesarrolloPideElTokenOAuth2DelServidorDeIdentidad()
+    {
+        using var respuesta = await f.CrearCliente().GetAsync("/swagger/v1/swagger.json");
+        var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
+
+        Assert.Equal(HttpStatusCode.OK, respuesta.StatusCode);
+        Assert.Equal(f.Autoridad + "/connect/token", json.GetProperty("components").GetProperty("securitySchemes")
+            .GetProperty("oauth2").GetProperty("flows").GetProperty("authorizationCode").GetProperty("tokenUrl").GetString());
+        // Sin el requisito de seguridad, Swagger UI no manda el token en las llamadas.
+        Assert.True(json.GetProperty("security")[0].TryGetProperty("oauth2", out _));
     }
 
     [Fact]

@@ -1412,13 +1412,13 @@ public partial class MivonexContext
         modelBuilder.Entity<Membresias>(entity => entity.HasKey(e => e.IdMembresia));
         modelBuilder.Entity<Mesas>(entity =>
         {
-            entity.HasKey(e => e.IdMesa);
+            entity.HasKey(e => new { e.IdAmbiente, e.IdMesa });
             entity.HasOne(d => d.IdAmbienteNavigation).WithMany(p => p.Mesas).HasForeignKey(d => d.IdAmbiente);
         });
         modelBuilder.Entity<MesasBarcode>(entity =>
         {
             entity.HasKey(e => e.IdAmbiente);
-            entity.HasOne(d => d.Mesas).WithMany(p => p.MesasBarcode).HasForeignKey(d => d.IdMesa);
+            entity.HasOne(d => d.Mesas).WithMany(p => p.MesasBarcode).HasForeignKey(d => new { d.IdAmbiente, d.IdMesa });
         });
         modelBuilder.Entity<MldatosEmpresa>(entity =>
         {
@@ -2530,7 +2530,7 @@ public partial class MivonexContext
         {
             entity.HasKey(e => new { e.IdVenta, e.IdAmbiente, e.IdMesa });
             entity.HasOne(d => d.IdVentaNavigation).WithMany(p => p.VentasMesa).HasForeignKey(d => d.IdVenta);
-            entity.HasOne(d => d.Mesas).WithMany(p => p.VentasMesa).HasForeignKey(d => d.IdMesa);
+            entity.HasOne(d => d.Mesas).WithMany(p => p.VentasMesa).HasForeignKey(d => new { d.IdAmbiente, d.IdMesa });
         });
         modelBuilder.Entity<VentasMetas>(entity =>
         {

@@ -571,7 +571,7 @@ public partial class MivonexInvContext : DbContext
         modelBuilder.Entity<Marcas>(entity => entity.HasKey(e => e.IdMarca));
         modelBuilder.Entity<Mesas>(entity =>
         {
-            entity.HasKey(e => e.IdMesa);
+            entity.HasKey(e => new { e.IdAmbiente, e.IdMesa });
             entity.HasOne(d => d.IdAmbienteNavigation).WithMany(p => p.Mesas).HasForeignKey(d => d.IdAmbiente);
         });
         modelBuilder.Entity<Monedas>(entity =>

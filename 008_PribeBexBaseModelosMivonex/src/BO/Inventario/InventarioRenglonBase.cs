@@ -1,10 +1,10 @@
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
 using PribeBex.Base.Modelos.BO.Dinero;
+using PribeBex.Base.Modelos.Fichas.Renglones;
 using PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva;
 using PribeBex.Base.Modelos.Mivonex.Datos.Mivonex;
 using PribeBex.Base.Tipos.Impuestos.Nacionales.Iva;
-using PribeBex.Base.Modelos.Fichas.Renglones;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using Microsoft.EntityFrameworkCore;
 
