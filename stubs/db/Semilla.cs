@@ -77,7 +77,7 @@ internal static class Semilla
             CodigoImpuesto = "IVA", TipoAlicuota = 0 });
         inv.Depositos.Add(new Depositos { IdDeposito = "DEP01", Descripcion = "Depósito principal", Inv = "INV01", DisponiblePuntoDeVenta = 1,
             DisponibleEntrada = 1, DisponibleSalida = 1, DisponibleAjuste = 1, DisponibleTrasladoDesde = 1, DisponibleTrasladoHasta = 1, ExistenciaReal = 1, FechaCreacion = ahora });
-        inv.ListaDePrecios.Add(new ListaDePrecios { IdLista = "PVP", Descripcion = "Precio de venta", PrecisionDec = 2, VigenteSiempre = 1, Primera = 1 });
+        inv.ListaDePrecios.Add(new ListaDePrecios { IdLista = "PVP", Descripcion = "Precio de venta", PrecisionDec = 2, VigenteSiempre = 1, Primera = 1, MostrarEnHablador = 1 });
 
         // (code, description, department, barcode, cost, price in VES, stock)
         (string Codigo, string Descripcion, string Departamento, string Barcode, decimal Costo, decimal Precio, decimal Existencia)[] items =
@@ -99,9 +99,13 @@ internal static class Semilla
                 Cantidad = i.Existencia, FechaAjuste = ahora, Puesto = "A1" });
             inv.Barcodes.Add(new Barcodes { Barcode = i.Barcode, IdItem = i.Codigo, IdUnidad = "UND" });
             inv.Precios.Add(new Precios { Inv = "INV01", IdLista = "PVP", IdItem = i.Codigo, IdUnidad = "UND", ItemCapaCodigo = "DEF", Precio = i.Precio,
-                PrecioExt = Math.Round(i.Precio / TasaUsd, 2), MonedaTransaccion = "VES", FechaAjuste = ahora, Exento = 0 });
+                PrecioExt = Math.Round(i.Precio / TasaUsd, 2), MonedaTransaccion = "VES", FechaAjuste = ahora, Exento = 0, Fijo = 1 });
         }
 
+        // DEF: the final consumer a new sale starts with, and the staff code a bill uses when the user has no seller.
+        inv.Clientes.Add(new Inv.Clientes { IdCliente = "DEF", Descripcion = "CONSUMIDOR FINAL", Rif = "", Activo = 1 });
+        inv.ClientesSedes.Add(new ClientesSedes { IdCliente = "DEF", IdSede = "DEF", Descripcion = "Principal", Activo = 1, EsPrincipal = 1 });
+        inv.Personal.Add(new Inv.Personal { IdPersonal = "DEF", Nombre = "Predeterminado" });
         inv.Clientes.Add(new Inv.Clientes { IdCliente = "V12345678", Descripcion = "Cliente de contado", Rif = "V-12345678", Email = "cliente@torranex.local",
             Activo = 1, WhatsAppPrefijo = "58", WhatsAppNumero = "4141234567" });
         inv.ClientesSedes.Add(new ClientesSedes { IdCliente = "V12345678", IdSede = "DEF", Descripcion = "Principal", Activo = 1, EsPrincipal = 1 });
