@@ -50,6 +50,9 @@ namespace TorraNex
 
             // opciones servicio Syretro
             services.Configure<OpcionesSrv>(config.GetSection("OpcionesSrv"));
+            // carpeta de archivos subidos (api/archivos); sin el ajuste, la del código (C:\SyretroPocketServer\Uploads)
+            if (config["OpcionesSrv:RutaUploads"] is { Length: > 0 } rutaUploads)
+                PribeBex.Base.Modelos.Mivonex.BO.Imagenes.ExtensionesImagenes.RutaInicioUpload = Directory.CreateDirectory(rutaUploads).FullName;
 
             services.AddControllers();
             services.AddEndpointsApiExplorer();

@@ -78,12 +78,16 @@ internal static class Semilla
         inv.Depositos.Add(new Depositos { IdDeposito = "DEP01", Descripcion = "Depósito principal", Inv = "INV01", DisponiblePuntoDeVenta = 1,
             DisponibleEntrada = 1, DisponibleSalida = 1, DisponibleAjuste = 1, DisponibleTrasladoDesde = 1, DisponibleTrasladoHasta = 1, ExistenciaReal = 1, FechaCreacion = ahora });
         inv.ListaDePrecios.Add(new ListaDePrecios { IdLista = "PVP", Descripcion = "Precio de venta", PrecisionDec = 2, VigenteSiempre = 1, Primera = 1, MostrarEnHablador = 1 });
+        // DEF: the list a lookup by barcode (InfoItemVentaBarcode) prices with.
+        inv.ListaDePrecios.Add(new ListaDePrecios { IdLista = "DEF", Descripcion = "Precio de lista", PrecisionDec = 2, VigenteSiempre = 1 });
 
         // (code, description, department, barcode, cost, price in VES, stock)
         (string Codigo, string Descripcion, string Departamento, string Barcode, decimal Costo, decimal Precio, decimal Existencia)[] items =
         [
             ("ITEM01", "Hamburguesa clásica", "COM", "7590000000011", 150m, 365m, 25m),
             ("ITEM02", "Refresco 355 ml", "BEB", "7590000000028", 40m, 73m, 48m),
+            // The code the item lookup smoke test (api/test) asks for.
+            ("COMPO", "Combo hamburguesa y refresco", "COM", "7590000000035", 190m, 420m, 10m),
         ];
         foreach (var i in items)
         {
@@ -98,24 +102,38 @@ internal static class Semilla
             inv.Cantidades.Add(new Inv.Cantidades { Inv = "INV01", IdDeposito = "DEP01", IdItem = i.Codigo, IdUnidad = "UND", ItemCapaCodigo = "DEF",
                 Cantidad = i.Existencia, FechaAjuste = ahora, Puesto = "A1" });
             inv.Barcodes.Add(new Barcodes { Barcode = i.Barcode, IdItem = i.Codigo, IdUnidad = "UND" });
-            inv.Precios.Add(new Precios { Inv = "INV01", IdLista = "PVP", IdItem = i.Codigo, IdUnidad = "UND", ItemCapaCodigo = "DEF", Precio = i.Precio,
-                PrecioExt = Math.Round(i.Precio / TasaUsd, 2), MonedaTransaccion = "VES", FechaAjuste = ahora, Exento = 0, Fijo = 1 });
+            foreach (var lista in new[] { "PVP", "DEF" })
+                inv.Precios.Add(new Precios { Inv = "INV01", IdLista = lista, IdItem = i.Codigo, IdUnidad = "UND", ItemCapaCodigo = "DEF", Precio = i.Precio,
+                    PrecioExt = Math.Round(i.Precio / TasaUsd, 2), MonedaTransaccion = "VES", FechaAjuste = ahora, Exento = 0, Fijo = 1 });
         }
 
         // DEF: the final consumer a new sale starts with, and the staff code a bill uses when the user has no seller.
         inv.Clientes.Add(new Inv.Clientes { IdCliente = "DEF", Descripcion = "CONSUMIDOR FINAL", Rif = "", Activo = 1 });
         inv.ClientesSedes.Add(new ClientesSedes { IdCliente = "DEF", IdSede = "DEF", Descripcion = "Principal", Activo = 1, EsPrincipal = 1 });
         inv.Personal.Add(new Inv.Personal { IdPersonal = "DEF", Nombre = "Predeterminado" });
-        inv.Clientes.Add(new Inv.Clientes { IdCliente = "V12345678", Descripcion = "Cliente de contado", Rif = "V-12345678", Email = "cliente@torranex.local",
+        inv.Clientes.Add(new Inv.Clientes { IdCliente = "V12345678", Descripcion = "Cliente de contado", Rif = "V-12345678-1", Email = "cliente@torranex.local",
             Activo = 1, WhatsAppPrefijo = "58", WhatsAppNumero = "4141234567" });
         inv.ClientesSedes.Add(new ClientesSedes { IdCliente = "V12345678", IdSede = "DEF", Descripcion = "Principal", Activo = 1, EsPrincipal = 1 });
+        // Pickers: one parish of the company's country and one bank account; purchase requisition priorities and a segment.
+        inv.DireccionesEstados.Add(new DireccionesEstados { IdPais = "VE", IdEstado = "DC", Nombre = "Distrito Capital", Etiqueta = "Distrito" });
+        inv.DireccionesMunicipios.Add(new DireccionesMunicipios { IdPais = "VE", IdEstado = "DC", IdMunicipio = "LIB", Nombre = "Libertador", Etiqueta = "Municipio" });
+        inv.DireccionesParroquias.Add(new DireccionesParroquias { IdPais = "VE", IdEstado = "DC", IdMunicipio = "LIB", IdParroquia = "CAT", Nombre = "Catedral", Etiqueta = "Parroquia", Zp = "1010" });
+        inv.Bancos.Add(new Bancos { Idbanco = "BNC01", Descripcion = "Banco Uno", IdPais = "VE" });
+        inv.CuentasBancos.Add(new CuentasBancos { IdCb = "CB01", IdBanco = "BNC01", IdCompania = "EMP01", Moneda = "VES", Activo = 1, FechaCreacion = ahora });
+        inv.Prioridades.AddRange(Enum.GetValues<PribeBex.Base.Tipos.Prioridad>().Select(p => new Prioridades { Id = (int)p, Descripcion = p.ToString() }));
+        inv.RequisicionComprasSegmentos.Add(new RequisicionComprasSegmentos { Id = 1, Descripcion = "General" });
 
         // Restaurant: one area with two tables, a kitchen printer area and a button tree (folder > item).
         inv.Ambientes.Add(new Ambientes { IdAmbiente = "SALON", Descripcion = "Salón", Activo = 1, CopiarBotoneraDesde = "", NombreMesaSingular = "Mesa", NombreMesaPlural = "Mesas" });
         inv.Mesas.AddRange(new Mesas { IdMesa = "M01", IdAmbiente = "SALON", Descripcion = "Mesa 1", Activa = 1, NumeroPuestos = 4 },
             new Mesas { IdMesa = "M02", IdAmbiente = "SALON", Descripcion = "Mesa 2", Activa = 1, NumeroPuestos = 2 });
-        var cocina = new AreasComanda { IdAreaComanda = "COCINA", Descripcion = "Cocina", UbicacionImpresora = "COCINA" };
+        var cocina = new AreasComanda { IdAreaComanda = "COCINA", Descripcion = "Cocina", UbicacionImpresora = "COCINA",
+            UbicacionPlantilla = "antareplantillas://cocina", ImprimeProforma = true };
         inv.AreasComanda.Add(cocina);
+        // The kitchen ticket template (module REPORTES, report 95) the area points to.
+        inv.PlantillasImpresion.Add(new PlantillasImpresion { IdCompania = "EMP01", IdSedeCompania = "DEF", IdModulo = "REPORTES", IdReporte = 95, Modo = 0,
+            NombreArchivo = "cocina", Activo = true, Fecha = ahora,
+            PlantillaTexto = "[N][C]{cpoTITULOCOMANDA}\n{cpoTituloMesa} #{cpoIDCOMANDA}\n[DETALLE]\n{cpoCANTIDAD,3:0.##} {cpoDESCRIPCIONITEM}\n  {cpoNOTASCOMANDA}\n[/DETALLE]" });
         var carpeta = new Pos03Botones { Padre = 0, Nombre = "Comidas", Descripcion = "Comidas", Orden = "01", Activo = 1, IdAmbiente = "SALON" };
         inv.Pos03Botones.Add(carpeta);
         await Guardar(inv);
@@ -124,6 +142,9 @@ internal static class Semilla
                 IdItem = "ITEM01", IdUnidad = "UND", IdLista = "PVP", IdDeposito = "DEP01", Cant = 1, IdAreaComanda = { cocina } },
             new Pos03Botones { Padre = 0, Nombre = "Refresco", Descripcion = "Refresco 355 ml", Orden = "02", Activo = 1, IdAmbiente = "SALON",
                 IdItem = "ITEM02", IdUnidad = "UND", IdLista = "PVP", IdDeposito = "DEP01", Cant = 1 });
+        // An open physical stock count (EsChequeo) with one line to count: ITEM01 in DEP01.
+        inv.AjusteInventario.Add(new AjusteInventario { EsChequeo = true, Fecha = ahora, IdCompania = "EMP01", IdSedeCompania = "DEF", Inv = "INV01", MonedaTransaccion = "VES",
+            AjusteInventarioRenglones = { new AjusteInventarioRenglones { Inv = "INV01", IdItem = "ITEM01", IdUnidad = "UND", ItemCapaCodigo = "DEF", IdDeposito = "DEP01", Fecha = ahora } } });
         await Guardar(inv);
     }
 }

@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Http.Json;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Text.Json;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -169,12 +170,16 @@ public sealed class ServidorFixture : IAsyncLifetime
             throw new InvalidOperationException($"{programa} {argumentos}: {salida.Result}{error}");
     }
 
-    private static string BuscarRaiz()
+    // Con --artifacts-path la salida queda fuera del repositorio: entonces se busca desde la carpeta de este archivo fuente.
+    private static string BuscarRaiz([CallerFilePath] string fuente = "") =>
+        Subir(AppContext.BaseDirectory) ?? Subir(Path.GetDirectoryName(fuente)!) ?? throw new InvalidOperationException("No se encontró Backend.sln.");
+
+    private static string? Subir(string desde)
     {
-        var carpeta = new DirectoryInfo(AppContext.BaseDirectory);
+        var carpeta = new DirectoryInfo(desde);
         while (carpeta is not null && !File.Exists(Path.Combine(carpeta.FullName, "Backend.sln")))
             carpeta = carpeta.Parent;
-        return carpeta?.FullName ?? throw new InvalidOperationException("No se encontró Backend.sln.");
+        return carpeta?.FullName;
     }
 }
 

@@ -38,7 +38,7 @@ public class ArchivosController : SyretroController {
             respuesta = await ExtensionesImagenes.RegistrarArchivoExterno(servicio.SecurityContext,
                 formFile.FileName, formFile.ContentType, HttpContext.Connection.RemoteIpAddress);
 
-            const string uploadDir = @"C:\SyretroPocketServer\Uploads";
+            string uploadDir = ExtensionesImagenes.RutaInicioUpload;
 
             var filePath = Path.Combine(uploadDir, respuesta.Sugestion);
 
@@ -69,7 +69,7 @@ public class ArchivosController : SyretroController {
             });
 
             if (respuesta != null && respuesta.Id > 0) {
-                const string baseDir = @"C:\SyretroPocketServer\Uploads"; // mismo directorio usado para guardar
+                string baseDir = ExtensionesImagenes.RutaInicioUpload; // mismo directorio usado para guardar
                 var filePath = Path.Combine(baseDir, respuesta.Nombre);
 
                 if (System.IO.File.Exists(filePath)) {

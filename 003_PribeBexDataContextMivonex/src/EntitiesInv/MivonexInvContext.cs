@@ -695,7 +695,8 @@ public partial class MivonexInvContext : DbContext
             entity.HasOne(d => d.MonedaExtranjeraNavigation).WithMany(p => p.PreciosMonedaExtranjeraNavigation).HasForeignKey(d => d.MonedaExtranjera);
             entity.HasOne(d => d.MonedaTransaccionNavigation).WithMany(p => p.PreciosMonedaTransaccionNavigation).HasForeignKey(d => d.MonedaTransaccion);
         });
-        modelBuilder.Entity<Prioridades>(entity => entity.HasKey(e => e.Id));
+        // Id es el valor de PribeBex.Base.Tipos.Prioridad (Baja = 0), no lo genera la base de datos.
+        modelBuilder.Entity<Prioridades>(entity => { entity.HasKey(e => e.Id); entity.Property(e => e.Id).ValueGeneratedNever(); });
         modelBuilder.Entity<Proveedores>(entity => entity.HasKey(e => e.IdProveedor));
         modelBuilder.Entity<Puntos>(entity =>
         {

@@ -12,6 +12,8 @@ public class AccionUsuarioModel
     public AccionUsuarioModel(DateTime? fecha, string? codigoUsuario, string? nombreUsuario = null)
     {
         Fecha = fecha;
+        // Sin fecha, la acción no ha ocurrido (una venta sin anular, un pedido web sin finalizar).
+        Activo = fecha.HasValue;
         Por = new ModelBaseNombre { Id = codigoUsuario, Nombre = nombreUsuario };
     }
 

@@ -14,7 +14,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Imagenes;
 
 public static class ExtensionesImagenes
 {
-    private const string RutaInicioUpload = "C:\\SyretroPocketServer\\Uploads";
+    public static string RutaInicioUpload { get; set; } = "C:\\SyretroPocketServer\\Uploads";
 
     public static async Task<ModelBaseNombreInt?> InfoArchivoExterno(this MivonexSecurityContext context, int idArchivo)
     {

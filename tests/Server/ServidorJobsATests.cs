@@ -1,0 +1,213 @@
+using System.Net;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using System.Text;
+using System.Text.Json;
+using Backend.Tests.Base;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using PribeBex.Base.Media;
+
+namespace Backend.Tests.Server;
+
+/// <summary>
+/// J09, J11, J13-J21 y J28 por el servidor real, como los pide un usuario: token del servidor de identidad (las acciones
+/// anónimas sin él), PIN donde el trabajo lo pide y los datos de la semilla (EMP01/DEF, ITEM01/ITEM02, V12345678, SALON,
+/// la parroquia CAT y la cuenta CB01).
+/// </summary>
+[Collection(ServidorColeccion.Nombre)]
+public class ServidorJobsATests(ServidorFixture f)
+{
+    private static readonly byte[] Png = Convert.FromBase64String(
+        "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
+
+    [Fact]
+    public async Task J09_InfoItemVentaPorBarcodeTraeElArticuloYSuPrecio()
+    {
+        var cliente = await ClienteConToken();
+
+        var info = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/InfoItemVentaBarcode", new { c = "EMP01", s = "DEF", Contenido = "7590000000028" }));
+
+        var precios = info.GetProperty("listadoPrecios")[0].GetProperty("preciosItem");
+        Assert.Equal("ITEM02", precios.GetProperty("itemUnidadInvCapa").GetProperty("codigo").GetString());
+        Assert.Equal(73m, precios.GetProperty("precios")[0].GetProperty("precioLeidoEnDb").GetDecimal());
+    }
+
+    [Fact]
+    public async Task J11_ItemsDeVentasBuscaEnElInventarioDeLaSede()
+    {
+        var cliente = await ClienteConToken();
+
+        var renglones = await Contenido(await cliente.GetAsync("/api/ventas/Items?c=EMP01&s=DEF&terminoBusqueda=Refresco"));
+
+        Assert.Equal(["ITEM02"], renglones.EnumerateArray().Select(r => r.GetProperty("descripcion").GetString()));
+    }
+
+    [Fact]
+    public async Task J13_ParroquiasYCuentasBancariasDeLaCompania()
+    {
+        var cliente = await ClienteConToken();
+
+        var parroquias = await Contenido(await cliente.PostAsJsonAsync("/api/buscarincremental/Parroquias", new { c = "EMP01", s = "DEF", TerminoBusqueda = "Catedral" }));
+        var cuentas = await Contenido(await cliente.PostAsJsonAsync("/api/buscarincremental/CuentasBancos", new { c = "EMP01", s = "DEF", TerminoBusqueda = "banco uno" }));
+
+        Assert.Equal(["CAT"], parroquias.EnumerateArray().Select(p => p.GetProperty("codigo").GetProperty("codigoParroquia").GetString()));
+        Assert.Equal(["CB01"], cuentas.EnumerateArray().Select(c => c.GetProperty("codigo").GetProperty("id").GetString()));
+    }
+
+    [Fact]
+    public async Task J14_ClientePorWhatsAppSinToken()
+    {
+        var cliente = await Contenido(await f.CrearCliente().GetAsync("/api/clientes/buscar/whatsapp?prefijo=58&numero=4141234567"));
+
+        Assert.Equal("V12345678", cliente.GetProperty("id").GetString());
+    }
+
+    [Fact]
+    public async Task J15_RifYCorreoDeUnClienteNuevo()
+    {
+        var cliente = await ClienteConToken();
+
+        // El RIF se normaliza con su dígito de control y el del cliente sembrado ya está tomado.
+        var rif = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/clientes/NuevoRifOk", new { c = "EMP01", s = "DEF", Contenido = "V12345678" }));
+        var correo = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/clientes/NuevoEmailOk", new { c = "EMP01", s = "DEF", Contenido = "nuevo@cliente.test" }));
+
+        Assert.Equal(("V-12345678-1", false), (rif.GetProperty("nombre").GetString(), rif.GetProperty("id").GetBoolean()));
+        Assert.True(correo.GetProperty("id").GetBoolean());
+    }
+
+    [Fact]
+    public async Task J16_UltimosPreciosActualizadosEsUnaListaVacia()
+    {
+        var cliente = await ClienteConToken();
+
+        var precios = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/UltimosPreciosActualizados", new { c = "EMP01", s = "DEF" }));
+
+        Assert.Empty(precios.EnumerateArray());
+    }
+
+    [Fact]
+    public async Task J17_CatalogoDeBotonesSinToken()
+    {
+        var botonera = await Contenido(await f.CrearCliente().GetAsync("/api/ventas/Catalogo/INV01/SALON/0"));
+
+        var botones = botonera.GetProperty("botones").EnumerateArray().ToList();
+        Assert.Contains(botones, b => b.GetProperty("tituloBoton").GetString() == "Comidas" && b.GetProperty("esCarpeta").GetBoolean());
+        var refresco = botones.Single(b => b.GetProperty("tituloBoton").GetString() == "Refresco").GetProperty("item");
+        Assert.True(refresco.GetProperty("precios").GetProperty("tienePrecios").GetBoolean());
+    }
+
+    [Fact]
+    public async Task J18_ImagenDelRotatorYSuListadoSinToken()
+    {
+        int id = await GuardarImagen(703, CodigoUnico(), Png);
+        var anonimo = f.CrearCliente();
+
+        using var imagen = await anonimo.GetAsync($"/api/ventas/ImagenRotator/{id}");
+        Assert.Equal(HttpStatusCode.OK, imagen.StatusCode);
+        Assert.Equal("image/png", imagen.Content.Headers.ContentType?.MediaType);
+        Assert.Equal(Png, await imagen.Content.ReadAsByteArrayAsync());
+        var listado = await Contenido(await anonimo.PostAsJsonAsync("/api/ventas/ListadoImagenRotator", new { }));
+        Assert.Contains(id, listado.GetProperty("punteros").EnumerateArray().Select(p => p.GetInt32()));
+        using var placeholder = await anonimo.GetAsync("/api/ventas/ImagenItemVenta/0");
+        Assert.Equal("image/png", placeholder.Content.Headers.ContentType?.MediaType);
+    }
+
+    [Fact]
+    public async Task J19_GuardarImagenDelArticuloReemplazaLaDelMismoOrigen()
+    {
+        string codigo = CodigoUnico();
+        int id = await GuardarImagen(1, codigo, [1, 2, 3]);
+
+        Assert.True(id > 0);
+        Assert.Equal(id, await GuardarImagen(1, codigo, Png));
+        using var imagen = await f.CrearCliente().GetAsync($"/api/ventas/ImagenItemVenta/{id}");
+        Assert.Equal(Png, await imagen.Content.ReadAsByteArrayAsync());
+    }
+
+    [Fact]
+    public async Task J20_QuitarFondoDevuelveLaImagenQueContestaLaApi()
+    {
+        using var api = new ServidorHttpPrueba((_, _) => (200, "SINFONDO"));
+        string original = MediaFactory.UrlApiQuitarFondo;
+        try
+        {
+            MediaFactory.UrlApiQuitarFondo = api.Url.ToString();
+            var cliente = await ClienteConToken();
+
+            var imagen = await Contenido(await cliente.PostAsJsonAsync("/api/imagenes/quitarfondo",
+                new { c = "EMP01", s = "DEF", Contenido = new { Contenido = Png, Formato = "png" }, FormatoSalida = "png" }));
+
+            Assert.Single(api.Peticiones);
+            Assert.Equal(("SINFONDO", "png"), (Encoding.UTF8.GetString(imagen.GetProperty("contenido").GetBytesFromBase64()), imagen.GetProperty("formato").GetString()));
+        }
+        finally
+        {
+            MediaFactory.UrlApiQuitarFondo = original;
+        }
+    }
+
+    [Fact]
+    public async Task J21_ArchivoSubidoSeCargaYQuedaComoJpg()
+    {
+        string carpeta = Directory.CreateTempSubdirectory("torranex-uploads").FullName;
+        await using var fabrica = f.Fabrica.WithWebHostBuilder(b => b.UseSetting("OpcionesSrv:RutaUploads", carpeta));
+        var cliente = fabrica.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri("https://localhost:7001") });
+
+        using var subida = await cliente.PostAsync("/api/archivos", new MultipartFormDataContent { { new ByteArrayContent(Png) { Headers = { ContentType = new("image/png") } }, "filepond", "foto.png" } });
+        string id = await subida.Content.ReadAsStringAsync();
+        Assert.True(subida.StatusCode == HttpStatusCode.OK, id);
+
+        using var carga = await cliente.GetAsync($"/api/archivos?load={id}");
+        Assert.True(carga.StatusCode == HttpStatusCode.OK, await carga.Content.ReadAsStringAsync());
+        Assert.Equal(Png, await carga.Content.ReadAsByteArrayAsync());
+        Assert.True(File.Exists(Path.Combine(carpeta, $"{id}.jpg")));
+        Directory.Delete(carpeta, true);
+    }
+
+    [Fact]
+    public async Task J28_SolicitudDeArticuloNuevoConPinGuardaLaSolicitudYSuImagen()
+    {
+        var cliente = await ClienteConToken();
+        var solicitud = new { Descripcion = "Queso blanco", Marca = "Genérica", Imagen = new { Contenido = new { Contenido = Png, Formato = "png" } } };
+
+        var guardada = await Contenido(await cliente.PostAsJsonAsync("/api/inventario/items/solicitudregistro", new { c = "EMP01", s = "DEF", p = "11111", Solicitud = solicitud }));
+        using var otroPin = await cliente.PostAsJsonAsync("/api/inventario/items/solicitudregistro", new { c = "EMP01", s = "DEF", p = "99999", Solicitud = solicitud });
+
+        // La imagen queda con el número de la solicitud insertada como origen.
+        var imagen = guardada.GetProperty("imagen");
+        Assert.Equal(705, imagen.GetProperty("origen").GetInt32());
+        Assert.True(imagen.GetProperty("codigoOrigenN").GetInt32() > 0);
+        Assert.False((await otroPin.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("respuestaOk").GetBoolean());
+    }
+
+    private static string CodigoUnico() => "P" + Guid.NewGuid().ToString("N")[..9];
+
+    /// <summary>api/imagenes (J19) con el origen dado; devuelve el número de la imagen.</summary>
+    private async Task<int> GuardarImagen(int origen, string codigo, byte[] contenido)
+    {
+        var cliente = await ClienteConToken();
+        var imagen = new { Origen = origen, CodigoOrigenString = codigo, Contenido = new { Contenido = contenido, Formato = "png" } };
+        var respuesta = await Contenido(await cliente.PostAsJsonAsync("/api/imagenes", new { c = "EMP01", s = "DEF", Contenido = imagen }));
+        return respuesta.GetProperty("respuesta").GetInt32();
+    }
+
+    /// <summary>El contenido de una respuesta sobre 200 con respuestaOk.</summary>
+    private static async Task<JsonElement> Contenido(HttpResponseMessage respuesta)
+    {
+        using (respuesta)
+        {
+            Assert.True(respuesta.StatusCode == HttpStatusCode.OK, await respuesta.Content.ReadAsStringAsync());
+            var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
+            Assert.True(json.GetProperty("respuestaOk").GetBoolean() && json.TryGetProperty("contenido", out _), json.ToString());
+            return json.GetProperty("contenido");
+        }
+    }
+
+    private async Task<HttpClient> ClienteConToken()
+    {
+        var cliente = f.CrearCliente(manejarCookies: false);
+        cliente.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await f.ObtenerAccessToken());
+        return cliente;
+    }
+}
