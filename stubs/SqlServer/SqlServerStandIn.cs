@@ -1,9 +1,10 @@
 // Stand-in for Microsoft.EntityFrameworkCore.SqlServer (+ .NetTopologySuite): no SQL Server runs here,
 // so UseSqlServer hands on to Npgsql/PostgreSQL. It turns the SQL Server connection string into an
-// Npgsql one, keeps DateTime as `timestamp`, maps SQL Server store types to PostgreSQL ones and
-// lower-cases every table, view, column and function name so all contexts meet on one table and
-// unquoted SQL (e.g. `SELECT GETDATE() Valor`) matches. The database (getdate(), row-version
-// triggers, views) is prepared by stubs/db/preparar-db.sh.
+// Npgsql one, keeps DateTime as `timestamp`, maps SQL Server store types to PostgreSQL ones (every text
+// as `citext`, so comparisons ignore case as under SQL Server's usual collation) and lower-cases every
+// table, view, column and function name so all contexts meet on one table and unquoted SQL (e.g.
+// `SELECT GETDATE() Valor`) matches. The database (citext, getdate(), row-version triggers, views) is
+// prepared by stubs/db/preparar-db.sh.
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -87,8 +88,8 @@ namespace Microsoft.EntityFrameworkCore.Infrastructure
     }
 
     /// <summary>
-    /// Runs after the context's OnModelCreating: SQL Server store types become PostgreSQL ones and
-    /// every table, view, column and function name is lower-cased.
+    /// Runs after the context's OnModelCreating: SQL Server store types become PostgreSQL ones (texts
+    /// `citext`) and every table, view, column and function name is lower-cased.
     /// </summary>
     public class SqlServerModelCustomizer : ModelCustomizer
     {
@@ -118,6 +119,8 @@ namespace Microsoft.EntityFrameworkCore.Infrastructure
                     propiedad.SetColumnName(propiedad.GetColumnName().ToLowerInvariant());
                     if (propiedad.GetColumnType() is { } tipo)
                         propiedad.SetColumnType(TipoPostgreSql(tipo));
+                    if (propiedad.ClrType == typeof(string))
+                        propiedad.SetColumnType("citext");
                     if (propiedad.GetDefaultValueSql() is { } valorSql)
                         propiedad.SetDefaultValueSql(valorSql.Replace("newid()", "gen_random_uuid()", StringComparison.OrdinalIgnoreCase));
                 }

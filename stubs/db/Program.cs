@@ -1,5 +1,5 @@
 // Stand-in for the product's SQL Server database: builds, in an empty PostgreSQL database, the tables of the
-// five EF models (a table several contexts map gets the union of their columns), SQL Server's getdate(), the
+// five EF models (a table several contexts map gets the union of their columns; texts `citext`), SQL Server's getdate(), the
 // row-version triggers, the Vista* views and table functions the code reads (computed from the tables), and a
 // small seed (Semilla.cs). Run by preparar-db.sh; the argument is the SQL Server style connection string.
 using Microsoft.EntityFrameworkCore;
@@ -137,13 +137,14 @@ internal sealed class Esquema
         "bytea" => "'\\x'::bytea",
         _ when tipo.StartsWith("timestamp") => "getdate()",
         _ when tipo.StartsWith("time") || tipo.StartsWith("interval") => "'00:00'",
-        _ when tipo.StartsWith("character") || tipo.StartsWith("varchar") || tipo == "text" => "''",
+        _ when tipo.StartsWith("character") || tipo.StartsWith("varchar") || tipo is "text" or "citext" => "''",
         _ => "0"
     };
 
     public IEnumerable<string> Ddl()
     {
         yield return "CREATE EXTENSION IF NOT EXISTS postgis";
+        yield return "CREATE EXTENSION IF NOT EXISTS citext";
         // SQL Server's getdate(): local date and time of the statement, as datetime (no time zone).
         yield return "CREATE OR REPLACE FUNCTION getdate() RETURNS timestamp LANGUAGE sql VOLATILE AS $$ SELECT clock_timestamp()::timestamp $$";
         foreach (var (nombre, tabla) in Tablas.OrderBy(t => t.Key))

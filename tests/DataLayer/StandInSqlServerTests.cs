@@ -49,5 +49,10 @@ public class StandInSqlServerTests
         var fecha = FechaDb.FechaActual(lectura);
         Assert.Equal(0, fecha.Millisecond);
         Assert.InRange(fecha, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+
+        // Texts compare ignoring case, as under SQL Server's usual collation.
+        var termino = "ham";
+        await using var inv = BaseDatos.Contexto<PribeBex.DataContext.Mivonex.EntitiesInv.MivonexInvContext>();
+        Assert.Equal("ITEM01", await inv.Items.Where(i => i.Descripcion.Contains(termino) && i.IdItem == "item01").Select(i => i.IdItem).SingleAsync());
     }
 }

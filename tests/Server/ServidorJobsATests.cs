@@ -40,7 +40,7 @@ public class ServidorJobsATests(ServidorFixture f)
 
         var renglones = await Contenido(await cliente.GetAsync("/api/ventas/Items?c=EMP01&s=DEF&terminoBusqueda=Refresco"));
 
-        Assert.Equal(["ITEM02"], renglones.EnumerateArray().Select(r => r.GetProperty("descripcion").GetString()));
+        Assert.Equal(["COMPO", "ITEM02"], renglones.EnumerateArray().Select(r => r.GetProperty("descripcion").GetString()).Order());
     }
 
     [Fact]
