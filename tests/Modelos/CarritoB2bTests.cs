@@ -7,6 +7,7 @@ namespace Backend.Tests.Modelos;
 /// <summary>
 /// Carrito B2B (J22): agregar un renglón y quitarlo, en el carrito de un usuario nuevo de la compañía de la semilla.
 /// </summary>
+[Collection("Ventas")]
 public class CarritoB2bTests
 {
     [Fact]

@@ -12,6 +12,7 @@ namespace Backend.Tests.Modelos;
 /// <summary>
 /// Restaurante (J24, J25): abrir una mesa, guardar la cuenta y rechazar el guardado de quien la leyó antes de un cambio.
 /// </summary>
+[Collection("Ventas")]
 public class CuentasAbiertasTests
 {
     private static CuentasAbiertasFactory Factory(Compania compania, UsuarioDbMivonex usuario, string ambiente, string? mesa = null, int? idVenta = null) =>

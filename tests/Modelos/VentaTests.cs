@@ -10,6 +10,8 @@ namespace Backend.Tests.Modelos;
 /// Venta con varios renglones: subtotal, IVA (con un renglón exento), total y su conversión a la moneda extranjera,
 /// en la compañía de la semilla (VES, con USD a 36,5).
 /// </summary>
+// Tests that save sales run one at a time: the first save registers this machine's workstation row.
+[Collection("Ventas")]
 public class VentaTests
 {
     private static async Task<(Compania, VentaCuentaRestaurant)> NuevaVentaAsync(PribeBex.DataContext.Mivonex.EntitiesSecurity.MivonexSecurityContext sec,

@@ -15,6 +15,7 @@ namespace Backend.Tests.Reportes;
 /// de la comanda, se codifica en ESC/POS y los bytes llegan a la impresora (el sustituto del spooler escribe un
 /// archivo por impresora).
 /// </summary>
+[Collection("Ventas")]
 public class ComandasTests
 {
     public ComandasTests()
