@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Net;
+using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
@@ -66,6 +67,26 @@ public sealed class ServidorFixture : IAsyncLifetime
             await _identidad.WaitForExitAsync();
         }
         await EjecutarSql($"DROP DATABASE IF EXISTS {BaseDatos} WITH (FORCE)");
+    }
+
+    /// <summary>Cliente del servidor con el access token del usuario sembrado.</summary>
+    public async Task<HttpClient> ClienteConToken()
+    {
+        var cliente = CrearCliente(manejarCookies: false);
+        cliente.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await ObtenerAccessToken());
+        return cliente;
+    }
+
+    /// <summary>El contenido de una respuesta sobre 200 con respuestaOk.</summary>
+    public static async Task<JsonElement> Contenido(HttpResponseMessage respuesta)
+    {
+        using (respuesta)
+        {
+            Assert.True(respuesta.StatusCode == HttpStatusCode.OK, await respuesta.Content.ReadAsStringAsync());
+            var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
+            Assert.True(json.GetProperty("respuestaOk").GetBoolean() && json.TryGetProperty("contenido", out _), json.ToString());
+            return json.GetProperty("contenido");
+        }
     }
 
     /// <summary>Access token del usuario sembrado por el grant password del servidor de identidad.</summary>

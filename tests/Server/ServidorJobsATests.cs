@@ -1,5 +1,4 @@
 using System.Net;
-using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text;
 using System.Text.Json;
@@ -24,9 +23,9 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J09_InfoItemVentaPorBarcodeTraeElArticuloYSuPrecio()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
-        var info = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/InfoItemVentaBarcode", new { c = "EMP01", s = "DEF", Contenido = "7590000000028" }));
+        var info = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/InfoItemVentaBarcode", new { c = "EMP01", s = "DEF", Contenido = "7590000000028" }));
 
         var precios = info.GetProperty("listadoPrecios")[0].GetProperty("preciosItem");
         Assert.Equal("ITEM02", precios.GetProperty("itemUnidadInvCapa").GetProperty("codigo").GetString());
@@ -36,9 +35,9 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J11_ItemsDeVentasBuscaEnElInventarioDeLaSede()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
-        var renglones = await Contenido(await cliente.GetAsync("/api/ventas/Items?c=EMP01&s=DEF&terminoBusqueda=Refresco"));
+        var renglones = await ServidorFixture.Contenido(await cliente.GetAsync("/api/ventas/Items?c=EMP01&s=DEF&terminoBusqueda=Refresco"));
 
         Assert.Equal(["COMPO", "ITEM02"], renglones.EnumerateArray().Select(r => r.GetProperty("descripcion").GetString()).Order());
     }
@@ -46,10 +45,10 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J13_ParroquiasYCuentasBancariasDeLaCompania()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
-        var parroquias = await Contenido(await cliente.PostAsJsonAsync("/api/buscarincremental/Parroquias", new { c = "EMP01", s = "DEF", TerminoBusqueda = "Catedral" }));
-        var cuentas = await Contenido(await cliente.PostAsJsonAsync("/api/buscarincremental/CuentasBancos", new { c = "EMP01", s = "DEF", TerminoBusqueda = "banco uno" }));
+        var parroquias = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/buscarincremental/Parroquias", new { c = "EMP01", s = "DEF", TerminoBusqueda = "Catedral" }));
+        var cuentas = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/buscarincremental/CuentasBancos", new { c = "EMP01", s = "DEF", TerminoBusqueda = "banco uno" }));
 
         Assert.Equal(["CAT"], parroquias.EnumerateArray().Select(p => p.GetProperty("codigo").GetProperty("codigoParroquia").GetString()));
         Assert.Equal(["CB01"], cuentas.EnumerateArray().Select(c => c.GetProperty("codigo").GetProperty("id").GetString()));
@@ -58,7 +57,7 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J14_ClientePorWhatsAppSinToken()
     {
-        var cliente = await Contenido(await f.CrearCliente().GetAsync("/api/clientes/buscar/whatsapp?prefijo=58&numero=4141234567"));
+        var cliente = await ServidorFixture.Contenido(await f.CrearCliente().GetAsync("/api/clientes/buscar/whatsapp?prefijo=58&numero=4141234567"));
 
         Assert.Equal("V12345678", cliente.GetProperty("id").GetString());
     }
@@ -66,11 +65,11 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J15_RifYCorreoDeUnClienteNuevo()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
         // El RIF se normaliza con su dígito de control y el del cliente sembrado ya está tomado.
-        var rif = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/clientes/NuevoRifOk", new { c = "EMP01", s = "DEF", Contenido = "V12345678" }));
-        var correo = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/clientes/NuevoEmailOk", new { c = "EMP01", s = "DEF", Contenido = "nuevo@cliente.test" }));
+        var rif = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/clientes/NuevoRifOk", new { c = "EMP01", s = "DEF", Contenido = "V12345678" }));
+        var correo = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/clientes/NuevoEmailOk", new { c = "EMP01", s = "DEF", Contenido = "nuevo@cliente.test" }));
 
         Assert.Equal(("V-12345678-1", false), (rif.GetProperty("nombre").GetString(), rif.GetProperty("id").GetBoolean()));
         Assert.True(correo.GetProperty("id").GetBoolean());
@@ -79,9 +78,9 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J16_UltimosPreciosActualizadosEsUnaListaVacia()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
-        var precios = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/UltimosPreciosActualizados", new { c = "EMP01", s = "DEF" }));
+        var precios = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/UltimosPreciosActualizados", new { c = "EMP01", s = "DEF" }));
 
         Assert.Empty(precios.EnumerateArray());
     }
@@ -89,7 +88,7 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J17_CatalogoDeBotonesSinToken()
     {
-        var botonera = await Contenido(await f.CrearCliente().GetAsync("/api/ventas/Catalogo/INV01/SALON/0"));
+        var botonera = await ServidorFixture.Contenido(await f.CrearCliente().GetAsync("/api/ventas/Catalogo/INV01/SALON/0"));
 
         var botones = botonera.GetProperty("botones").EnumerateArray().ToList();
         Assert.Contains(botones, b => b.GetProperty("tituloBoton").GetString() == "Comidas" && b.GetProperty("esCarpeta").GetBoolean());
@@ -107,7 +106,7 @@ public class ServidorJobsATests(ServidorFixture f)
         Assert.Equal(HttpStatusCode.OK, imagen.StatusCode);
         Assert.Equal("image/png", imagen.Content.Headers.ContentType?.MediaType);
         Assert.Equal(Png, await imagen.Content.ReadAsByteArrayAsync());
-        var listado = await Contenido(await anonimo.PostAsJsonAsync("/api/ventas/ListadoImagenRotator", new { }));
+        var listado = await ServidorFixture.Contenido(await anonimo.PostAsJsonAsync("/api/ventas/ListadoImagenRotator", new { }));
         Assert.Contains(id, listado.GetProperty("punteros").EnumerateArray().Select(p => p.GetInt32()));
         using var placeholder = await anonimo.GetAsync("/api/ventas/ImagenItemVenta/0");
         Assert.Equal("image/png", placeholder.Content.Headers.ContentType?.MediaType);
@@ -133,9 +132,9 @@ public class ServidorJobsATests(ServidorFixture f)
         try
         {
             MediaFactory.UrlApiQuitarFondo = api.Url.ToString();
-            var cliente = await ClienteConToken();
+            var cliente = await f.ClienteConToken();
 
-            var imagen = await Contenido(await cliente.PostAsJsonAsync("/api/imagenes/quitarfondo",
+            var imagen = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/imagenes/quitarfondo",
                 new { c = "EMP01", s = "DEF", Contenido = new { Contenido = Png, Formato = "png" }, FormatoSalida = "png" }));
 
             Assert.Single(api.Peticiones);
@@ -168,10 +167,10 @@ public class ServidorJobsATests(ServidorFixture f)
     [Fact]
     public async Task J28_SolicitudDeArticuloNuevoConPinGuardaLaSolicitudYSuImagen()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
         var solicitud = new { Descripcion = "Queso blanco", Marca = "Genérica", Imagen = new { Contenido = new { Contenido = Png, Formato = "png" } } };
 
-        var guardada = await Contenido(await cliente.PostAsJsonAsync("/api/inventario/items/solicitudregistro", new { c = "EMP01", s = "DEF", p = "11111", Solicitud = solicitud }));
+        var guardada = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/inventario/items/solicitudregistro", new { c = "EMP01", s = "DEF", p = "11111", Solicitud = solicitud }));
         using var otroPin = await cliente.PostAsJsonAsync("/api/inventario/items/solicitudregistro", new { c = "EMP01", s = "DEF", p = "99999", Solicitud = solicitud });
 
         // La imagen queda con el número de la solicitud insertada como origen.
@@ -186,28 +185,10 @@ public class ServidorJobsATests(ServidorFixture f)
     /// <summary>api/imagenes (J19) con el origen dado; devuelve el número de la imagen.</summary>
     private async Task<int> GuardarImagen(int origen, string codigo, byte[] contenido)
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
         var imagen = new { Origen = origen, CodigoOrigenString = codigo, Contenido = new { Contenido = contenido, Formato = "png" } };
-        var respuesta = await Contenido(await cliente.PostAsJsonAsync("/api/imagenes", new { c = "EMP01", s = "DEF", Contenido = imagen }));
+        var respuesta = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/imagenes", new { c = "EMP01", s = "DEF", Contenido = imagen }));
         return respuesta.GetProperty("respuesta").GetInt32();
     }
 
-    /// <summary>El contenido de una respuesta sobre 200 con respuestaOk.</summary>
-    private static async Task<JsonElement> Contenido(HttpResponseMessage respuesta)
-    {
-        using (respuesta)
-        {
-            Assert.True(respuesta.StatusCode == HttpStatusCode.OK, await respuesta.Content.ReadAsStringAsync());
-            var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
-            Assert.True(json.GetProperty("respuestaOk").GetBoolean() && json.TryGetProperty("contenido", out _), json.ToString());
-            return json.GetProperty("contenido");
-        }
-    }
-
-    private async Task<HttpClient> ClienteConToken()
-    {
-        var cliente = f.CrearCliente(manejarCookies: false);
-        cliente.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await f.ObtenerAccessToken());
-        return cliente;
-    }
 }

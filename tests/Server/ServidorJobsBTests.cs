@@ -1,5 +1,4 @@
 using System.Net;
-using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -23,23 +22,23 @@ public class ServidorJobsBTests(ServidorFixture f)
     [Fact]
     public async Task J22_CarritoB2bAgregaMuestraYQuitaUnRenglon()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
-        var agregado = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items", new { c = "EMP01", s = "DEF", Contenido = Renglon("ITEM02", 3) }));
+        var agregado = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items", new { c = "EMP01", s = "DEF", Contenido = Renglon("ITEM02", 3) }));
         var renglon = agregado.GetProperty("renglones").EnumerateArray().MaxBy(r => r.GetProperty("id").GetInt32());
         Assert.Equal(("ITEM02", 3m), (renglon.GetProperty("clave").GetProperty("codigo").GetString(), renglon.GetProperty("cant").GetDecimal()));
         int id = renglon.GetProperty("id").GetInt32();
-        Assert.Contains(Ids(await Contenido(await cliente.GetAsync("/api/ventas/carrito/b2b/items/EMP01/DEF"))), i => i == id);
+        Assert.Contains(Ids(await ServidorFixture.Contenido(await cliente.GetAsync("/api/ventas/carrito/b2b/items/EMP01/DEF"))), i => i == id);
 
-        var quitado = await Contenido(await cliente.DeleteAsync($"/api/ventas/carrito/b2b/items/EMP01/DEF/{id}"));
+        var quitado = await ServidorFixture.Contenido(await cliente.DeleteAsync($"/api/ventas/carrito/b2b/items/EMP01/DEF/{id}"));
         Assert.DoesNotContain(Ids(quitado), i => i == id);
     }
 
     [Fact]
     public async Task J23_FinalizarElCarritoB2bMarcaElPedidoWeb()
     {
-        var cliente = await ClienteConToken();
-        var carrito = JsonNode.Parse((await Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items",
+        var cliente = await f.ClienteConToken();
+        var carrito = JsonNode.Parse((await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items",
             new { c = "EMP01", s = "DEF", Contenido = Renglon("ITEM01", 1) }))).GetRawText())!;
         carrito["cliente"]!["sedes"]![0]!["seleccionada"] = true;
         int idVenta = (int)carrito["idVenta"]!;
@@ -56,9 +55,9 @@ public class ServidorJobsBTests(ServidorFixture f)
     [Fact]
     public async Task J24_CuentasAbiertasDaElPlanoDeMesasConPinYLoNiegaConOtroPin()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
-        var plano = await Contenido(await cliente.PostAsJsonAsync("/api/restaurant/CuentasAbiertas", new { p = Pin, PuntoDeVenta = false }));
+        var plano = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/restaurant/CuentasAbiertas", new { p = Pin, PuntoDeVenta = false }));
         Assert.Contains(plano.GetProperty("ambientes").EnumerateArray(), a => a.GetProperty("codigo").GetString() == "SALON");
         Assert.Contains(plano.GetProperty("mesas").EnumerateArray(), m => m.GetProperty("codigoMesa").GetString() == "M01");
 
@@ -69,8 +68,8 @@ public class ServidorJobsBTests(ServidorFixture f)
     [Fact]
     public async Task J25_GuardarCuentaEmiteLaComandaDeCocinaYLaProforma()
     {
-        var cliente = await ClienteConToken();
-        var abierta = await Contenido(await cliente.PostAsJsonAsync("/api/restaurant/CuentasAbiertas", new { p = Pin, Ambiente = "SALON", Mesa = "M02", CrearNuevo = true }));
+        var cliente = await f.ClienteConToken();
+        var abierta = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/restaurant/CuentasAbiertas", new { p = Pin, Ambiente = "SALON", Mesa = "M02", CrearNuevo = true }));
         var cuenta = JsonNode.Parse(abierta.GetProperty("cuentas")[0].GetRawText())!;
         var boton = abierta.GetProperty("botoneras")[0].GetProperty("botones").EnumerateArray()
             .First(b => b.TryGetProperty("item", out var i) && i.TryGetProperty("idItem", out var c) && c.GetString() == "ITEM01");
@@ -79,7 +78,7 @@ public class ServidorJobsBTests(ServidorFixture f)
         cuenta["renglones"] = new JsonArray(renglon);
         cuenta["solicitarProforma"] = 0;
 
-        var guardada = await Contenido(await cliente.PostAsJsonAsync("/api/restaurant/GuardarCuenta", new { p = Pin, Cuenta = cuenta }));
+        var guardada = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/restaurant/GuardarCuenta", new { p = Pin, Cuenta = cuenta }));
 
         Assert.Contains(guardada.GetProperty("ultimaProformaGenerada").GetProperty("lineas").EnumerateArray(), l => l.GetProperty("texto").GetString()!.Contains("PRE CUENTA"));
         await using var inv = Inv();
@@ -92,13 +91,13 @@ public class ServidorJobsBTests(ServidorFixture f)
     [Fact]
     public async Task J27_TomaFisicaGuardaLaCantidadContadaDelRenglonAbierto()
     {
-        var cliente = await ClienteConToken();
-        var toma = await Contenido(await cliente.PostAsJsonAsync("/api/inventario/tomafisica/actual", new { p = Pin }));
+        var cliente = await f.ClienteConToken();
+        var toma = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/inventario/tomafisica/actual", new { p = Pin }));
         var conteo = JsonNode.Parse(toma.GetProperty("detalles")[0].GetRawText())!;
         int cantidad = Random.Shared.Next(1, 1000);
         conteo["cantidadContada"] = cantidad;
 
-        var recargada = await Contenido(await cliente.PostAsJsonAsync("/api/inventario/tomafisica/actual", new { p = Pin, ConteoActualizar = conteo }));
+        var recargada = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/inventario/tomafisica/actual", new { p = Pin, ConteoActualizar = conteo }));
 
         Assert.Equal(cantidad, recargada.GetProperty("detalles")[0].GetProperty("cantidadContada").GetInt32());
         await using var inv = Inv();
@@ -116,9 +115,9 @@ public class ServidorJobsBTests(ServidorFixture f)
                 FechaCreacion = dia, Vencimiento = dia, FechaValidacion = dia.AddHours(10), VentaRealizada = 1, SubTotal = 100m, Neto = 100m, Impuestos = 16m, GranTotal = 116m });
             await inv.SaveChangesAsync();
         }
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
-        var reporte = await Contenido(await cliente.PostAsJsonAsync("/api/informes/VentasPunto", new { c = "EMP01", s = "DEF", Contenido = new { Desde = dia, Hasta = dia } }));
+        var reporte = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/informes/VentasPunto", new { c = "EMP01", s = "DEF", Contenido = new { Desde = dia, Hasta = dia } }));
 
         var punto = Assert.Single(reporte.GetProperty("contenido").GetProperty("ventasPorPunto").EnumerateArray());
         Assert.Equal(("DEF", 116m), (punto.GetProperty("codigoSede").GetString(), punto.GetProperty("totalGeneral").GetDecimal()));
@@ -127,11 +126,11 @@ public class ServidorJobsBTests(ServidorFixture f)
     [Fact]
     public async Task J33_PedidosActivosListaElCarritoComoPedidoWebSinFinalizar()
     {
-        var cliente = await ClienteConToken();
-        var carrito = await Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items", new { c = "EMP01", s = "DEF", Contenido = Renglon("ITEM02", 1) }));
+        var cliente = await f.ClienteConToken();
+        var carrito = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items", new { c = "EMP01", s = "DEF", Contenido = Renglon("ITEM02", 1) }));
         int idVenta = carrito.GetProperty("idVenta").GetInt32();
 
-        var tablero = await Contenido(await cliente.PostAsJsonAsync("/api/informes/PedidosActivos",
+        var tablero = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/informes/PedidosActivos",
             new { c = "EMP01", s = "DEF", Contenido = new { Desde = DateTime.Today, Hasta = DateTime.Today }, CodigoMoneda = "VES" }));
 
         Assert.Equal("VEN01", tablero.GetProperty("vendedor").GetProperty("id").GetString());
@@ -148,7 +147,7 @@ public class ServidorJobsBTests(ServidorFixture f)
             Assert.Equal(HttpStatusCode.Unauthorized, sinClave.StatusCode);
 
         cliente.DefaultRequestHeaders.Add("X-Api-Key", f.Fabrica.Services.GetRequiredService<IConfiguration>()["ApiKey"]);
-        var item = await Contenido(await cliente.GetAsync("/api/test"));
+        var item = await ServidorFixture.Contenido(await cliente.GetAsync("/api/test"));
 
         Assert.True(item.GetProperty("cargadoOk").GetBoolean(), item.ToString());
     }
@@ -162,24 +161,6 @@ public class ServidorJobsBTests(ServidorFixture f)
 
     private static IEnumerable<int> Ids(JsonElement cuenta) => cuenta.GetProperty("renglones").EnumerateArray().Select(r => r.GetProperty("id").GetInt32());
 
-    /// <summary>El contenido de una respuesta sobre 200 con respuestaOk.</summary>
-    private static async Task<JsonElement> Contenido(HttpResponseMessage respuesta)
-    {
-        using (respuesta)
-        {
-            Assert.True(respuesta.StatusCode == HttpStatusCode.OK, await respuesta.Content.ReadAsStringAsync());
-            var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
-            Assert.True(json.GetProperty("respuestaOk").GetBoolean() && json.TryGetProperty("contenido", out _), json.ToString());
-            return json.GetProperty("contenido");
-        }
-    }
-
-    private async Task<HttpClient> ClienteConToken()
-    {
-        var cliente = f.CrearCliente(manejarCookies: false);
-        cliente.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await f.ObtenerAccessToken());
-        return cliente;
-    }
 
     private MivonexInvContext Inv() => new MivonexInvContextFactory().GetContextDesdeCadenaAdo(f.Cadena.Replace("Database=", "Initial Catalog="));
 }

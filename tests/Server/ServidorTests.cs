@@ -62,7 +62,7 @@ public class ServidorTests(ServidorFixture f)
     [Fact]
     public async Task J07_ServerInfoDelUsuarioSembrado()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
         using var respuesta = await cliente.PostAsJsonAsync("/api/environment/ServerInfo", new { Contenido = "Pruebas" });
         Assert.True(respuesta.StatusCode == HttpStatusCode.OK, await respuesta.Content.ReadAsStringAsync());
@@ -81,7 +81,7 @@ public class ServidorTests(ServidorFixture f)
     [Fact]
     public async Task J08_CompaniasSedesDelUsuarioSembrado()
     {
-        var cliente = await ClienteConToken();
+        var cliente = await f.ClienteConToken();
 
         using var respuesta = await cliente.GetAsync("/api/environment/CompaniasSedes");
         Assert.True(respuesta.StatusCode == HttpStatusCode.OK, await respuesta.Content.ReadAsStringAsync());
@@ -128,12 +128,6 @@ public class ServidorTests(ServidorFixture f)
         Assert.Equal(HttpStatusCode.Unauthorized, respuesta.StatusCode);
     }
 
-    private async Task<HttpClient> ClienteConToken()
-    {
-        var cliente = f.CrearCliente(manejarCookies: false);
-        cliente.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await f.ObtenerAccessToken());
-        return cliente;
-    }
 
     /// <summary>Acción y campos ocultos del formulario form_post que devuelve el servidor de identidad.</summary>
     private static string Formulario(string html, out Dictionary<string, string> campos)
