@@ -29,7 +29,7 @@ internal static class BaseDatosPrueba
 
     public static MivonexSecurityContext Sec() => Contexto<MivonexSecurityContext>();
 
-    public static MivonexContext Main() => Contexto<MivonexContext>();
+    public static MivonexContext Principal() => Contexto<MivonexContext>();
 
     /// <summary>
     /// Código de <paramref name="largo"/> caracteres que empieza por el prefijo y no se repite entre pruebas.

@@ -102,7 +102,7 @@ public class ReportesVentasTests
         string compania = "C" + sufijo[..5], sede = "S" + sufijo[..5];
         string departamento = "D" + sufijo, clase = "K" + sufijo, marcaA = "MA" + sufijo, marcaB = "MB" + sufijo;
 
-        await using (var main = BaseDatosPrueba.Main())
+        await using (var main = BaseDatosPrueba.Principal())
         {
             main.Add(new ClasesDepartamentos { IdClaseDepartamento = clase, Descripcion = $"Clase {sufijo}" });
             await main.SaveChangesAsync();
