@@ -92,7 +92,8 @@ internal static class Semilla
         foreach (var i in items)
         {
             inv.Items.Add(new Inv.Items { IdItem = i.Codigo, Descripcion = i.Descripcion, IdDepartamento = i.Departamento, IdMarca = "GEN", Activo = 1,
-                Inventariar = 1, ClaseI = 1, IdPatron = "", FechaCreacion = ahora, NombreCompletoPrincipal = "Unidad", AbreviaturaPrincipal = "und" });
+                Inventariar = 1, ClaseI = 1, IdPatron = "", FechaCreacion = ahora, NombreCompletoPrincipal = "Unidad", AbreviaturaPrincipal = "und",
+                Contenido = 1, RotuloContenido = "und" });
             inv.ItemsUnidades.Add(new ItemsUnidades { IdItem = i.Codigo, IdUnidad = "UND", EsPrincipal = 1, Multiplicador = 1, Descomponer = "" });
             inv.ItemsUnidadesInv.Add(new ItemsUnidadesInv { Inv = "INV01", IdItem = i.Codigo, IdUnidad = "UND", CostoActual = i.Costo, CostoPromedio = i.Costo,
                 DisponibleVenta = 1, DisponibleEntrada = 1, DisponibleSalida = 1, DisponibleTraslado = 1, DisponibleAjuste = 1,

@@ -72,12 +72,13 @@ public class ContextosTests
         var origen = BaseDatos.Codigo("I");
         await using (var contexto = BaseDatos.Contexto<Main.MivonexContext>())
         {
-            contexto.Set<Main.Imagenes>().Add(new Main.Imagenes { Modulo = "SYRETRO", IdOrigen = origen, Imagen = [1, 2, 3], Formato = "png", GlobalId = Guid.NewGuid() });
+            contexto.Set<Main.Imagenes>().Add(new Main.Imagenes { Modulo = "SYRETRO", IdOrigen = origen, Imagen = [1, 2, 3], Formato = "png" });
             await BaseDatos.Guardar(contexto);
         }
         await using var lectura = BaseDatos.Contexto<Main.MivonexContext>();
         var imagen = await lectura.Set<Main.Imagenes>().SingleAsync(i => i.IdOrigen == origen);
         Assert.True(imagen.IdImagen > 0);
         Assert.Equal(new byte[] { 1, 2, 3 }, imagen.Imagen);
+        Assert.NotEqual(Guid.Empty, imagen.GlobalId);
     }
 }

@@ -5,7 +5,7 @@ using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 namespace Backend.Tests.Modelos;
 
 /// <summary>
-/// Carrito B2B (J22): agregar un renglón y quitarlo, en el carrito de un usuario nuevo de la compañía de la semilla.
+/// Carrito B2B (J22): agregar un renglón, agregarlo otra vez con otra cantidad y quitarlo, en el carrito de un usuario nuevo de la compañía de la semilla.
 /// </summary>
 [Collection("Ventas")]
 public class CarritoB2bTests
@@ -31,6 +31,10 @@ public class CarritoB2bTests
         // 2 x 365 más el 16% de IVA.
         Assert.Equal(846.8m, carrito.MontoActual);
         Assert.Equal(carrito.IdVenta, (await factory.ObtenerCarritoB2b(inv, sec))!.IdVenta);
+
+        // El mismo artículo otra vez reemplaza la cantidad del renglón, con su impuesto: 5 x 365 más el 16%.
+        var reemplazado = Assert.Single((await factory.AgregarRenglonACarritoB2b(inv, sec, BaseDatosPrueba.Renglon(item, 5)))!.Renglones);
+        Assert.Equal((5m, 2117m), (reemplazado.Cant, (await factory.ObtenerCarritoB2b(inv, sec))!.MontoActual));
 
         var vacio = await factory.QuitarRenglonDelCarritoB2b(inv, sec, usuario, agregado.Id!.Value);
         Assert.Empty(vacio.Renglones);

@@ -2,12 +2,14 @@ using PribeBex.Base.Fichas.ElementosBusqueda;
 using PribeBex.Base.Modelos.Mivonex.Fichas;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 using PribeBex.Dto.Mivonex.Models;
+using PribeBex.Dto.Mivonex.Models.Tipos;
 
 namespace Backend.Tests.Reportes;
 
 /// <summary>
 /// Búsqueda de artículos (api/buscar) y búsqueda incremental de clientes (api/buscarincremental): encuentran lo
-/// que la prueba inserta, por palabras de la descripción o de la marca, y no los artículos ocultos.
+/// que la prueba inserta, por palabras de la descripción o de la marca, y no los artículos ocultos; el cliente por
+/// su número de WhatsApp (api/clientes/buscar/whatsapp).
 /// </summary>
 public class BusquedaTests
 {
@@ -62,5 +64,22 @@ public class BusquedaTests
         Assert.Equal(($"Comercial {nombre} ({cliente})", cliente), (renglon.Titulo, renglon.Descripcion));
         Assert.Equal([("DEF", true), ("S2", false)], renglon.Codigo.Sedes.OrderBy(s => s.Id).Select(s => (s.Id, s.EsPrincipal)));
         Assert.Empty((await BusquedaIncremental.ClienteVenta(contexto, new RequestModelCajaDeBusqueda($"{nombre} inexistente")))!);
+    }
+
+    [Fact]
+    public async Task Cliente_por_WhatsApp_se_ubica_aunque_el_numero_guardado_tenga_separadores()
+    {
+        string cliente = BaseDatosPrueba.Codigo("CL"), digitos = Random.Shared.Next(1000000, 10000000).ToString();
+        await using (var inv = BaseDatosPrueba.Inv())
+        {
+            inv.Clientes.Add(new Clientes { IdCliente = cliente, Descripcion = "Cliente WhatsApp", WhatsAppPrefijo = "58",
+                WhatsAppNumero = $"0412-{digitos[..3]}.{digitos[3..5]}.{digitos[5..]}" });
+            await inv.SaveChangesAsync();
+        }
+
+        await using var contexto = BaseDatosPrueba.Inv();
+        var encontrado = await Ubicar.UbicarClientePorWhatsApp(contexto, new NumeroTelefonico { CodigoPais = "58", Cuerpo = "412" + digitos }, "VE");
+
+        Assert.Equal(cliente, encontrado?.Id);
     }
 }

@@ -1,16 +1,18 @@
+using PribeBex.Base.Fichas.ElementosBusqueda;
 using PribeBex.Base.Modelos.BO.Dinero;
 using PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos;
 using PribeBex.Base.Modelos.Mivonex.BO.Compras;
 using PribeBex.Base.Modelos.Mivonex.BO.Cuentas.Clientes;
 using PribeBex.Base.Tipos;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
+using PribeBex.Dto.Mivonex.Models.Compras;
 using PribeBex.Dto.Mivonex.Models.Cuentas.Clientes;
 using PribeBex.Prime.Models;
 
 namespace Backend.Tests.Reportes;
 
 /// <summary>
-/// Requisiciones de compra (api/compras/requisicioncompras) y notificaciones de pago de clientes
+/// Requisiciones de compra (api/compras/requisicioncompras: guardar, leer, listar) y notificaciones de pago de clientes
 /// (api/cuentas/clientes/pagos/notificaciones): lo guardado se lee igual.
 /// </summary>
 public class ComprasYPagosTests
@@ -30,7 +32,7 @@ public class ComprasYPagosTests
             Abierto = new AccionUsuarioModel { Activo = true },
             Renglones =
             [
-                new RequisicionComprasRenglonModel { Concepto = "Papel", Cantidad = 3, ValorEstimadoUnitario = 2.5m, EnlaceExterno = new Uri("https://tienda.test/papel") },
+                new RequisicionComprasRenglonModel { Concepto = "Papel", Cantidad = 3, ValorEstimadoUnitario = 2.5m, EnlaceExterno = new Uri("https://tienda.test/papel"), Observaciones = "Carta" },
                 new RequisicionComprasRenglonModel { Concepto = "Tinta", Cantidad = 1, ValorEstimadoUnitario = 10m },
             ],
         };
@@ -43,7 +45,7 @@ public class ComprasYPagosTests
         Assert.Equal((17.5m, "USD"), (leida.ValorEstimado.Monto, leida.ValorEstimado.Moneda!.Id));
         Assert.Equal([("Papel", 3m, 2.5m, true), ("Tinta", 1m, 10m, true)],
             leida.Renglones.OrderBy(r => r.Concepto).Select(r => (r.Concepto, r.Cantidad, r.ValorEstimadoUnitario!.Value, r.Valido)));
-        Assert.Equal("https://tienda.test/papel", leida.Renglones.Single(r => r.Concepto == "Papel").EnlaceExterno!.ToString());
+        Assert.Equal(("https://tienda.test/papel", "Carta"), (leida.Renglones.Single(r => r.Concepto == "Papel").EnlaceExterno!.ToString(), leida.Renglones.Single(r => r.Concepto == "Papel").Observaciones));
 
         // Se edita sin el renglón de tinta: queda guardado pero no válido, y el estimado baja a 7.5.
         leida.Objetivo = "Reponer papel";
@@ -54,6 +56,25 @@ public class ComprasYPagosTests
         var editada = await otro.ObtenerRequisicionCompra(guardada.Id);
         Assert.Equal(("Reponer papel", 7.5m), (editada.Objetivo, editada.ValorEstimado.Monto));
         Assert.Equal([("Papel", true), ("Tinta", false)], editada.Renglones.OrderBy(r => r.Concepto).Select(r => (r.Concepto, r.Valido)));
+    }
+
+    [Fact]
+    public async Task Requisicion_reenviada_con_su_guid_no_se_duplica_y_el_listado_toma_su_pagina()
+    {
+        await using var sec = BaseDatosPrueba.Sec();
+        var usuario = await BaseDatosPrueba.UsuarioAutenticado(sec);
+        await using var inv = BaseDatosPrueba.Inv();
+        RequisicionComprasModel Nueva() => new() { Objetivo = "Sillas", Segmento = 1, Prioridad = Prioridad.Media, Abierto = new AccionUsuarioModel { Activo = true } };
+
+        var enviada = Nueva();
+        var primera = await enviada.GuardarRequisicionCompra(inv, usuario);
+        var reenviada = await enviada.GuardarRequisicionCompra(inv, usuario);
+        var otra = await Nueva().GuardarRequisicionCompra(inv, usuario);
+
+        Assert.Equal((primera.Id, enviada.Guid), (reenviada.Id, primera.Guid));
+        Assert.NotEqual(primera.Id, otra.Id);
+        var pagina = await new PeticionListadoRequisicionCompras { Paginacion = new Paginacion { LimitePagina = 1 } }.GenerarTablaRequisicionesCompras(inv, usuario);
+        Assert.Single(pagina.Renglones);
     }
 
     [Fact]

@@ -8,6 +8,8 @@ using System.Text.Json;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Npgsql;
+using PribeBex.DataContext.Mivonex;
+using PribeBex.DataContext.Mivonex.EntitiesInv;
 
 namespace Backend.Tests.Server;
 
@@ -76,6 +78,9 @@ public sealed class ServidorFixture : IAsyncLifetime
         cliente.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await ObtenerAccessToken());
         return cliente;
     }
+
+    /// <summary>Contexto de inventario sobre la base de datos de esta corrida.</summary>
+    public MivonexInvContext Inv() => new MivonexInvContextFactory().GetContextDesdeCadenaAdo(Cadena.Replace("Database=", "Initial Catalog="));
 
     /// <summary>El contenido de una respuesta sobre 200 con respuestaOk.</summary>
     public static async Task<JsonElement> Contenido(HttpResponseMessage respuesta)

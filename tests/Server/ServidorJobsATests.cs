@@ -5,7 +5,9 @@ using System.Text.Json;
 using Backend.Tests.Base;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.EntityFrameworkCore;
 using PribeBex.Base.Media;
+using PribeBex.DataContext.Mivonex.EntitiesInv;
 
 namespace Backend.Tests.Server;
 
@@ -30,6 +32,29 @@ public class ServidorJobsATests(ServidorFixture f)
         var precios = info.GetProperty("listadoPrecios")[0].GetProperty("preciosItem");
         Assert.Equal("ITEM02", precios.GetProperty("itemUnidadInvCapa").GetProperty("codigo").GetString());
         Assert.Equal(73m, precios.GetProperty("precios")[0].GetProperty("precioLeidoEnDb").GetDecimal());
+    }
+
+    [Fact]
+    public async Task J09_EtiquetaDeBalanzaDeUnArticuloEnvasadoTraeElPrecioDeLaEtiqueta()
+    {
+        var envasado = new ItemsEnvasados { Fecha = DateTime.Now, RealizadoPor = "DEF", Inv = "INV01", IdItem = "ITEM02", IdDeposito = "DEP01",
+            IdUnidad = "UND", ItemCapaCodigo = "DEF", IdLista = "DEF", PrecioUnitario = 80m, Peso = 1m, ClaseI = 1 };
+        await using (var inv = f.Inv())
+        {
+            inv.ItemsEnvasados.Add(envasado);
+            await inv.SaveChangesAsync();
+        }
+        // GTIN-13 de la balanza: "00", el número del envasado y el dígito verificador.
+        string cuerpo = envasado.IdItemEnvasado.ToString("D12");
+        int suma = cuerpo.Select((c, i) => (c - '0') * (i % 2 == 0 ? 1 : 3)).Sum();
+        var cliente = await f.ClienteConToken();
+
+        var info = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/InfoItemVentaBarcode",
+            new { c = "EMP01", s = "DEF", Contenido = cuerpo + (10 - suma % 10) % 10 }));
+
+        var precios = info.GetProperty("listadoPrecios")[0].GetProperty("preciosItem");
+        Assert.Equal(("ITEM02", 80m), (precios.GetProperty("itemUnidadInvCapa").GetProperty("codigo").GetString(),
+            precios.GetProperty("precios")[0].GetProperty("precioLeidoEnDb").GetDecimal()));
     }
 
     [Fact]
@@ -119,6 +144,9 @@ public class ServidorJobsATests(ServidorFixture f)
         int id = await GuardarImagen(1, codigo, [1, 2, 3]);
 
         Assert.True(id > 0);
+        // La base de datos da el GlobalId de la imagen nueva.
+        await using (var inv = f.Inv())
+            Assert.NotEqual(Guid.Empty, (await inv.Imagenes.SingleAsync(i => i.IdImagen == id)).GlobalId);
         Assert.Equal(id, await GuardarImagen(1, codigo, Png));
         using var imagen = await f.CrearCliente().GetAsync($"/api/ventas/ImagenItemVenta/{id}");
         Assert.Equal(Png, await imagen.Content.ReadAsByteArrayAsync());

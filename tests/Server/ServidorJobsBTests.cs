@@ -5,7 +5,6 @@ using System.Text.Json.Nodes;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using PribeBex.DataContext.Mivonex;
 using PribeBex.DataContext.Mivonex.EntitiesInv;
 
 namespace Backend.Tests.Server;
@@ -47,7 +46,7 @@ public class ServidorJobsBTests(ServidorFixture f)
         var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
         Assert.True(json.GetProperty("respuestaOk").GetBoolean(), json.ToString());
 
-        await using var inv = Inv();
+        await using var inv = f.Inv();
         var pedido = await inv.VentasPedidosWeb.SingleAsync(p => p.IdVenta == idVenta);
         Assert.True(pedido.Finalizado && pedido.FinalizadoFecha != null);
     }
@@ -80,8 +79,11 @@ public class ServidorJobsBTests(ServidorFixture f)
 
         var guardada = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/restaurant/GuardarCuenta", new { p = Pin, Cuenta = cuenta }));
 
-        Assert.Contains(guardada.GetProperty("ultimaProformaGenerada").GetProperty("lineas").EnumerateArray(), l => l.GetProperty("texto").GetString()!.Contains("PRE CUENTA"));
-        await using var inv = Inv();
+        var lineas = guardada.GetProperty("ultimaProformaGenerada").GetProperty("lineas").EnumerateArray().Select(l => l.GetProperty("texto").GetString()!).ToList();
+        Assert.Contains(lineas, l => l.Contains("PRE CUENTA"));
+        // El renglón lleva la descripción del artículo con su contenido neto (1 und en la semilla: solo "und").
+        Assert.Contains(lineas, l => l.Contains("Hamburguesa clásica und") && !l.Contains("und 0"));
+        await using var inv = f.Inv();
         var globalId = Guid.Parse((string)cuenta["id"]!);
         var venta = await inv.Ventas.SingleAsync(v => v.GlobalId == globalId);
         // La comanda de la cocina (plantilla y área de la semilla) se generó y se envió a la impresora.
@@ -100,7 +102,7 @@ public class ServidorJobsBTests(ServidorFixture f)
         var recargada = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/inventario/tomafisica/actual", new { p = Pin, ConteoActualizar = conteo }));
 
         Assert.Equal(cantidad, recargada.GetProperty("detalles")[0].GetProperty("cantidadContada").GetInt32());
-        await using var inv = Inv();
+        await using var inv = f.Inv();
         var guardado = await inv.AjusteInventarioRenglones.SingleAsync(r => r.Id == (int)conteo["codigoRegistro"]!);
         Assert.Equal(((decimal)cantidad, cantidad - guardado.CantAnterior, (byte)1), (guardado.Cant, guardado.DiferenciaAjuste, guardado.Valido));
     }
@@ -109,7 +111,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     public async Task J30_VentasPuntoSumaLasVentasRealizadasDelRangoPorSede()
     {
         var dia = new DateTime(2001, 2, 3);
-        await using (var inv = Inv())
+        await using (var inv = f.Inv())
         {
             inv.Ventas.Add(new Ventas { IdCompania = "EMP01", IdSedeCompania = "DEF", IdCliente = "DEF", IdSede = "DEF", IdUsuario = "VEN01", MonedaTransaccion = "VES",
                 FechaCreacion = dia, Vencimiento = dia, FechaValidacion = dia.AddHours(10), VentaRealizada = 1, SubTotal = 100m, Neto = 100m, Impuestos = 16m, GranTotal = 116m });
@@ -161,6 +163,4 @@ public class ServidorJobsBTests(ServidorFixture f)
 
     private static IEnumerable<int> Ids(JsonElement cuenta) => cuenta.GetProperty("renglones").EnumerateArray().Select(r => r.GetProperty("id").GetInt32());
 
-
-    private MivonexInvContext Inv() => new MivonexInvContextFactory().GetContextDesdeCadenaAdo(f.Cadena.Replace("Database=", "Initial Catalog="));
 }

@@ -1132,7 +1132,11 @@ public partial class MivonexContext
             entity.HasOne(d => d.IdGuiaNavigation).WithMany(p => p.GuiasDespachoStatusHistorial).HasForeignKey(d => d.IdGuia);
             entity.HasOne(d => d.IdStatusNavigation).WithMany(p => p.GuiasDespachoStatusHistorial).HasForeignKey(d => d.IdStatus);
         });
-        modelBuilder.Entity<Imagenes>(entity => entity.HasKey(e => e.IdImagen));
+        modelBuilder.Entity<Imagenes>(entity =>
+        {
+            entity.HasKey(e => e.IdImagen);
+            entity.Property(e => e.GlobalId).HasDefaultValueSql("(newid())");
+        });
         modelBuilder.Entity<ImpCodArancel>(entity => entity.HasKey(e => e.IdCodigoArancel));
         modelBuilder.Entity<Impuestos>(entity => entity.HasKey(e => e.IdImpuesto));
         modelBuilder.Entity<ImpuestosPagos>(entity =>

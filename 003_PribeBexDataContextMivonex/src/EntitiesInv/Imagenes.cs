@@ -43,7 +43,7 @@ public class Imagenes
     public DateTime? ModificadoFecha { get; set; }
 
     /// <summary>
-    /// GlobalId is a non-nullable Guid, so an unset value is Guid.Empty.
+    /// GlobalId is a non-nullable Guid; an unset value (Guid.Empty) is filled by the database's default.
     /// </summary>
     public Guid GlobalId { get; set; }
 }

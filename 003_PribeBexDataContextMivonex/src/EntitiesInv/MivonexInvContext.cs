@@ -484,7 +484,11 @@ public partial class MivonexInvContext : DbContext
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.FormasDePagoImpuestos).HasForeignKey(d => new { d.IdCompania, d.IdSedeCompania });
         });
         modelBuilder.Entity<GruposPermisos>(entity => entity.HasKey(e => new { e.GrupoPunto, e.GrupoOrigen, e.GrupoDelegado }));
-        modelBuilder.Entity<Imagenes>(entity => entity.HasKey(e => e.IdImagen));
+        modelBuilder.Entity<Imagenes>(entity =>
+        {
+            entity.HasKey(e => e.IdImagen);
+            entity.Property(e => e.GlobalId).HasDefaultValueSql("(newid())");
+        });
         modelBuilder.Entity<Impuestos>(entity => entity.HasKey(e => e.IdImpuesto));
         modelBuilder.Entity<InstanciaDb>(entity =>
         {
@@ -715,6 +719,7 @@ public partial class MivonexInvContext : DbContext
         modelBuilder.Entity<RequisicionCompras>(entity =>
         {
             entity.HasKey(e => e.Id);
+            entity.Property(e => e.GlobalId).HasDefaultValueSql("(newid())");
             entity.HasOne(d => d.CompaniasSede).WithMany(p => p.RequisicionCompras).HasForeignKey(d => new { d.IdCompaniaDestino, d.IdSedeCompaniaDestino });
             entity.HasOne(d => d.MontoEstimadoMonedaNavigation).WithMany(p => p.RequisicionCompras).HasForeignKey(d => d.MontoEstimadoMoneda);
             entity.HasOne(d => d.PrioridadNavigation).WithMany(p => p.RequisicionCompras).HasForeignKey(d => d.Prioridad);

@@ -29,8 +29,9 @@ namespace PribeBex.Base.Modelos.Mivonex.Fichas
                 return null;
             }
 
-            // The last digits narrow the query in the database; separators and leading zeros are compared in memory.
-            string finalNumero = cuerpo.Length > 4 ? cuerpo[^4..] : cuerpo;
+            // The last digit narrows the query in the database (no separator can split one digit); separators and
+            // leading zeros are compared in memory.
+            string finalNumero = cuerpo[^1..];
             var candidatos = await contextoDb.Clientes
                 .Where(c => c.WhatsAppNumero != null && c.WhatsAppNumero.Contains(finalNumero))
                 .OrderBy(c => c.IdCliente)

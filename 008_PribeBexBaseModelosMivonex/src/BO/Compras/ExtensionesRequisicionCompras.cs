@@ -26,7 +26,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Compras
 			var totalRegistros = await query.CountAsync(cancellationToken);
 
 			// --- Aplicar paginación ---
-			peticion.Paginacion?.Aplicar(query);
+			query = peticion.Paginacion?.Aplicar(query) ?? query;
 
 			// --- Ejecuta ---
 			List<RequisicionCompras> lRenglones = await query.AsNoTracking().ToListAsync(cancellationToken);
@@ -186,6 +186,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Compras
 				{
 					CreadoFecha = FechaDb.FechaActual(context),
 					CreadoPor = usuario.Login,
+					GlobalId = body.Guid,
 				};
 			}
 			else
@@ -283,6 +284,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Compras
 				deta.Cantidad = r.Cantidad;
 				deta.ValorEstimadoUnitario = r.ValorEstimadoUnitario;
 				deta.EnlaceExterno = r.EnlaceExterno?.ToString();
+				deta.Observaciones = r.Observaciones;
 				if (esRenglonNuevo)
 				{
 					registro.RequisicionComprasDetalle.Add(deta);

@@ -190,7 +190,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas
                 ModalidadCalculoUtilidad = ModalidadCalculoUtilidad.MargenSobrePvp,
                 Margen = MargenPredeterminado,
                 Redondeo = new InfoRedondear(),
-                RedondearMonedaExtranjeraImpuestoIncluido = registroLista.MonedaExtranjeraRedondearIvaIncluido
+                RedondearMonedaExtranjeraImpuestoIncluido = registroLista?.MonedaExtranjeraRedondearIvaIncluido ?? false
             };
 
             pvpItem.Virtual = null;
@@ -213,7 +213,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas
                 {
                     pvpItem.Vigente = true;
                     pvpItem.Clave.ListaDePrecios = IE.IdLista;
-                    pvpItem.Clave.ListaDePreciosTitulo = registroLista.Descripcion.MayusculaInicial();
+                    pvpItem.Clave.ListaDePreciosTitulo = registroLista?.Descripcion.MayusculaInicial();
                     pvpItem.PrecioLeidoEnDb = IE.PrecioUnitario;
                     pvpItem.PrecioObtenidoMonedaLocal = IE.PrecioUnitario;
                     pvpItem.Titulo = "Articulo Envasado";

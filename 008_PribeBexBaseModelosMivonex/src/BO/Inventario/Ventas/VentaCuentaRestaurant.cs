@@ -96,10 +96,13 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
                     else
                     {
                         // The quantity is replaced, not added to. An existing line of 2 with an
-                        // incoming Cant of 3 ends at 3. Dirty marks it for saving, and the method
-                        // returns true without loading prices again.
+                        // incoming Cant of 3 ends at 3, its amounts and taxes computed again from the
+                        // line's own price. Dirty marks it for saving, and the method returns true
+                        // without loading prices again.
                         renglonExistente.Dirty = true;
-                        renglonExistente.Cantidad = renglonCuenta.Cant;
+                        renglonExistente.EstablecerCantidadMonto(renglonCuenta.Cant, renglonExistente.PrecioUnit, renglonExistente.Exento,
+                            renglonCuenta.ConfiguracionHablador.TransaccionEnMonedaExtranjera, renglonExistente.ClaseIInc,
+                            renglonExistente.ClaseIIncBp, renglonExistente.ClaseI, renglonExistente.TasaDeCambioPvp);
                         return true;
                     }
                 }
