@@ -53,6 +53,9 @@ namespace TorraNex
             // carpeta de archivos subidos (api/archivos); sin el ajuste, la del código (C:\SyretroPocketServer\Uploads)
             if (config["OpcionesSrv:RutaUploads"] is { Length: > 0 } rutaUploads)
                 PribeBex.Base.Modelos.Mivonex.BO.Imagenes.ExtensionesImagenes.RutaInicioUpload = Directory.CreateDirectory(rutaUploads).FullName;
+            // api de quitar el fondo (api/imagenes/quitarfondo); sin el ajuste, la del código
+            if (config["OpcionesSrv:UrlApiQuitarFondo"] is { Length: > 0 } urlApiQuitarFondo)
+                PribeBex.Base.Media.MediaFactory.UrlApiQuitarFondo = urlApiQuitarFondo;
 
             services.AddControllers();
             services.AddEndpointsApiExplorer();

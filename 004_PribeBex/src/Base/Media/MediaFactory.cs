@@ -11,7 +11,7 @@ public static class MediaFactory
     private static readonly HttpClient Http = new() { Timeout = TimeSpan.FromSeconds(60) };
 
     /// <summary>
-    /// Api de quitar el fondo (eliminafondo.com, la que nombra el llamador). Ajustable para apuntar a otro servidor.
+    /// Api de quitar el fondo (eliminafondo.com, la que nombra el llamador). El servidor la toma del ajuste OpcionesSrv:UrlApiQuitarFondo.
     /// </summary>
     public static string UrlApiQuitarFondo { get; set; } = "https://www.eliminafondo.com/api";
 
