@@ -13,9 +13,9 @@ namespace Backend.Tests.Server;
 
 /// <summary>
 /// El servidor TorraNex en proceso (WebApplicationFactory sobre su Program) con los stand-ins reales: el certificado de
-/// stubs/certs, el servidor de identidad de stubs/Identity (un proceso) y una base de datos preparada por stubs/db.
-/// Servidor de identidad y base de datos son propios de cada corrida (puerto libre, nombre con el id del proceso), así
-/// que ni otras pruebas ni otra corrida a la vez cambian lo que el usuario sembrado ve.
+/// stubs/certs, el servidor de identidad de stubs/Identity y la api de quitar el fondo de stubs/QuitarFondo (procesos) y
+/// una base de datos preparada por stubs/db. Stand-ins y base de datos son propios de cada corrida (puerto libre, nombre
+/// con el id del proceso), así que ni otras pruebas ni otra corrida a la vez cambian lo que el usuario sembrado ve.
 /// </summary>
 public sealed class ServidorFixture : IAsyncLifetime
 {
@@ -27,8 +27,10 @@ public sealed class ServidorFixture : IAsyncLifetime
     public string BaseDatos { get; } = $"mivonex_servidor_{Environment.ProcessId}";
     public string Cadena => $"Server=localhost;Database={BaseDatos};User ID=postgres;Password=postgres";
     public string Autoridad { get; } = $"https://localhost:{PuertoLibre()}";
+    public string UrlApiQuitarFondo { get; } = $"http://localhost:{PuertoLibre()}/api";
 
     private Process? _identidad;
+    private Process? _quitarFondo;
 
     public WebApplicationFactory<Program> Fabrica { get; private set; } = null!;
 
@@ -48,12 +50,16 @@ public sealed class ServidorFixture : IAsyncLifetime
         Ejecutar("bash", "stubs/certs/make-cert.sh");
         await PrepararBaseDatos();
         await ArrancarIdentidad();
+        _quitarFondo = ArrancarStandIn("QuitarFondo", $"--urls {new Uri(UrlApiQuitarFondo).GetLeftPart(UriPartial.Authority)}");
+        using (var http = new HttpClient())
+            await Esperar(_quitarFondo, http, UrlApiQuitarFondo);
         // Llegan al Program como el resto de la configuración de la fábrica (argumentos del host), antes de que
         // TorraNexStartup los lea.
         Fabrica = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
             .UseSetting("ConnectionStrings:DefaultConnection", Cadena)
             .UseSetting("ApiAuthority:Authority", Autoridad)
-            .UseSetting("OpenIdConnect:Authority", Autoridad));
+            .UseSetting("OpenIdConnect:Authority", Autoridad)
+            .UseSetting("OpcionesSrv:UrlApiQuitarFondo", UrlApiQuitarFondo));
     }
 
     public async Task DisposeAsync()
@@ -61,10 +67,13 @@ public sealed class ServidorFixture : IAsyncLifetime
         if (Fabrica is not null)
             await Fabrica.DisposeAsync();
         Identidad?.Dispose();
-        if (_identidad is { HasExited: false })
+        foreach (var proceso in new[] { _identidad, _quitarFondo })
         {
-            _identidad.Kill(entireProcessTree: true);
-            await _identidad.WaitForExitAsync();
+            if (proceso is { HasExited: false })
+            {
+                proceso.Kill(entireProcessTree: true);
+                await proceso.WaitForExitAsync();
+            }
         }
         await EjecutarSql($"DROP DATABASE IF EXISTS {BaseDatos} WITH (FORCE)");
     }
@@ -118,44 +127,52 @@ public sealed class ServidorFixture : IAsyncLifetime
     }
 
     /// <summary>
-    /// stubs/Identity (compilado por la referencia del proyecto de pruebas) en el puerto de Autoridad, con esa misma
-    /// dirección como emisor de los tokens.
+    /// stubs/Identity en el puerto de Autoridad, con esa misma dirección como emisor de los tokens.
     /// </summary>
     private async Task ArrancarIdentidad()
     {
-        var dll = Directory.GetFiles(Path.Combine(Raiz, "stubs", "Identity", "bin"), "Identity.dll", SearchOption.AllDirectories)
+        _identidad = ArrancarStandIn("Identity", $"--urls {Autoridad} --Identidad:Authority={Autoridad}");
+        Identidad = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(Autoridad) };
+        await Esperar(_identidad, Identidad, Autoridad + "/.well-known/openid-configuration");
+    }
+
+    /// <summary>Un stand-in de stubs/ (compilado por la referencia del proyecto de pruebas) como proceso.</summary>
+    private static Process ArrancarStandIn(string nombre, string argumentos)
+    {
+        var dll = Directory.GetFiles(Path.Combine(Raiz, "stubs", nombre, "bin"), nombre + ".dll", SearchOption.AllDirectories)
             .OrderByDescending(File.GetLastWriteTimeUtc).First();
-        _identidad = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Autoridad} --Identidad:Authority={Autoridad}")
+        var proceso = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {argumentos}")
         {
-            WorkingDirectory = Path.Combine(Raiz, "stubs", "Identity"),
+            WorkingDirectory = Path.Combine(Raiz, "stubs", nombre),
             RedirectStandardOutput = true,
             RedirectStandardError = true,
         })!;
-        _identidad.OutputDataReceived += (_, _) => { };
-        _identidad.ErrorDataReceived += (_, _) => { };
-        _identidad.BeginOutputReadLine();
-        _identidad.BeginErrorReadLine();
-
-        Identidad = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(Autoridad) };
-        var limite = DateTime.UtcNow.AddSeconds(60);
-        while (!await IdentidadResponde())
-        {
-            if (_identidad.HasExited || DateTime.UtcNow > limite)
-                throw new InvalidOperationException($"El servidor de identidad (stubs/Identity) no arrancó en {Autoridad}.");
-            await Task.Delay(250);
-        }
+        proceso.OutputDataReceived += (_, _) => { };
+        proceso.ErrorDataReceived += (_, _) => { };
+        proceso.BeginOutputReadLine();
+        proceso.BeginErrorReadLine();
+        return proceso;
     }
 
-    private async Task<bool> IdentidadResponde()
+    /// <summary>Espera a que el stand-in conteste en la dirección (cualquier respuesta http: ya escucha).</summary>
+    private static async Task Esperar(Process proceso, HttpClient cliente, string url)
     {
-        try
+        var limite = DateTime.UtcNow.AddSeconds(60);
+        while (true)
         {
-            using var respuesta = await Identidad.GetAsync("/.well-known/openid-configuration");
-            return respuesta.IsSuccessStatusCode;
-        }
-        catch (HttpRequestException)
-        {
-            return false;
+            try
+            {
+                using var respuesta = await cliente.GetAsync(url);
+                return;
+            }
+            catch (HttpRequestException) when (!proceso.HasExited && DateTime.UtcNow < limite)
+            {
+                await Task.Delay(250);
+            }
+            catch (HttpRequestException ex)
+            {
+                throw new InvalidOperationException($"El stand-in no arrancó en {url}.", ex);
+            }
         }
     }
 

@@ -1,11 +1,9 @@
 using System.Net;
 using System.Net.Http.Json;
-using System.Text;
 using System.Text.Json;
-using Backend.Tests.Base;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
-using PribeBex.Base.Media;
+using SkiaSharp;
 
 namespace Backend.Tests.Server;
 
@@ -125,25 +123,40 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J20_QuitarFondoDevuelveLaImagenQueContestaLaApi()
+    public async Task J20_QuitarFondoDevuelveLaImagenSinFondoYRecortada()
     {
-        using var api = new ServidorHttpPrueba((_, _) => (200, "SINFONDO"));
-        string original = MediaFactory.UrlApiQuitarFondo;
-        try
+        // Un círculo rojo sobre un fondo casi blanco.
+        using var dibujo = new SKBitmap(40, 30);
+        using (var lienzo = new SKCanvas(dibujo))
         {
-            MediaFactory.UrlApiQuitarFondo = api.Url.ToString();
-            var cliente = await f.ClienteConToken();
-
-            var imagen = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/imagenes/quitarfondo",
-                new { c = "EMP01", s = "DEF", Contenido = new { Contenido = Png, Formato = "png" }, FormatoSalida = "png" }));
-
-            Assert.Single(api.Peticiones);
-            Assert.Equal(("SINFONDO", "png"), (Encoding.UTF8.GetString(imagen.GetProperty("contenido").GetBytesFromBase64()), imagen.GetProperty("formato").GetString()));
+            lienzo.Clear(new SKColor(250, 250, 248));
+            lienzo.DrawCircle(20, 15, 8, new SKPaint { Color = SKColors.Red });
         }
-        finally
-        {
-            MediaFactory.UrlApiQuitarFondo = original;
-        }
+        byte[] original = dibujo.Encode(SKEncodedImageFormat.Png, 100).ToArray();
+        var cliente = await f.ClienteConToken();
+
+        var imagen = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/imagenes/quitarfondo",
+            new { c = "EMP01", s = "DEF", Contenido = new { Contenido = original, Formato = "png" }, FormatoSalida = "png", Recortar = true }));
+
+        byte[] contenido = imagen.GetProperty("contenido").GetBytesFromBase64();
+        using var sinFondo = SKBitmap.Decode(contenido);
+        Assert.Equal("png", imagen.GetProperty("formato").GetString());
+        Assert.NotEqual(original, contenido);
+        Assert.True(sinFondo.Width < 40 && sinFondo.Height < 30, $"{sinFondo.Width}x{sinFondo.Height}");
+        Assert.Equal(0, sinFondo.GetPixel(0, 0).Alpha);
+        Assert.Equal(SKColors.Red, sinFondo.GetPixel(sinFondo.Width / 2, sinFondo.Height / 2));
+    }
+
+    [Fact]
+    public async Task QuitarFondoSinContenidoContestaSinImagen()
+    {
+        var cliente = await f.ClienteConToken();
+
+        using var respuesta = await cliente.PostAsJsonAsync("/api/imagenes/quitarfondo", new { c = "EMP01", s = "DEF", FormatoSalida = "png" });
+
+        var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
+        Assert.True(respuesta.StatusCode == HttpStatusCode.OK, json.ToString());
+        Assert.True(json.GetProperty("respuestaOk").GetBoolean() && !json.GetProperty("tieneContenido").GetBoolean(), json.ToString());
     }
 
     [Fact]
