@@ -1,7 +1,9 @@
 using System.Net;
+using System.Text.Json;
 using PribeBex.Base.Log;
 using RestSharp;
 using RestSharp.Authenticators;
+using RestSharp.Serializers.Json;
 
 namespace PribeBex.Base.WebApi;
 
@@ -79,7 +81,10 @@ public class WebApiClientAsincrono
                 opciones.Credentials = new NetworkCredential(NombreUsuario, Contrasena);
             }
         }
-        var restClient = new RestClient(opciones);
+        // Los cuerpos salen con los nombres que declaran los DTO (p. ej. ISAPI: AcsEventCond, UserInfo), no en
+        // camelCase; las respuestas se leen sin distinguir mayúsculas.
+        var restClient = new RestClient(opciones, configureSerialization: s =>
+            s.UseSystemTextJson(new JsonSerializerOptions(JsonSerializerDefaults.Web) { PropertyNamingPolicy = null }));
         PostConfigurarNuevoRestClient(restClient);
         return restClient;
     }
