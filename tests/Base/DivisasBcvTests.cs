@@ -1,27 +1,22 @@
+using Backend.Tests.Modelos;
+using Microsoft.EntityFrameworkCore;
+using PribeBex.Base.Modelos.Mivonex.BO.Dinero;
 using PribeBex.Feeds.Divisas;
 
 namespace Backend.Tests.Base;
 
 /// <summary>
-/// J35: lectura de la tasa oficial del dólar desde la página del BCV (aquí una página local).
+/// J35: lectura de la tasa oficial del dólar desde la página del BCV (el stand-in stubs/Bcv) y su aplicación a las monedas.
 /// </summary>
 public class DivisasBcvTests
 {
-    private const string Pagina = """
-        <html><body>
-          <span class="date-display-single" content="2024-05-10T00:00:00-04:00">Viernes, 10 Mayo 2024</span>
-          <div id="euro"><strong> 39,80000000 </strong></div>
-          <div id="dolar"><span>USD</span><strong> 36,51234567 </strong></div>
-        </body></html>
-        """;
-
-    private static async Task<List<RenglonMercadoDivisa>?> ObtenerDe(string html)
+    private static async Task<List<RenglonMercadoDivisa>?> ObtenerDe(params string[] ajustes)
     {
-        using var servidor = new ServidorHttpPrueba((_, _) => (200, html));
+        using var pagina = await StandIn.Arrancar("Bcv", ajustes);
         string original = ValoresDivisas.UrlBcv;
         try
         {
-            ValoresDivisas.UrlBcv = servidor.Url.ToString();
+            ValoresDivisas.UrlBcv = pagina.Url.ToString();
             return await new ValoresDivisas().Obtener();
         }
         finally
@@ -31,20 +26,28 @@ public class DivisasBcvTests
     }
 
     [Fact]
-    public async Task Lee_la_tasa_del_dolar_redondeada_a_cuatro_decimales_con_su_fecha()
+    public async Task Lee_la_tasa_del_dolar_redondeada_a_cuatro_decimales_con_su_fecha_y_la_aplica_al_dolar()
     {
-        var renglon = Assert.Single((await ObtenerDe(Pagina))!);
+        var feed = await ObtenerDe("--Bcv:Tasas:dolar=41.23456789", "--Bcv:Fecha=2024-05-10T00:00:00-04:00");
 
+        var renglon = Assert.Single(feed!);
         Assert.Equal("USD", renglon.Tasa.Divisa!.CodigoMoneda);
-        Assert.Equal(36.5123m, renglon.Tasa.Tasa);
+        Assert.Equal(41.2346m, renglon.Tasa.Tasa);
         Assert.Equal(DateTime.Parse("2024-05-10T00:00:00-04:00"), renglon.Fecha);
         Assert.Equal(("BCV", "DEF", true), (renglon.Fuente.Codigo, renglon.Mercado.Codigo, renglon.Mercado.EsOficial));
+
+        // En una transacción que no se confirma: el dólar de la semilla queda como estaba para las demás pruebas.
+        await using var sec = BaseDatosPrueba.Seguridad();
+        await using var transaccion = await sec.Database.BeginTransactionAsync();
+        Assert.True(MonedaFactory.ActualizarMonedasFeed(sec, feed!));
+        var dolar = await sec.Monedas.AsNoTracking().SingleAsync(m => m.IdMoneda == "USD");
+        Assert.Equal((41.2346m, renglon.Fecha), (dolar.FactorConversion, dolar.FactorConversionMercadoFecha));
     }
 
     [Fact]
     public async Task Sin_fecha_o_sin_tasa_devuelve_null()
     {
-        Assert.Null(await ObtenerDe(Pagina.Replace("date-display-single", "otra-clase")));
-        Assert.Null(await ObtenerDe(Pagina.Replace("id=\"dolar\"", "id=\"yuan\"")));
+        Assert.Null(await ObtenerDe("--Bcv:Fecha="));
+        Assert.Null(await ObtenerDe("--Bcv:Tasas:dolar="));
     }
 }
