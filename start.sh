@@ -26,4 +26,8 @@ else
     echo "Servidor de identidad en https://localhost:5001 (registro: $LOG_IDENTIDAD)"
 fi
 
+# Stand-ins de la página del BCV (http://localhost:5003) y del terminal de marcaje (http://localhost:5004) para el
+# ejemplo (ejemplo/); siguen activos al detener el servidor: bash stubs/stand-ins.sh parar
+bash stubs/stand-ins.sh
+
 ASPNETCORE_ENVIRONMENT=Development dotnet run --project 001_TorraNex --launch-profile https -- "$@"
