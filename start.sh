@@ -43,4 +43,8 @@ else
     echo "Api de quitar el fondo en http://localhost:5002 (registro: $LOG_QUITARFONDO)"
 fi
 
+# Stand-ins de la página del BCV (http://localhost:5003) y del terminal de marcaje (http://localhost:5004) para el
+# ejemplo (ejemplo/); siguen activos al detener el servidor: bash stubs/stand-ins.sh parar
+bash stubs/stand-ins.sh
+
 ASPNETCORE_ENVIRONMENT=Development dotnet run --project 001_TorraNex --launch-profile https -- "$@"
