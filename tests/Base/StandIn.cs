@@ -6,8 +6,8 @@ using Backend.Tests.Server;
 namespace Backend.Tests.Base;
 
 /// <summary>
-/// Un stand-in de stubs/ (compilado por la referencia del proyecto de pruebas) como proceso propio en un puerto libre,
-/// con sus ajustes y los que se le den en la línea de comandos (p. ej. "--Bcv:Tasas:dolar=").
+/// Un stand-in de stubs/ (compilado por la referencia del proyecto de pruebas) como proceso propio en un puerto libre
+/// (o en la dirección dada), con sus ajustes y los que se le den en la línea de comandos (p. ej. "--Bcv:Tasas:dolar=").
 /// </summary>
 public sealed class StandIn : IDisposable
 {
@@ -21,15 +21,14 @@ public sealed class StandIn : IDisposable
         Url = url;
     }
 
-    public static async Task<StandIn> Arrancar(string nombre, params string[] ajustes)
+    public static Task<StandIn> Arrancar(string nombre, params string[] ajustes) =>
+        Arrancar(nombre, new Uri($"http://localhost:{PuertoLibre()}/"), ajustes);
+
+    public static async Task<StandIn> Arrancar(string nombre, Uri url, params string[] ajustes)
     {
         var carpeta = Path.Combine(ServidorFixture.Raiz, "stubs", nombre);
         var dll = Directory.GetFiles(Path.Combine(carpeta, "bin"), nombre + ".dll", SearchOption.AllDirectories)
             .OrderByDescending(File.GetLastWriteTimeUtc).First();
-        var tcp = new TcpListener(IPAddress.Loopback, 0);
-        tcp.Start();
-        var url = new Uri($"http://localhost:{((IPEndPoint)tcp.LocalEndpoint).Port}/");
-        tcp.Stop();
         var inicio = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
         foreach (var argumento in new[] { dll, "--contentRoot", carpeta, "--urls", url.ToString() }.Concat(ajustes))
             inicio.ArgumentList.Add(argumento);
@@ -57,6 +56,15 @@ public sealed class StandIn : IDisposable
                 throw;
             }
         }
+    }
+
+    public static int PuertoLibre()
+    {
+        var tcp = new TcpListener(IPAddress.Loopback, 0);
+        tcp.Start();
+        int puerto = ((IPEndPoint)tcp.LocalEndpoint).Port;
+        tcp.Stop();
+        return puerto;
     }
 
     public void Dispose()

@@ -2,9 +2,9 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
-using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
+using Backend.Tests.Base;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Npgsql;
@@ -28,11 +28,10 @@ public sealed class ServidorFixture : IAsyncLifetime
 
     public string BaseDatos { get; } = $"mivonex_servidor_{Environment.ProcessId}";
     public string Cadena => $"Server=localhost;Database={BaseDatos};User ID=postgres;Password=postgres";
-    public string Autoridad { get; } = $"https://localhost:{PuertoLibre()}";
-    public string UrlApiQuitarFondo { get; } = $"http://localhost:{PuertoLibre()}/api";
+    public string Autoridad { get; } = $"https://localhost:{StandIn.PuertoLibre()}";
 
-    private Process? _identidad;
-    private Process? _quitarFondo;
+    private StandIn? _identidad;
+    private StandIn? _quitarFondo;
 
     public WebApplicationFactory<Program> Fabrica { get; private set; } = null!;
 
@@ -49,19 +48,22 @@ public sealed class ServidorFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
+        // Npgsql lee este interruptor una vez por proceso, al usarse por primera vez; aquí se usa antes que cualquier
+        // contexto (EjecutarSql), así que se pone como lo pone el stand-in de SQL Server (UseSqlServer).
+        AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
         Ejecutar("bash", "stubs/certs/make-cert.sh");
         await PrepararBaseDatos();
-        await ArrancarIdentidad();
-        _quitarFondo = ArrancarStandIn("QuitarFondo", $"--urls {new Uri(UrlApiQuitarFondo).GetLeftPart(UriPartial.Authority)}");
-        using (var http = new HttpClient())
-            await Esperar(_quitarFondo, http, UrlApiQuitarFondo);
+        // stubs/Identity en el puerto de Autoridad, con esa misma dirección como emisor de los tokens.
+        _identidad = await StandIn.Arrancar("Identity", new Uri(Autoridad), $"--Identidad:Authority={Autoridad}");
+        Identidad = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(Autoridad) };
+        _quitarFondo = await StandIn.Arrancar("QuitarFondo");
         // Llegan al Program como el resto de la configuración de la fábrica (argumentos del host), antes de que
         // TorraNexStartup los lea.
         Fabrica = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
             .UseSetting("ConnectionStrings:DefaultConnection", Cadena)
             .UseSetting("ApiAuthority:Authority", Autoridad)
             .UseSetting("OpenIdConnect:Authority", Autoridad)
-            .UseSetting("OpcionesSrv:UrlApiQuitarFondo", UrlApiQuitarFondo));
+            .UseSetting("OpcionesSrv:UrlApiQuitarFondo", new Uri(_quitarFondo.Url, "api").ToString()));
     }
 
     public async Task DisposeAsync()
@@ -69,14 +71,8 @@ public sealed class ServidorFixture : IAsyncLifetime
         if (Fabrica is not null)
             await Fabrica.DisposeAsync();
         Identidad?.Dispose();
-        foreach (var proceso in new[] { _identidad, _quitarFondo })
-        {
-            if (proceso is { HasExited: false })
-            {
-                proceso.Kill(entireProcessTree: true);
-                await proceso.WaitForExitAsync();
-            }
-        }
+        _identidad?.Dispose();
+        _quitarFondo?.Dispose();
         await EjecutarSql($"DROP DATABASE IF EXISTS {BaseDatos} WITH (FORCE)");
     }
 
@@ -129,65 +125,6 @@ public sealed class ServidorFixture : IAsyncLifetime
         Ejecutar("dotnet", File.Exists(programa)
             ? $"\"{programa}\" \"{Cadena}\""
             : $"run --project stubs/db/PrepararDb.csproj -c Release -- \"{Cadena}\"");
-    }
-
-    /// <summary>
-    /// stubs/Identity en el puerto de Autoridad, con esa misma dirección como emisor de los tokens.
-    /// </summary>
-    private async Task ArrancarIdentidad()
-    {
-        _identidad = ArrancarStandIn("Identity", $"--urls {Autoridad} --Identidad:Authority={Autoridad}");
-        Identidad = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = new Uri(Autoridad) };
-        await Esperar(_identidad, Identidad, Autoridad + "/.well-known/openid-configuration");
-    }
-
-    /// <summary>Un stand-in de stubs/ (compilado por la referencia del proyecto de pruebas) como proceso.</summary>
-    private static Process ArrancarStandIn(string nombre, string argumentos)
-    {
-        var dll = Directory.GetFiles(Path.Combine(Raiz, "stubs", nombre, "bin"), nombre + ".dll", SearchOption.AllDirectories)
-            .OrderByDescending(File.GetLastWriteTimeUtc).First();
-        var proceso = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {argumentos}")
-        {
-            WorkingDirectory = Path.Combine(Raiz, "stubs", nombre),
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-        })!;
-        proceso.OutputDataReceived += (_, _) => { };
-        proceso.ErrorDataReceived += (_, _) => { };
-        proceso.BeginOutputReadLine();
-        proceso.BeginErrorReadLine();
-        return proceso;
-    }
-
-    /// <summary>Espera a que el stand-in conteste en la dirección (cualquier respuesta http: ya escucha).</summary>
-    private static async Task Esperar(Process proceso, HttpClient cliente, string url)
-    {
-        var limite = DateTime.UtcNow.AddSeconds(60);
-        while (true)
-        {
-            try
-            {
-                using var respuesta = await cliente.GetAsync(url);
-                return;
-            }
-            catch (HttpRequestException) when (!proceso.HasExited && DateTime.UtcNow < limite)
-            {
-                await Task.Delay(250);
-            }
-            catch (HttpRequestException ex)
-            {
-                throw new InvalidOperationException($"El stand-in no arrancó en {url}.", ex);
-            }
-        }
-    }
-
-    private static int PuertoLibre()
-    {
-        var escucha = new TcpListener(IPAddress.Loopback, 0);
-        escucha.Start();
-        var puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
-        escucha.Stop();
-        return puerto;
     }
 
     private static async Task EjecutarSql(string sql)
