@@ -4,7 +4,7 @@
 // as `citext`, so comparisons ignore case as under SQL Server's usual collation) and lower-cases every
 // table, view, column and function name so all contexts meet on one table and unquoted SQL (e.g.
 // `SELECT GETDATE() Valor`) matches. The database (citext, getdate(), row-version triggers, views) is
-// prepared by stubs/db/preparar-db.sh.
+// prepared by stubs/db/preparar-db.sh; one the code creates itself (EnsureCreated) gets citext from the model.
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -101,6 +101,7 @@ namespace Microsoft.EntityFrameworkCore.Infrastructure
         {
             base.Customize(modelBuilder, context);
             var model = modelBuilder.Model;
+            modelBuilder.HasPostgresExtension("citext");
 
             foreach (var funcion in model.GetDbFunctions())
             {

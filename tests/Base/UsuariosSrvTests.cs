@@ -1,15 +1,60 @@
+extern alias ejemplo;
+
 using System.ComponentModel.DataAnnotations;
+using System.Security.Claims;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.Extensions.DependencyInjection;
 using PribeBex.Base.Utils;
 using PribeBex.Srv.Models.Alert;
+using PribeBex.Srv.Models.Identity;
 using PribeBex.Srv.Models.Paginas.Usuarios;
+using ejemplo::TorraNex.Ejemplo;
 
 namespace Backend.Tests.Base;
 
 /// <summary>
-/// J39 (modelos de 007 sin uso): validación con los textos de Res/*.resx, id cifrado y alertas.
+/// J39 (modelos de 007 sin uso): alta y lectura con el anfitrión de Identity del ejemplo, validación con los textos de
+/// Res/*.resx, id cifrado y alertas.
 /// </summary>
 public class UsuariosSrvTests
 {
+    [Fact]
+    public async Task Usuario_creado_se_lee_de_vuelta_y_su_principal_lleva_cada_rol_bajo_ambos_tipos()
+    {
+        await using var servicios = Identidad.Servicios(
+            $"Server=localhost;Initial Catalog=mivonex_identidad_{Environment.ProcessId};User ID=postgres;Password=postgres");
+        using var ambito = servicios.CreateScope();
+        var db = ambito.ServiceProvider.GetRequiredService<IdentidadDbContext>();
+        await db.Database.EnsureCreatedAsync();
+        try
+        {
+            var modelo = new UsuarioInputModel
+            {
+                Email = "ana@torranex.local", Nombre = "ana", Apellido = "ruiz", Password = "Clave.123", RolTecnico = true, RolUsuario = false,
+            };
+            Assert.True((await Identidad.CrearUsuario(ambito.ServiceProvider, modelo, "mivonex")).Succeeded);
+
+            var usuarios = ambito.ServiceProvider.GetRequiredService<UserManager<ApplicationUser>>();
+            var leido = new UsuarioInputModel("ana@torranex.local", usuarios);
+            Assert.Equal((true, "Ana", "Ruiz", false, true, true, false), (leido.CargadoOk, leido.Nombre, leido.Apellido, leido.RolAdmin,
+                leido.RolCliente, leido.RolTecnico, leido.RolUsuario));
+
+            var usuario = (await usuarios.FindByNameAsync("ana@torranex.local"))!;
+            var principal = await ambito.ServiceProvider.GetRequiredService<IUserClaimsPrincipalFactory<ApplicationUser>>().CreateAsync(usuario);
+            Assert.Equal(["cliente", "tecnico"], principal.FindAll("role").Select(c => c.Value).Order());
+            Assert.Equal(["cliente", "tecnico"], principal.FindAll(ClaimTypes.Role).Select(c => c.Value).Distinct().Order());
+            Assert.Equal("Ana Ruiz", principal.FindFirst("name")?.Value);
+            Assert.Equal(["mivonex"], db.ApplicationUserDatabases.Where(d => d.UserId == usuario.Id).Select(d => d.Database));
+
+            Assert.False((await Identidad.CrearUsuario(ambito.ServiceProvider, modelo, "mivonex")).Succeeded);
+            Assert.Equal(1, usuarios.Users.Count());
+        }
+        finally
+        {
+            await db.Database.EnsureDeletedAsync();
+        }
+    }
+
     [Fact]
     public void Validacion_usa_los_textos_en_espanol_de_los_recursos()
     {
