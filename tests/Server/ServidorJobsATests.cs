@@ -193,8 +193,15 @@ public class ServidorJobsATests(ServidorFixture f)
         string carpeta = Directory.CreateTempSubdirectory("torranex-uploads").FullName;
         await using var fabrica = f.Fabrica.WithWebHostBuilder(b => b.UseSetting("OpcionesSrv:RutaUploads", carpeta));
         var cliente = fabrica.CreateClient(new WebApplicationFactoryClientOptions { BaseAddress = new Uri("https://localhost:7001") });
+        MultipartFormDataContent Archivo() => new() { { new ByteArrayContent(Png) { Headers = { ContentType = new("image/png") } }, "filepond", "foto.png" } };
 
-        using var subida = await cliente.PostAsync("/api/archivos", new MultipartFormDataContent { { new ByteArrayContent(Png) { Headers = { ContentType = new("image/png") } }, "filepond", "foto.png" } });
+        // Sin token se rechaza y no se guarda nada.
+        using var anonima = await cliente.SendAsync(new HttpRequestMessage(HttpMethod.Post, "/api/archivos") { Content = Archivo() }, HttpCompletionOption.ResponseHeadersRead);
+        Assert.Equal(HttpStatusCode.Unauthorized, anonima.StatusCode);
+        Assert.Empty(Directory.GetFiles(carpeta));
+
+        cliente.DefaultRequestHeaders.Authorization = new("Bearer", await f.ObtenerAccessToken());
+        using var subida = await cliente.PostAsync("/api/archivos", Archivo());
         string id = await subida.Content.ReadAsStringAsync();
         Assert.True(subida.StatusCode == HttpStatusCode.OK, id);
 

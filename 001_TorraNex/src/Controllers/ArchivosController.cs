@@ -20,7 +20,6 @@ namespace TorraNex.Controllers;
 
 [ApiController]
 [Authorize(AuthenticationSchemes = "Bearer")]
-[AllowAnonymous]
 [Route("api/archivos")]
 public class ArchivosController : SyretroController {
     public ArchivosController(ILogger<ArchivosController> logger, IOptions<OpcionesSrv> opcionesSrv,
