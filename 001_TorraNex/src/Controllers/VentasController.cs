@@ -226,9 +226,9 @@ namespace TorraNex.Controllers
 
             var infoItemVenta = new InfoItemVentaDetalles();
             // A button that carries a barcode is always loaded by barcode, even when its item/unit
-            // key also resolved; the key path runs only when the barcode is null, so an
-            // empty-string barcode still takes the barcode branch here.
-            if (boton?.Item?.Barcode == null)
+            // key also resolved; the key path runs when the barcode is null, empty or
+            // whitespace.
+            if (string.IsNullOrWhiteSpace(boton?.Item?.Barcode))
             {
                 await infoItemVenta.CargarInfoItemVentaDetalles(servicio.InvContext, servicio.SecurityContext, servicio.CompaniaPredeterminada, clave, boton, servicio.CompaniaPredeterminada.Moneda, configuracionHablador);
             }
