@@ -87,7 +87,6 @@ public class Program
 			);
 
 			app.UseStatusCodePagesWithReExecute("/not-found");
-			app.UseHttpsRedirection();
 			app.UseCors();
 			// Authentication must run before authorization, and antiforgery must come after both.
 			app.UseAuthentication();
