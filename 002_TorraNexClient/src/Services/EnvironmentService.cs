@@ -29,6 +29,7 @@ namespace TorraNex.Client.Services
             {
                 var serverInfo = await _remoteApiClient.GetServerInfo();
                 _serverInfo = serverInfo;
+                return true;
             }
             catch (Exception ex)
             {
