@@ -104,7 +104,7 @@ public class MivonexApiClientContext : DbContext
 			entity.Property(e => e.PtoNombre).HasMaxLength(12);
 			entity.Property(e => e.PtoPerteneceAorganizacion).HasColumnName("PtoPerteneceAOrganizacion");
 			entity.Property(e => e.PtoSede).HasMaxLength(12);
-			entity.Property(e => e.PtoSoloListasDePreciosAweb).HasDefaultValue(true).HasColumnName("PtoSoloListasDePreciosAWEB");
+			entity.Property(e => e.PtoSoloListasDePreciosAweb).HasDefaultValue(true).ValueGeneratedNever().HasColumnName("PtoSoloListasDePreciosAWEB");
 			entity.Property(e => e.Rwvs).IsRequired().IsRowVersion().IsConcurrencyToken().HasColumnName("RWVS");
 			entity.Property(e => e.Telefonos).IsRequired().HasColumnType("ntext");
 			entity.Property(e => e.UbicacionSegunDb).HasColumnName("UbicacionSegunDB");
