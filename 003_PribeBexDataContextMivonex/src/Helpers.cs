@@ -111,6 +111,10 @@ public static class Helpers
             sqlCadena.IntegratedSecurity = false;
             sqlCadena.Authentication = SqlAuthenticationMethod.SqlPassword;
         }
+        else if (string.IsNullOrWhiteSpace(sqlCadena.UserID))
+        {
+            sqlCadena.IntegratedSecurity = true;
+        }
 
         return sqlCadena.ConnectionString;
     }
