@@ -23,7 +23,7 @@ public class Constantes
             case TiposDocumentosCorrelativo.NotaEntrega:
                 return CX_ORIGEN_VENTA;
 
-            case TiposDocumentosCorrelativo.NotaDebito:
+            case TiposDocumentosCorrelativo.NotasCredito:
                 return CX_ORIGEN_NCVENTA;
 
             default:
