@@ -94,7 +94,13 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant
         public string Notas
         {
             get => _notas;
-            set => SetProperty(ref _notas, value);
+            set
+            {
+                if (SetProperty(ref _notas, value))
+                {
+                    LimpiarDescripcionParaMostrar();
+                }
+            }
         }
 
 
