@@ -23,7 +23,7 @@ public class PreciosItem : IConsumeBaseDeDatos, IProporcionaExcepcionManejada
 	/// </summary>
 	public void NormalizarTitulosPrecios()
 	{
-		if (ItemUnidadInvCapa?.Unidad != "DEF")
+		if (ItemUnidadInvCapa != null && ItemUnidadInvCapa.Unidad != "DEF")
 		{
 			Precios?.ForEach(p =>
 			{
