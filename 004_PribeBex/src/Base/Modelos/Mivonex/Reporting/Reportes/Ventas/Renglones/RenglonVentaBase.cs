@@ -58,8 +58,8 @@ public class RenglonVentaBase<T>
             // Nested objects are created only when the incoming row has them, so an accumulator
             // that never receives one keeps it null.
             acumulador.Cantidades ??= new Cantidades();
-            acumulador.Cantidades.Piezas = acumulador.Cantidades.Piezas + sumando.Cantidades.Piezas;
-            acumulador.Cantidades.Kilos = acumulador.Cantidades.Kilos + sumando.Cantidades.Kilos;
+            acumulador.Cantidades.Piezas = (acumulador.Cantidades.Piezas ?? 0) + (sumando.Cantidades.Piezas ?? 0);
+            acumulador.Cantidades.Kilos = (acumulador.Cantidades.Kilos ?? 0) + (sumando.Cantidades.Kilos ?? 0);
         }
         acumulador.SubTotal += sumando.SubTotal;
         acumulador.Descuentos += sumando.Descuentos;
