@@ -19,7 +19,7 @@ public class PagosReportados : ObservableObject
     /// Created lazily through TituloLista so the title count follows the collection. Replacing it
     /// passes the old and new collections to the title.
     /// </summary>
-    public ObservableCollection<PagoReportado> Pagos { get => _pagos ??= TituloLista.NuevaColeccion<PagoReportado>(); set { if (SetProperty(ref _pagos, value)) TituloLista.ColeccionCambiada(_pagos, value); } }
+    public ObservableCollection<PagoReportado> Pagos { get => _pagos ??= TituloLista.NuevaColeccion<PagoReportado>(); set { var anterior = _pagos; if (SetProperty(ref _pagos, value)) TituloLista.ColeccionCambiada(anterior, value); } }
 
     public TituloLista TituloLista => _tituloLista ?? (_tituloLista = new TituloLista { FormatoTitulo = "Cobros ({0})" });
 }
