@@ -212,8 +212,8 @@ public static partial class CajaYBancosFactory
     {
         var res = db.MovimientosIA.Where(s => s.IdCompania == compania.CodigoCompania && s.ComprobanteIssl.Anulado == false
                                                                                     && s.ComprobanteIssl.Confirmado == false
-                                                                                    && string.Compare(s.Fecha.ToString(), desde.ToString()) >= 0 &&
-                                                                                    string.Compare(s.Fecha.ToString(), hasta.ToString()) <= 0
+                                                                                    && s.Fecha >= desde &&
+                                                                                    s.Fecha <= hasta
                                                                                     && s.IdCaja == idCaja
                                                                                     && s.Item.Codigo != null
                                                                                     && new[] { "V", "SV" }.Contains((string)s.IdOperacionCajaNavigation.TipoOperacion)
@@ -359,7 +359,7 @@ public static partial class CajaYBancosFactory
                 registroCaja.FechaCierre = FechaDb.FechaActual(contextoDb);
                 registroCaja.UsuarioCierre = usuario.Login;
                 
-                MovimientoCaja movimientoCaja = contextoDb.MovimientoCajas.FirstAsync(s => s.IdCompania == compania.CodigoCompania && s.IdCaja == codigoCaja && s.IdOperacionCaja == "RETIRO" && s.IdLoteTransporte == codigoLote).Result;
+                MovimientoCaja movimientoCaja = contextoDb.MovimientoCajas.Local.First(s => s.IdCompania == compania.CodigoCompania && s.IdCaja == codigoCaja && s.IdOperacionCaja == "RETIRO" && s.IdLoteTransporte == codigoLote);
                 // Cost prices are recalculated from the time of this lot's RETIRO movement. The
                 // time is passed as text with ten-thousandths of a second.
                 await contextoDb.DbContext.NonQueryWithType<PrecosDeCostoResult>(BaseDeDatos.Conexiones.BaseDeDatosMivonex.NorteNorContextDb, BaseDeDatos.Sps.SpsInvMivonex.SynRecalculoPreciosCosto, parametros: new Dictionary<string, object>()
