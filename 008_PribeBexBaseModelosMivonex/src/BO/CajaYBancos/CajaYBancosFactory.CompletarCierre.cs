@@ -65,12 +65,13 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos
                 {
                     mp.IdJornadaNavigation = registroJornada;
                 });
-                // These counts read registroJornada.MovimientoCaja as it stands here, so the
+                // These counts read the open movements loaded above, so the
                 // CIERRE movements added below are not included in them.
-                registroJornada.NumeroMovimientos = registroJornada.MovimientoCaja.Count;
-                registroJornada.TotalCompras = registroJornada.MovimientoCaja.Where(m => m.IdCompra != null).Count();
-                registroJornada.TotalVentas = registroJornada.MovimientoCaja.Where(m => m.IdVenta != null).Count();
-                registroJornada.TotalMc = registroJornada.MovimientoCaja.Where(m => m.IdMovimientoCuenta != null).Count();
+                registroJornada.NumeroMovimientos = movimientosMedioDePago.Count;
+                registroJornada.TotalCompras = movimientosMedioDePago.Where(m => m.IdCompra != null).Count();
+                registroJornada.TotalVentas = movimientosMedioDePago.Where(m => m.IdVenta != null).Count();
+                registroJornada.TotalMc = movimientosMedioDePago.Where(m => m.IdMovimientoCuenta != null).Count();
+                var montosCierre = new List<(MontoMonedaPolitica Monto, MovimientoCaja Movimiento)>();
                 // Each non-zero line of the register's cuadre gets its own outgoing CIERRE
                 // movement plus a currency record; lines with a zero amount produce nothing.
                 estadoCaja.Cuadre.Where(c => c.Monto.Monto != 0).ToList().ForEach(cc =>
@@ -106,6 +107,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos
                     };
                     nuevoMovimiento.Monto = nuevoMovimientoEnMonedaIngreso.Monto;
                     contextoDb.Add(nuevoMovimientoEnMonedaIngreso);
+                    montosCierre.Add((nuevoMovimientoEnMonedaIngreso, nuevoMovimiento));
                     nuevoMovimiento.Monto = nuevoMovimientoEnMonedaIngreso.Monto;
                 });
                 // One more CIERRE cash movement with a zero amount is always added to the day,
@@ -129,6 +131,11 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos
                 // Saving first makes the database assign IdJornada, which the bank reconciliation
                 // and the final state lookup both use.
                 await contextoDb.SaveChangesAsync(cancellationToken);
+                if (montosCierre.Count > 0)
+                {
+                    montosCierre.ForEach(p => p.Monto.CodigoCierre = p.Movimiento.IdMovimiento);
+                    await contextoDb.SaveChangesAsync(cancellationToken);
+                }
                 await CajaYBancosFactory.ConciliarJornadaBancos(contextoDb, compania, usuario, codigoLote, registroJornada, cancellationToken);
                 // If the day record still has no key after saving, the method falls through and
                 // returns null.
