@@ -22,6 +22,8 @@ public class CarritoB2bTests
         var factory = new CarritoPedidosFactory(compania, usuario) { ConfiguracionHablador = new ConfiguracionHablador() };
 
         Assert.Null(await factory.ObtenerCarritoB2b(inv, sec));
+        // Sin carrito no hay renglón que quitar.
+        Assert.Null(await factory.QuitarRenglonDelCarritoB2b(inv, sec, usuario, 1));
 
         var carrito = await factory.AgregarRenglonACarritoB2b(inv, sec, BaseDatosPrueba.Renglon(item, 2));
 

@@ -70,11 +70,11 @@ public class CarritoPedidosFactory : ObjetoNegocioMivonexCompaniaBase
             if (v.Codigo != null)
             {
                 await VentaCuentaRestaurant.ProcesoContextoQuitarRenglonCuenta(contextoDb, usuario, v.Codigo.Value, codigoRenglonMovimientoInventario, cancellationToken);
+                // GetCuentaDesdeVenta reads v.Codigo.Value, so it only runs once the cart has a code.
+                return await GetCuentaDesdeVenta(v, contextoDb, contextoSecurity, companiaCarritoPedidosFact, cancellationToken, true);
             }
         }
-        // Runs even when no cart loaded, and GetCuentaDesdeVenta reads v.Codigo.Value. That call
-        // expects the cart to have a code.
-        return await GetCuentaDesdeVenta(v, contextoDb, contextoSecurity, companiaCarritoPedidosFact, cancellationToken, true);
+        return null;
     }
 
     public async Task<Cuenta> AgregarRenglonACarritoB2b(MivonexInvContext contextoDb, MivonexSecurityContext contextoSecurity, RenglonCuenta renglon, CancellationToken cancellationToken = default)
