@@ -64,9 +64,9 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Dinero
 
                                 if (Paises.EsVenezolano(paisCompania))
                                 {
-                                    // At most one official history row per date is expected. A
-                                    // second feed row for the same date updates the existing row.
-                                    var factorTasaCambioHistorico = context.TasasDeCambio.FirstOrDefault(t => t.IdPais == Paises.Venezuela && t.IdMercado == Oficial && t.Fecha == elem.Fecha);
+                                    // At most one official history row per date and foreign currency is
+                                    // expected. A second feed row for the same date and currency updates the existing row.
+                                    var factorTasaCambioHistorico = context.TasasDeCambio.FirstOrDefault(t => t.IdPais == Paises.Venezuela && t.IdMercado == Oficial && t.Fecha == elem.Fecha && t.MonedaExtranjera == elem.Tasa.Divisa.CodigoMoneda);
 
                                     var nuevoRegistro = false;
                                     if (factorTasaCambioHistorico == null)
