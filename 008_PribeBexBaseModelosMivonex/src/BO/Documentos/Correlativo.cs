@@ -255,7 +255,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
 
         public string CampoPrefijoDoc => TieneCampos() ? Entidad.Prefijo : null;
 
-        public string CampoPrefijoControl => TieneCampos() && RequiereControl ? Control.CampoPrefijoControl : null;
+        public string CampoPrefijoControl => TieneCampos() && RequiereControl ? Control.CampoPrefijoDoc : null;
         #endregion
 
 
@@ -325,6 +325,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
             if (!EsControl)
             {
                 Serie = NuevaSerie;
+                if (RequiereControl) Control.Serie = NuevaSerie;
                 if (RecargarNuevosDatos(context))
                 {
                     this.NuevoPieDocumento = NuevoPieDocumento;
@@ -385,7 +386,12 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
             {
                 Entidad.Correlativo1 = Entidad.Correlativo1 + 1;
 
-                if (RequiereControl)
+                if (RequiereControl && Control.EsManual)
+                {
+                    Control.Entidad.Correlativo1 = _nuevoNumeroControl + 1;
+                    Control.Entidad.Prefijo = _nuevoPrefijoControl;
+                }
+                else if (RequiereControl)
                 {
                     Control.Entidad.Correlativo1 = Control.Entidad.Correlativo1 + 1;
                 }
