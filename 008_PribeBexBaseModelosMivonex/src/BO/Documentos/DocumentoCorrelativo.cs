@@ -148,6 +148,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
                     // Reloads after numbering, because the document row may have been written with
                     // a different number.
                     CargarEntidad(context, TipoDoc);
+                    EsNuevo = _EntidadDocumento == null;
                     TieneCorrelativo = _EntidadDocumento != null;
                 }
             }
