@@ -75,7 +75,8 @@ internal static class BaseDatosPrueba
         sec.CompaniasSede.Add(new Sec.CompaniasSede
         {
             IdCompania = compania, IdCompaniaSede = sede, Inv = inventario, IdPais = "VE",
-            Descripcion = Encriptor.Encrypt("Sede " + sede), SepararFactorDeCambioMonedaExtranjera = tasaPropia
+            Descripcion = Encriptor.Encrypt("Sede " + sede), Direccion = Encriptor.Encrypt("Av. Principal"), Telefonos = "",
+            SepararFactorDeCambioMonedaExtranjera = tasaPropia
         });
         await sec.SaveChangesAsync();
         return await Compania.GetCompania(sec, compania, sede);

@@ -1,9 +1,12 @@
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
+using PribeBex.Base.Modelos.Mivonex.BO.Environment;
+using PribeBex.DataContext.Mivonex.EntitiesSecurity;
 
 namespace Backend.Tests.Modelos;
 
 /// <summary>
-/// Compania.GetCompania: la compañía y sede pedidas por código, o la primera si no se dan códigos.
+/// Compania.GetCompania: la compañía y sede pedidas por código, o la primera si no se dan códigos; y las sedes que ve un
+/// usuario en la información del servidor (EnvironmentFactory).
 /// </summary>
 public class CompaniaTests
 {
@@ -38,5 +41,22 @@ public class CompaniaTests
         var ninguna = await Compania.GetCompania(sec, "NO-EXISTE", "NO-EXISTE");
         Assert.False(ninguna.CargadoOk);
         Assert.Equal("Sin especificar", ninguna.ToString());
+    }
+
+    [Fact]
+    public async Task Un_usuario_con_sedes_asignadas_ve_solo_esas_y_una_de_ellas_queda_seleccionada()
+    {
+        using var sec = BaseDatosPrueba.Seguridad();
+        using var inv = BaseDatosPrueba.Inventario();
+        var asignadas = new[] { await BaseDatosPrueba.CrearCompaniaAsync(sec), await BaseDatosPrueba.CrearCompaniaAsync(sec) };
+        var usuario = await BaseDatosPrueba.UsuarioAutenticadoAsync(sec);
+        foreach (var c in asignadas)
+            sec.CompaniasUsuarios.Add(new CompaniasUsuarios { IdUsuario = usuario.Login, IdCompania = c.CodigoCompania, IdSedeCompania = c.CodigoSede });
+        await sec.SaveChangesAsync();
+
+        var sedes = (await EnvironmentFactory.GenerarServerInfo(sec, inv, usuario, "Pruebas"))!.Caps.CompaniasSedes;
+
+        Assert.Equal(asignadas.Select(c => c.CodigoSede).Order(), sedes.Elementos.Select(e => e.CodigoSede).Order());
+        Assert.Contains(sedes.Seleccionado, sedes.Elementos);
     }
 }

@@ -79,9 +79,8 @@ public static class EnvironmentFactory
                     })
                     .ToList();
 
-                // Seleccionado is first set before filtering, so in the cloud path and the
-                // assigned-companies path it can point to a branch that was filtered out unless
-                // HayUno resets it below.
+                // Seleccionado is first set before filtering; each filtering path below resets it
+                // to the first remaining branch.
                 salida.Caps.CompaniasSedes.Seleccionado = salida.Caps.CompaniasSedes.Elementos
                     .FirstOrDefault();
 
@@ -100,6 +99,8 @@ public static class EnvironmentFactory
                                 listadoPuntos?.Any(a => p.CodigoCompania == a.IdCompania && p.CodigoSede == a.IdSedeCompania) ==
                                 true)
                             .ToList();
+                        salida.Caps.CompaniasSedes.Seleccionado = salida.Caps.CompaniasSedes.Elementos
+                            .FirstOrDefault();
                     }
                 }
                 else
@@ -114,6 +115,8 @@ public static class EnvironmentFactory
                                 listadoCs?.Any(a => p.CodigoCompania == a.IdCompania && p.CodigoSede == a.IdSedeCompania) ==
                                 true)
                             .ToList();
+                        salida.Caps.CompaniasSedes.Seleccionado = salida.Caps.CompaniasSedes.Elementos
+                            .FirstOrDefault();
                     }
                     else
                     {
