@@ -236,9 +236,16 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva
         private static Boolean GuardarExentoVenta(this DatosIva datosIva, PribeBex.DataContext.Mivonex.EntitiesInv.Ventas entidadVenta, MivonexInvContext contexto)
         {
 
-            // A zero exempt amount writes nothing, including when EsNa is set; an existing exempt
-            // value is then left as stored.
-            if (datosIva.MontoExento != 0)
+            // Outside a free trade zone a zero exempt amount creates no row; any exempt value
+            // already stored for this tax is reset to zero.
+            if (datosIva.MontoExento == 0m && !datosIva.EsNa)
+            {
+                foreach (var existente in entidadVenta.VentasImpuestos.Where(i => i.Exento != 0 && i.CodigoImpuesto == datosIva.CodigoImpuesto))
+                {
+                    existente.Exento = 0m;
+                }
+            }
+            if (datosIva.MontoExento != 0 || datosIva.EsNa)
             {
                 var nuevo = false;
                 // The exempt row is the one for the general rate's tax code; when none exists it
@@ -256,11 +263,10 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva
                     // On free-trade-zone businesses, the exempt amount stored is the sum of every
                     // line's taxable base rather than MontoExento, so the whole sale is recorded
                     // as exempt while the rate lines themselves are written with zero base and
-                    // tax. The electronic-operations base is added twice as the code stands.
+                    // tax.
                     impuestoIva.Exento = ((datosIva.RenglonGeneral?.BaseImponible ?? 0m) +
                                         (datosIva.RenglonReducida?.BaseImponible ?? 0m) +
                                         (datosIva.RenglonGeneralMasAdicional?.BaseImponible ?? 0m) +
-                                        (datosIva.RenglonOperacionesElectronicas?.BaseImponible ?? 0m) +
                                         (datosIva.RenglonOperacionesElectronicas?.BaseImponible ?? 0m));
                 }
                 else
@@ -349,7 +355,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva
 
         private static Boolean GuardarExentoMi(this DatosIva datosIva, MovimientoInventarioA entidadMi, MivonexInvContext contextoDb)
         {
-            // Unlike sales, a movement with EsNa set writes the exempt row even when MontoExento
+            // As with sales, a movement with EsNa set writes the exempt row even when MontoExento
             // is zero, because the exempt amount then comes from the line bases.
             if (datosIva.MontoExento != 0m || datosIva.EsNa)
             {
@@ -365,12 +371,10 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Impuestos.Nacionales.Iva
                 {
 
                     // Same rule as for sales: when EsNa is set, the exempt amount is rebuilt from
-                    // all line bases and MontoExento is ignored, adding the electronic-operations
-                    // base twice as the code stands.
+                    // all line bases and MontoExento is ignored.
                     impuestoIva.Exento = ((datosIva.RenglonGeneral?.BaseImponible ?? 0m) +
                                         (datosIva.RenglonReducida?.BaseImponible ?? 0m) +
                                         (datosIva.RenglonGeneralMasAdicional?.BaseImponible ?? 0m) +
-                                        (datosIva.RenglonOperacionesElectronicas?.BaseImponible ?? 0m) +
                                         (datosIva.RenglonOperacionesElectronicas?.BaseImponible ?? 0m));
                 }
                 else
