@@ -299,13 +299,12 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario
             foreach (var ic in items)
             {
                 // A row whose component is itself composite is expanded instead of added, passing
-                // its own quantity as the multiplier.
+                // its own quantity times the current multiplier.
                 if (ic.IdRenglonNavigation.ItemCompuestoDetalleIdItemNavigation.Count != 0)
                 {
-                    // Only the immediate quantity is passed down, so at depth three the outer
-                    // multiplier is dropped: with 2 x (3 x (4 x leaf)) the leaf gets 4 x 3 = 12,
-                    // not 24. A cycle in the composite data would recurse without end.
-                    await LlenarCompuestoRenglon(contextoDb, listadoCompuestos, listadoCompuestosOpciones, ic.IdRenglon, ic.Cant ?? 1, cancellationToken);
+                    // The accumulated multiplier is passed down, so with 2 x (3 x (4 x leaf)) the
+                    // leaf gets 24. A cycle in the composite data would recurse without end.
+                    await LlenarCompuestoRenglon(contextoDb, listadoCompuestos, listadoCompuestosOpciones, ic.IdRenglon, (ic.Cant ?? 1) * multiplicador, cancellationToken);
                 }
                 else
                 {
@@ -376,9 +375,9 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario
                 barcode[..2] == "00")
             {
                 var pedazo = barcode;
-                // int.Parse throws if the code without its check digit exceeds int range, so only
-                // codes short enough to fit can reach here.
-                return int.Parse(pedazo[..^1]);
+                // Codes whose value without the check digit exceeds int range are not scale
+                // labels, so they yield null.
+                return int.TryParse(pedazo[..^1], out var codigo) ? codigo : null;
             }
             return null;
         }
