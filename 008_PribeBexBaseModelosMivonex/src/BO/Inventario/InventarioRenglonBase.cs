@@ -427,10 +427,11 @@ public abstract class InventarioRenglonBase : RenglonBase
 
             if (TieneInfoImpoConsumo)
             {
-                // The consumption-tax rate is looked up with the VAT class ClaseI, not ClaseIInc,
-                // and it is added to the VAT rate, so AlicuotaImpuesto stores the combined rate.
+                // The consumption-tax rate is looked up with ClaseIInc, falling back to ClaseI when
+                // it is not set, and it is added to the VAT rate, so AlicuotaImpuesto stores the
+                // combined rate.
                 // The INCBP block adds only its amount, never a rate.
-                entidad.AlicuotaImpuesto += DatosIncMi!.AlicuotaDesdeClase(ClaseI)?.Alicuota ?? 0.00m;
+                entidad.AlicuotaImpuesto += DatosIncMi!.AlicuotaDesdeClase(ClaseIInc ?? ClaseI)?.Alicuota ?? 0.00m;
                 entidad.Impuesto += DatosIncMi!.TotalImpuesto;
             }
             // Incbp
