@@ -53,6 +53,13 @@ public class VentaTests
         var leida = new VentaCuentaRestaurant(compania, venta.UsuarioDbMivonex);
         Assert.True(await leida.ProcesoContexto_Cargar(inv, sec, venta.Codigo!.Value));
         Assert.Equal((2, 1030m, 116.8m), (leida.Renglones.Count, leida.SubTotal, leida.TotalImpuestos));
+
+        // Leída dos veces: la primera se cambia y se guarda, y la segunda, ya vieja, no pisa lo guardado.
+        var otraLectura = new VentaCuentaRestaurant(compania, venta.UsuarioDbMivonex);
+        Assert.True(await otraLectura.ProcesoContexto_Cargar(inv, sec, venta.Codigo!.Value));
+        Assert.True(await leida.ProcesoContexto_AgregarRenglonCuenta(inv, sec, BaseDatosPrueba.Renglon(exento, 1), ", ", false));
+        Assert.True(await leida.ProcesoContextoGuardar(inv));
+        Assert.False(await otraLectura.ProcesoContextoGuardar(inv));
     }
 
     [Fact]

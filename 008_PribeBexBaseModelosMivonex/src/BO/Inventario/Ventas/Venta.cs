@@ -237,6 +237,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 
 			_datosIva.Limpiar();
 			_datosImpoconsumo.Limpiar();
+			_datosIncbp?.Limpiar();
 
 			if (Renglones.Any())
 			{
@@ -744,6 +745,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 
 			_datosIva = iva.GetDatosIva();
 			_datosImpoconsumo = inc.GetDatosIva();
+			_datosIncbp = contextoDb.GetIncbpPredeterminado().GetDatosIva();
 
 			if (Codigo > 0)
 			{
@@ -753,7 +755,8 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 					.SingleAsync(X => X.IdVenta == Codigo,
 						cancellationToken: cancellationToken);
 
-				SemaforoConcurrencia.TryValidar(entidadVenta.Rwvs);
+				if (!SemaforoConcurrencia.TryValidar(entidadVenta.Rwvs))
+					return false;
 			}
 			else
 			{
@@ -823,11 +826,12 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 				entidadVenta.Impuestos = DatosIva.EsNa
 					? 0M
 					: DatosIva.TotalImpuesto +
-					DatosImpoConsumo.TotalImpuesto;
+					DatosImpoConsumo.TotalImpuesto +
+					(DatosIncbp?.TotalImpuesto ?? 0M);
 				entidadVenta.GranTotal = (entidadVenta.SubTotal - entidadVenta.Descuentos -
 					entidadVenta.OtroDescuento) + entidadVenta.Impuestos;
 
-				entidadVenta.CostoActual = Renglones.Sum(X => X.CostoUnitario * X.Cantidad);
+				entidadVenta.CostoActual = Renglones.Where(X => !X.Quitado).Sum(X => X.CostoUnitario * X.Cantidad);
 
 				entidadVenta.Estacion = estacionDeTrabajo.IdWS;
 
@@ -883,7 +887,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas
 						cancellationToken));
 
 				// IVA Y CODIGOS DE IMPUESTOS NACIONALES
-				resultado = resultado && _datosIva.GuardarVenta(entidadVenta, contextoDb) && _datosImpoconsumo.GuardarVenta(entidadVenta, contextoDb);
+				resultado = resultado && _datosIva.GuardarVenta(entidadVenta, contextoDb) && _datosImpoconsumo.GuardarVenta(entidadVenta, contextoDb) && _datosIncbp.GuardarVenta(entidadVenta, contextoDb);
 				await contextoDb.SaveChangesAsync(cancellationToken);
 				if (resultado && !sinComanda)
 				{
