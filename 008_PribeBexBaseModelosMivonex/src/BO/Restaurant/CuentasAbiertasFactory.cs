@@ -272,7 +272,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Restaurant
                                     .Where(p => p.IdPersonal == resultado.MeseroActual.Codigo).AsNoTracking().SingleAsync(cancellationToken);
                     if (p.IdAmbiente.Count != 0)
                     {
-                        adicionar = a.IdAmbiente.Length > 0;
+                        adicionar = p.IdAmbiente.Any(x => x.IdAmbiente == a.IdAmbiente);
                     }
                     else
                     {
