@@ -313,7 +313,7 @@ public static class AfiliadosFactory
 						// row is stored with null amount, currency, scheme, company and branch.
 						if (registrarEquipoVendido && registroEquipoVendido == null)
 						{
-							terceroAfiliado.TercerosEquiposVendidos.Add(new TercerosEquiposVendidos
+							var nuevoEquipoVendido = new TercerosEquiposVendidos
 							{
 								Creado = FechaDb.FechaActual(contextoDb),
 								IdMovimientoInventario = registroVenta.IdMovimientoInventario,
@@ -323,16 +323,17 @@ public static class AfiliadosFactory
 								IdEsquemaComision = data.Serial.ComisionGenerada?.CodigoEsquema,
 								IdCompania = data.Serial.ComisionGenerada?.CodigoCompania,
 								IdSedeCompania = data.Serial.ComisionGenerada?.CodigoSedeCompania
-							});
+							};
+							terceroAfiliado.TercerosEquiposVendidos.Add(nuevoEquipoVendido);
 							await contextoDb.SaveChangesAsync(cancellationToken);
 							data.Serial.RegistradoPor = new ModelBaseNombreInt
 							{
 								Id = terceroAfiliado.Id,
 								Nombre = terceroAfiliado.Nombres + " " + terceroAfiliado.Apellidos
 							};
-							// CodigoRegistro is set to the affiliate's Id here, while the branch
-							// above sets it to the sold-device row Id.
-							data.Serial.CodigoRegistro = terceroAfiliado.Id;
+							// CodigoRegistro is set to the new sold-device row Id, as in the branch
+							// above.
+							data.Serial.CodigoRegistro = nuevoEquipoVendido.Id;
 							data.Serial.MensajesOk.Add(Res.Texto.AfiliadosSolicitudIntroducidaConExito);
 						}
 						
