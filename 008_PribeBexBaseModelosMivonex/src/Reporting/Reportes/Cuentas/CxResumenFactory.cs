@@ -49,8 +49,8 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Cuentas
                                     })
                                     .ToListAsync(cancellationToken);
 
-            // The opening paid figure includes discounts, while the period and closing paid
-            // figures do not; the period discounts are reported separately under Descuentos.
+            // The opening and closing paid figures include discounts, while the period paid
+            // figure does not; the period discounts are reported separately under Descuentos.
             var SaldoInicioCancelado = await context.PagosCxDb(this.Compania.CodigoCompania,
                                                              this.Compania.CodigoSede,
                                                              this.Compania.CodigoMoneda,
@@ -151,7 +151,7 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Cuentas
                                   .Select(s => new ConceptoMontoModel()
                                   {
                                       CodigoMoneda = s.Key.Moneda,
-                                      Monto = -s.Sum(c => c.MontoAPagar),
+                                      Monto = -s.Sum(c => c.MontoAPagar + c.Descuento),
                                       Concepto = "Haber Final"
                                   })
                                   .ToListAsync(cancellationToken);
