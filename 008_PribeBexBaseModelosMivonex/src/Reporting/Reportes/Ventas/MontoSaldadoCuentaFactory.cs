@@ -26,9 +26,10 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
         public override async Task<ReporteMontoSimple> Generar(MivonexInvContext context, CancellationToken cancellationToken = default)
         {
             // Fecha < HastaMas1 keeps the whole last day, time of day included. The view filter
-            // compares MonedaTransaccion to the display code, so only sales made in that currency
-            // are counted; nothing is converted.
-            var croom = context.VistaMcsaldado.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == Parametros.CodigoMonedaMostrar && v.IdVenta != null);
+            // compares MonedaTransaccion to the display code (the company currency when blank), so
+            // only sales made in that currency are counted; nothing is converted.
+            var codigoMoneda = string.IsNullOrWhiteSpace(Parametros.CodigoMonedaMostrar) ? Compania.CodigoMoneda : Parametros.CodigoMonedaMostrar;
+            var croom = context.VistaMcsaldado.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == codigoMoneda && v.IdVenta != null);
             // Each filter applies only when its code is not blank, so group, company and branch
             // narrow the result together.
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoGrupoCompania))
@@ -39,8 +40,8 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
                 croom = croom.Where(v => v.IdSedeCompania == Parametros.CodigoSedeCompania);
             var vista = await croom.ToListAsync(cancellationToken);
 
-            // A blank display code falls back to the company currency for the label only. The
-            // query above has already filtered on that blank code.
+            // A blank display code falls back to the company currency for the label, as it did
+            // for the query above.
             var moneda = string.IsNullOrWhiteSpace(Parametros.CodigoMonedaMostrar) ? MonedaModel.GetMonedaModel(Compania.CodigoMoneda) : MonedaModel.GetMonedaModel(Parametros.CodigoMonedaMostrar);
             ReporteMontoSimple reporte = new()
             {
