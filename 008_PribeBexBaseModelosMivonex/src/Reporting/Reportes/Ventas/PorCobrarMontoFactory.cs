@@ -27,7 +27,8 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
             // Pending rows are those with a sale id, inside the range up to HastaMas1 (exclusive),
             // in the display currency. Rows in other currencies are left out rather than
             // converted.
-            var croom = context.VistaMcpendientes.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == Parametros.CodigoMonedaMostrar && v.IdVenta != null);
+            var codigoMoneda = string.IsNullOrWhiteSpace(Parametros.CodigoMonedaMostrar) ? Compania.CodigoMoneda : Parametros.CodigoMonedaMostrar;
+            var croom = context.VistaMcpendientes.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == codigoMoneda && v.IdVenta != null);
             // A blank code means no filter at that level. Several codes given together must all
             // match.
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoGrupoCompania))
@@ -38,8 +39,8 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
                 croom = croom.Where(v => v.IdSedeCompania == Parametros.CodigoSedeCompania);
             var vista = await croom.ToListAsync(cancellationToken);
 
-            // The company currency is used only to label the result when no display code was
-            // given.
+            // The company currency is used to filter and label the result when no display code
+            // was given.
             var moneda = string.IsNullOrWhiteSpace(Parametros.CodigoMonedaMostrar) ? MonedaModel.GetMonedaModel(Compania.CodigoMoneda) : MonedaModel.GetMonedaModel(Parametros.CodigoMonedaMostrar);
             ReporteMontoSimple reporte = new()
             {
