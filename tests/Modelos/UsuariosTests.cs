@@ -101,4 +101,21 @@ public class UsuariosTests
         Assert.False(otro.Autenticado);
         Assert.Equal(string.Empty, otro.Login);
     }
+
+    [Fact]
+    public async Task Los_permisos_siguen_al_grupo_del_ultimo_usuario_que_inicia_sesion()
+    {
+        using var sec = BaseDatosPrueba.Seguridad();
+        var clave = new ClavePermiso(Random.Shared.Next(900000, 1000000), "PRUEBAS");
+        sec.DetalleArbol.Add(new DetalleArbol { IdCategoria = clave.Numero, IdModulo = clave.Modulo, Nombre = "Permiso de prueba" });
+        sec.Permisos.Add(new Permisos { IdGrupo = "ADMIN", Permiso = clave.Numero, IdModulo = clave.Modulo, GrupoCliente = UsuarioDbMivonex.UsuarioMain, Creado = DateTime.Now });
+        await sec.SaveChangesAsync();
+
+        // PIN de la semilla: 12345 es de ADMIN (grupo ADMIN) y 11111 de VENDEDOR1 (grupo VENTAS).
+        var usuario = new UsuarioDbMivonex();
+        Assert.True(await usuario.AutenticarPIN(sec, 12345));
+        Assert.True(usuario.TienePermiso(sec, clave));
+        Assert.True(await usuario.AutenticarPIN(sec, 11111));
+        Assert.False(usuario.TienePermiso(sec, clave));
+    }
 }

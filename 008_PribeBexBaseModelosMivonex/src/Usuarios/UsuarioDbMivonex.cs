@@ -21,6 +21,7 @@ public class UsuarioDbMivonex : ObjetoNegocioMivonexBase, IUsuarioMivonex
     private const string USUARIO_MAIN = "DEF";
 
     private readonly Dictionary<ClavePermiso, PermisoUsuario> _permisos = [];
+    private string _grupoPermisos;
     private readonly DiccionarioPermisos _diccionarioPermisos;
 
     public string CodigoPrimeraCompaniaRestringida { get; set; }
@@ -345,6 +346,12 @@ public class UsuarioDbMivonex : ObjetoNegocioMivonexBase, IUsuarioMivonex
     public PermisoUsuario Permiso(MivonexSecurityContext context, ClavePermiso Clave)
     {
         if (Clave.SoloDef) return null;
+
+        if (_grupoPermisos != Grupo)
+        {
+            _permisos.Clear();
+            _grupoPermisos = Grupo;
+        }
 
         if (!_permisos.ContainsKey(Clave))
         {
