@@ -411,6 +411,7 @@ public class MivonexSecurityContext : DbContext
             entity.Property(e => e.PtoSede).HasMaxLength(12);
             entity.Property(e => e.PtoSoloListasDePreciosAweb)
                 .HasDefaultValue(true)
+                .ValueGeneratedNever()
                 .HasColumnName("PtoSoloListasDePreciosAWEB");
             entity.Property(e => e.Rwvs)
                 .IsRequired()
