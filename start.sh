@@ -31,4 +31,4 @@ fi
 # terminal de marcaje (http://localhost:5004); siguen activos al detener el servidor: bash stubs/stand-ins.sh parar
 bash stubs/stand-ins.sh
 
-ASPNETCORE_ENVIRONMENT=Development dotnet run --project 001_TorraNex --launch-profile https -- "$@"
+ASPNETCORE_ENVIRONMENT=Development dotnet run --project TorraNex --launch-profile https -- "$@"

@@ -22,7 +22,7 @@ namespace Backend.Tests.Modelos;
 /// </summary>
 internal static class BaseDatosPrueba
 {
-    // La de stubs/db/preparar-db.sh; las fábricas de 003 (Helpers.MigrarCadenaConexionAdo) solo toman el nombre de la
+    // La de stubs/db/preparar-db.sh; las fábricas de PribeBex.DataContext.Mivonex (Helpers.MigrarCadenaConexionAdo) solo toman el nombre de la
     // base de "Initial Catalog".
     public static readonly string CadenaConexion = (Environment.GetEnvironmentVariable("MIVONEX_CONEXION") is { Length: > 0 } cadena
         ? cadena : "Server=localhost;Database=mivonex;User ID=postgres;Password=postgres").Replace("Database=", "Initial Catalog=");
