@@ -1,4 +1,4 @@
-// La parte del anfitrión (el servidor de identidad) que PribeBex.Srv deja fuera (J39): ASP.NET Core Identity con
+// La parte del anfitrión (el servidor de identidad) que PribeBex.Srv deja fuera: ASP.NET Core Identity con
 // ApplicationUser/ApplicationRole sobre un contexto EF propio, AppClaimsPrincipalFactory como fábrica del principal,
 // y el alta de un usuario desde UsuarioInputModel.
 using Microsoft.AspNetCore.Identity;

@@ -6,7 +6,7 @@ using PribeBex.Feeds.Divisas;
 namespace Backend.Tests.Base;
 
 /// <summary>
-/// J35: lectura de la tasa oficial del dólar desde la página del BCV (el stand-in stubs/Bcv) y su aplicación a las monedas.
+/// Lectura de la tasa oficial del dólar desde la página del BCV (el stand-in stubs/Bcv) y su aplicación a las monedas.
 /// </summary>
 public class DivisasBcvTests
 {

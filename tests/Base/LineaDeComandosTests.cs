@@ -6,7 +6,7 @@ using PribeBex.Srv;
 namespace Backend.Tests.Base;
 
 /// <summary>
-/// J02: --preparar-db escribe la conexión cifrada en {AppContext.BaseDirectory}/appsettings.json.
+/// --preparar-db escribe la conexión cifrada en {AppContext.BaseDirectory}/appsettings.json.
 /// El código no permite otra carpeta, así que el archivo previo se guarda y se restaura.
 /// </summary>
 public class LineaDeComandosTests

@@ -9,7 +9,7 @@ using PribeBex.Marcaje.Proveedores.Hikvision.Isapi;
 namespace Backend.Tests.Base;
 
 /// <summary>
-/// J36/J37: cliente ISAPI contra el terminal de stubs/Hikvision, que exige HTTP Digest, con un archivo de datos propio.
+/// Cliente ISAPI contra el terminal de stubs/Hikvision, que exige HTTP Digest, con un archivo de datos propio.
 /// </summary>
 public sealed class MarcajeHikvisionTests : IDisposable
 {

@@ -13,7 +13,7 @@ using ejemplo::TorraNex.Ejemplo;
 namespace Backend.Tests.Base;
 
 /// <summary>
-/// J39 (modelos de PribeBex.Srv sin uso): alta y lectura con el anfitrión de Identity del ejemplo, validación con los textos de
+/// Modelos de PribeBex.Srv sin uso: alta y lectura con el anfitrión de Identity del ejemplo, validación con los textos de
 /// Res/*.resx, id cifrado y alertas.
 /// </summary>
 public class UsuariosSrvTests

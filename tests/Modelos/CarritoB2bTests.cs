@@ -5,7 +5,7 @@ using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
 namespace Backend.Tests.Modelos;
 
 /// <summary>
-/// Carrito B2B (J22): agregar un renglón, agregarlo otra vez con otra cantidad y quitarlo, en el carrito de un usuario nuevo de la compañía de la semilla.
+/// Carrito B2B: agregar un renglón, agregarlo otra vez con otra cantidad y quitarlo, en el carrito de un usuario nuevo de la compañía de la semilla.
 /// </summary>
 [Collection("Ventas")]
 public class CarritoB2bTests

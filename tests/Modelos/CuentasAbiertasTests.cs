@@ -10,7 +10,7 @@ using Estacion = PribeBex.Base.Modelos.Mivonex.EstacionDeTrabajo.EstacionDeTraba
 namespace Backend.Tests.Modelos;
 
 /// <summary>
-/// Restaurante (J24, J25): abrir una mesa, guardar la cuenta y rechazar el guardado de quien la leyó antes de un cambio.
+/// Restaurante: abrir una mesa, guardar la cuenta y rechazar el guardado de quien la leyó antes de un cambio.
 /// </summary>
 [Collection("Ventas")]
 public class CuentasAbiertasTests

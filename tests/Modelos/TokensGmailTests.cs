@@ -6,7 +6,7 @@ using PribeBex.DataContext.Mivonex.EntitiesApiClient;
 namespace Backend.Tests.Modelos;
 
 /// <summary>
-/// J38: los tokens de Gmail que guarda un cliente los carga otro desde la base de datos (el envío de correo no está en
+/// Los tokens de Gmail que guarda un cliente los carga otro desde la base de datos (el envío de correo no está en
 /// el primer commit).
 /// </summary>
 public class TokensGmailTests

@@ -7,7 +7,7 @@ using PribeBex.Dto.Mivonex.Mivonex.BO.Inventario;
 namespace Backend.Tests.Modelos;
 
 /// <summary>
-/// Toma física (J27): guardar la cantidad contada de un renglón del chequeo abierto, con su control de versión.
+/// Toma física: guardar la cantidad contada de un renglón del chequeo abierto, con su control de versión.
 /// </summary>
 public class TomaInventarioTests
 {

@@ -10,7 +10,7 @@ using SkiaSharp;
 namespace Backend.Tests.Server;
 
 /// <summary>
-/// J09, J11, J13-J21 y J28 por el servidor real, como los pide un usuario: token del servidor de identidad (las acciones
+/// Artículos, clientes, botones, imágenes, archivos y solicitudes de artículo por el servidor real, como los pide un usuario: token del servidor de identidad (las acciones
 /// anónimas sin él), PIN donde el trabajo lo pide y los datos de la semilla (EMP01/DEF, ITEM01/ITEM02, V12345678, SALON,
 /// la parroquia CAT y la cuenta CB01).
 /// </summary>
@@ -21,7 +21,7 @@ public class ServidorJobsATests(ServidorFixture f)
         "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
 
     [Fact]
-    public async Task J09_InfoItemVentaPorBarcodeTraeElArticuloYSuPrecio()
+    public async Task InfoItemVentaPorBarcodeTraeElArticuloYSuPrecio()
     {
         var cliente = await f.ClienteConToken();
 
@@ -33,7 +33,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J09_EtiquetaDeBalanzaDeUnArticuloEnvasadoTraeElPrecioDeLaEtiqueta()
+    public async Task EtiquetaDeBalanzaDeUnArticuloEnvasadoTraeElPrecioDeLaEtiqueta()
     {
         var envasado = new ItemsEnvasados { Fecha = DateTime.Now, RealizadoPor = "DEF", Inv = "INV01", IdItem = "ITEM02", IdDeposito = "DEP01",
             IdUnidad = "UND", ItemCapaCodigo = "DEF", IdLista = "DEF", PrecioUnitario = 80m, Peso = 1m, ClaseI = 1 };
@@ -56,7 +56,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J11_ItemsDeVentasBuscaEnElInventarioDeLaSede()
+    public async Task ItemsDeVentasBuscaEnElInventarioDeLaSede()
     {
         var cliente = await f.ClienteConToken();
 
@@ -66,7 +66,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J13_ParroquiasYCuentasBancariasDeLaCompania()
+    public async Task ParroquiasYCuentasBancariasDeLaCompania()
     {
         var cliente = await f.ClienteConToken();
 
@@ -78,7 +78,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J14_ClientePorWhatsAppSinToken()
+    public async Task ClientePorWhatsAppSinToken()
     {
         var cliente = await ServidorFixture.Contenido(await f.CrearCliente().GetAsync("/api/clientes/buscar/whatsapp?prefijo=58&numero=4141234567"));
 
@@ -86,7 +86,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J15_RifYCorreoDeUnClienteNuevo()
+    public async Task RifYCorreoDeUnClienteNuevo()
     {
         var cliente = await f.ClienteConToken();
 
@@ -99,7 +99,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J16_UltimosPreciosActualizadosEsUnaListaVacia()
+    public async Task UltimosPreciosActualizadosEsUnaListaVacia()
     {
         var cliente = await f.ClienteConToken();
 
@@ -109,7 +109,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J17_CatalogoDeBotonesSinToken()
+    public async Task CatalogoDeBotonesSinToken()
     {
         var botonera = await ServidorFixture.Contenido(await f.CrearCliente().GetAsync("/api/ventas/Catalogo/INV01/SALON/0"));
 
@@ -120,7 +120,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J18_ImagenDelRotatorYSuListadoSinToken()
+    public async Task ImagenDelRotatorYSuListadoSinToken()
     {
         int id = await GuardarImagen(703, CodigoUnico(), Png);
         var anonimo = f.CrearCliente();
@@ -136,7 +136,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J19_GuardarImagenDelArticuloReemplazaLaDelMismoOrigen()
+    public async Task GuardarImagenDelArticuloReemplazaLaDelMismoOrigen()
     {
         string codigo = CodigoUnico();
         int id = await GuardarImagen(1, codigo, [1, 2, 3]);
@@ -151,7 +151,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J20_QuitarFondoDevuelveLaImagenSinFondoYRecortada()
+    public async Task QuitarFondoDevuelveLaImagenSinFondoYRecortada()
     {
         // Un círculo rojo sobre un fondo casi blanco.
         using var dibujo = new SKBitmap(40, 30);
@@ -188,7 +188,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J21_ArchivoSubidoSeCargaYQuedaComoJpg()
+    public async Task ArchivoSubidoSeCargaYQuedaComoJpg()
     {
         string carpeta = Directory.CreateTempSubdirectory("torranex-uploads").FullName;
         await using var fabrica = f.Fabrica.WithWebHostBuilder(b => b.UseSetting("OpcionesSrv:RutaUploads", carpeta));
@@ -213,7 +213,7 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J28_SolicitudDeArticuloNuevoConPinGuardaLaSolicitudYSuImagen()
+    public async Task SolicitudDeArticuloNuevoConPinGuardaLaSolicitudYSuImagen()
     {
         var cliente = await f.ClienteConToken();
         var solicitud = new { Descripcion = "Queso blanco", Marca = "Genérica", Imagen = new { Contenido = new { Contenido = Png, Formato = "png" } } };
@@ -230,7 +230,7 @@ public class ServidorJobsATests(ServidorFixture f)
 
     private static string CodigoUnico() => "P" + Guid.NewGuid().ToString("N")[..9];
 
-    /// <summary>api/imagenes (J19) con el origen dado; devuelve el número de la imagen.</summary>
+    /// <summary>api/imagenes con el origen dado; devuelve el número de la imagen.</summary>
     private async Task<int> GuardarImagen(int origen, string codigo, byte[] contenido)
     {
         var cliente = await f.ClienteConToken();

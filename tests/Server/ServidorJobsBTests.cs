@@ -10,7 +10,7 @@ using PribeBex.DataContext.Mivonex.EntitiesInv;
 namespace Backend.Tests.Server;
 
 /// <summary>
-/// J22-J25, J27, J30, J33 y J34 por el servidor real, como los pide un usuario: token del servidor de identidad, PIN
+/// Carrito B2B, cuentas abiertas, toma física, informes, pedidos activos y api/test por el servidor real, como los pide un usuario: token del servidor de identidad, PIN
 /// donde el trabajo lo pide y los datos de la semilla (EMP01/DEF, ITEM01/ITEM02, SALON, la toma física abierta).
 /// </summary>
 [Collection(ServidorColeccion.Nombre)]
@@ -19,7 +19,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     private const string Pin = "12345";
 
     [Fact]
-    public async Task J22_CarritoB2bAgregaMuestraYQuitaUnRenglon()
+    public async Task CarritoB2bAgregaMuestraYQuitaUnRenglon()
     {
         var cliente = await f.ClienteConToken();
 
@@ -34,7 +34,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J23_FinalizarElCarritoB2bMarcaElPedidoWeb()
+    public async Task FinalizarElCarritoB2bMarcaElPedidoWeb()
     {
         var cliente = await f.ClienteConToken();
         var carrito = JsonNode.Parse((await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items",
@@ -52,7 +52,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J24_CuentasAbiertasDaElPlanoDeMesasConPinYLoNiegaConOtroPin()
+    public async Task CuentasAbiertasDaElPlanoDeMesasConPinYLoNiegaConOtroPin()
     {
         var cliente = await f.ClienteConToken();
 
@@ -65,7 +65,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J25_GuardarCuentaEmiteLaComandaDeCocinaYLaProforma()
+    public async Task GuardarCuentaEmiteLaComandaDeCocinaYLaProforma()
     {
         var cliente = await f.ClienteConToken();
         var abierta = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/restaurant/CuentasAbiertas", new { p = Pin, Ambiente = "SALON", Mesa = "M02", CrearNuevo = true }));
@@ -91,7 +91,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J27_TomaFisicaGuardaLaCantidadContadaDelRenglonAbierto()
+    public async Task TomaFisicaGuardaLaCantidadContadaDelRenglonAbierto()
     {
         var cliente = await f.ClienteConToken();
         var toma = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/inventario/tomafisica/actual", new { p = Pin }));
@@ -108,7 +108,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J30_VentasPuntoSumaLasVentasRealizadasDelRangoPorSede()
+    public async Task VentasPuntoSumaLasVentasRealizadasDelRangoPorSede()
     {
         var dia = new DateTime(2001, 2, 3);
         await using (var inv = f.Inv())
@@ -126,7 +126,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J33_PedidosActivosListaElCarritoComoPedidoWebSinFinalizar()
+    public async Task PedidosActivosListaElCarritoComoPedidoWebSinFinalizar()
     {
         var cliente = await f.ClienteConToken();
         var carrito = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/ventas/carrito/b2b/items", new { c = "EMP01", s = "DEF", Contenido = Renglon("ITEM02", 1) }));
@@ -142,7 +142,7 @@ public class ServidorJobsBTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J34_ApiTestBuscaElArticuloCompoConLaClaveDeApi()
+    public async Task ApiTestBuscaElArticuloCompoConLaClaveDeApi()
     {
         var cliente = f.CrearCliente(manejarCookies: false);
         using (var sinClave = await cliente.GetAsync("/api/test"))

@@ -7,13 +7,13 @@ using System.Text.RegularExpressions;
 namespace Backend.Tests.Server;
 
 /// <summary>
-/// J01, J03, J04, J07, J08 y el 401 de JwtBearer, por el servidor real (su Program) con los stand-ins.
+/// La raíz, el inicio de sesión, Swagger, ServerInfo, CompaniasSedes y el 401 de JwtBearer, por el servidor real (su Program) con los stand-ins.
 /// </summary>
 [Collection(ServidorColeccion.Nombre)]
 public class ServidorTests(ServidorFixture f)
 {
     [Fact]
-    public async Task J01_LaRaizDevuelveElShellYSusArchivosWebAssembly()
+    public async Task LaRaizDevuelveElShellYSusArchivosWebAssembly()
     {
         var cliente = f.CrearCliente();
 
@@ -34,7 +34,7 @@ public class ServidorTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J03_InicioDeSesionPorOpenIdConnectDejaLaCookieQueAutoriza()
+    public async Task InicioDeSesionPorOpenIdConnectDejaLaCookieQueAutoriza()
     {
         var cliente = f.CrearCliente();
 
@@ -60,7 +60,7 @@ public class ServidorTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J07_ServerInfoDelUsuarioSembrado()
+    public async Task ServerInfoDelUsuarioSembrado()
     {
         var cliente = await f.ClienteConToken();
 
@@ -79,7 +79,7 @@ public class ServidorTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J08_CompaniasSedesDelUsuarioSembrado()
+    public async Task CompaniasSedesDelUsuarioSembrado()
     {
         var cliente = await f.ClienteConToken();
 
@@ -92,7 +92,7 @@ public class ServidorTests(ServidorFixture f)
     }
 
     [Fact]
-    public async Task J04_SwaggerEnDesarrolloPideElTokenOAuth2DelServidorDeIdentidad()
+    public async Task SwaggerEnDesarrolloPideElTokenOAuth2DelServidorDeIdentidad()
     {
         using var respuesta = await f.CrearCliente().GetAsync("/swagger/v1/swagger.json");
         var json = await respuesta.Content.ReadFromJsonAsync<JsonElement>();
