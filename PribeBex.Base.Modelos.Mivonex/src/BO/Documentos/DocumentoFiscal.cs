@@ -27,9 +27,9 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
         public static async Task<DocumentoCorrelativoExistente> FuncionContexto_TieneDocumentoFiscal(MivonexInvContext contextoDb, int codigoVenta,  bool reverso, CancellationToken cancellationToken = default)
         {
 
-            var lFactura = 0;
-            var lNC = 6;
-            var lNd = 5;
+            var tipoFactura = (int)TiposDocumentosCorrelativo.Facturas;
+            var tipoNotaCredito = (int)TiposDocumentosCorrelativo.NotasCredito;
+            var tipoNotaDebito = (int)TiposDocumentosCorrelativo.NotasDebito;
             var venta = await contextoDb.Ventas.AsNoTracking().Include(v => v.Documentos).ThenInclude(u => u.DocumentosUbl).Include(p => p.Documentos).ThenInclude(r => r.IdPeriodoContingenciaNavigation).FirstOrDefaultAsync(a => a.IdVenta == codigoVenta, cancellationToken);
 
             if (!(venta?.Documentos?.Any() ?? false))
@@ -42,10 +42,10 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Documentos
             // reverses with a credit note, a negative one with an invoice or debit note. Without a
             // reversal, a negative total means a credit note.
             var documentoExistente = reverso
-                ? venta.GranTotal >= 0 ? venta.Documentos.FirstOrDefault(d => d.Tipo == lNC)
-                                                              : venta.Documentos.FirstOrDefault(d => d.Tipo == lFactura || d.Tipo == lNd)
-                : venta.GranTotal < 0 ? venta.Documentos.FirstOrDefault(d => d.Tipo == lNC)
-                                                              : venta.Documentos.FirstOrDefault(d => d.Tipo == lFactura || d.Tipo == lNd);
+                ? venta.GranTotal >= 0 ? venta.Documentos.FirstOrDefault(d => d.Tipo == tipoNotaCredito)
+                                                              : venta.Documentos.FirstOrDefault(d => d.Tipo == tipoFactura || d.Tipo == tipoNotaDebito)
+                : venta.GranTotal < 0 ? venta.Documentos.FirstOrDefault(d => d.Tipo == tipoNotaCredito)
+                                                              : venta.Documentos.FirstOrDefault(d => d.Tipo == tipoFactura || d.Tipo == tipoNotaDebito);
             if (documentoExistente is null)
             {
                 return null;
