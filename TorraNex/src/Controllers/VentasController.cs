@@ -155,8 +155,8 @@ namespace TorraNex.Controllers
             // of querying the image store.
             if (id == 0)
             {
-                var cph = "Drawable.ic_placeholder_image72.png";
-                var s = Recursos.ResourceStream(cph);
+                var recursoPlaceholder = "Drawable.ic_placeholder_image72.png";
+                var s = Recursos.ResourceStream(recursoPlaceholder);
                 if (s != null)
                 {
                     // Rewinds in case the resource stream is not at its start; a non-seekable
@@ -168,7 +168,7 @@ namespace TorraNex.Controllers
                     if (ms.Length > 0)
                     {
                         // The content type comes from the placeholder's file extension.
-                        return File(ms.ToArray(), MimeMapping.MimeUtility.GetMimeMapping(cph));
+                        return File(ms.ToArray(), MimeMapping.MimeUtility.GetMimeMapping(recursoPlaceholder));
                     }
                 }
                 return NotFound();

@@ -171,10 +171,10 @@ public class CarritoPedidosFactory : ObjetoNegocioMivonexCompaniaBase
     #region Metodos privados
     private async Task<Cuenta> GetCuentaDesdeVenta(VentaCuentaRestaurant v, MivonexInvContext contextoDb,MivonexSecurityContext securityContext, Compania compania, CancellationToken cancellationToken,bool soloActivo = false)
     {
-        // Read-only query. SingleOrDefault means a missing sale gives a null vdb, and ACuenta is
+        // Read-only query. SingleOrDefault means a missing sale gives a null ventaDb, and ACuenta is
         // called on it right after.
-        var vdb = await contextoDb.Ventas.AsNoTracking().Include(ve => ve.MonedaTransaccionNavigation).Include(s => s.ClientesSedes.IdClienteNavigation).Include(v => v.VentasPedidosWeb).Include(p=>p.IdUsuarioNavigation).SingleOrDefaultAsync(ve => ve.IdVenta == v.Codigo.Value, cancellationToken);
-        var c = vdb.ACuenta(compania, ConfiguracionHablador);
+        var ventaDb = await contextoDb.Ventas.AsNoTracking().Include(ve => ve.MonedaTransaccionNavigation).Include(s => s.ClientesSedes.IdClienteNavigation).Include(v => v.VentasPedidosWeb).Include(p=>p.IdUsuarioNavigation).SingleOrDefaultAsync(ve => ve.IdVenta == v.Codigo.Value, cancellationToken);
+        var c = ventaDb.ACuenta(compania, ConfiguracionHablador);
         await c.LlenarRenglonesDesdeDb(contextoDb, FechaDb.FechaActual(contextoDb), soloActivo,ConfiguracionHablador, cancellationToken: cancellationToken);
         c.ConfiguracionHablador = ConfiguracionHablador;
         // Recomputes the total after the lines are filled, since the total depends on the lines

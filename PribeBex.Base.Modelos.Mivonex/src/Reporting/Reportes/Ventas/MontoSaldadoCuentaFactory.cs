@@ -29,16 +29,16 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
             // compares MonedaTransaccion to the display code (the company currency when blank), so
             // only sales made in that currency are counted; nothing is converted.
             var codigoMoneda = string.IsNullOrWhiteSpace(Parametros.CodigoMonedaMostrar) ? Compania.CodigoMoneda : Parametros.CodigoMonedaMostrar;
-            var croom = context.VistaMcsaldado.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == codigoMoneda && v.IdVenta != null);
+            var consulta = context.VistaMcsaldado.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == codigoMoneda && v.IdVenta != null);
             // Each filter applies only when its code is not blank, so group, company and branch
             // narrow the result together.
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoGrupoCompania))
-                croom = croom.Where(v => v.GrupoCompaniaSede == Parametros.CodigoGrupoCompania);
+                consulta = consulta.Where(v => v.GrupoCompaniaSede == Parametros.CodigoGrupoCompania);
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoCompania))
-                croom = croom.Where(v => v.IdCompania == Parametros.CodigoCompania);
+                consulta = consulta.Where(v => v.IdCompania == Parametros.CodigoCompania);
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoSedeCompania))
-                croom = croom.Where(v => v.IdSedeCompania == Parametros.CodigoSedeCompania);
-            var vista = await croom.ToListAsync(cancellationToken);
+                consulta = consulta.Where(v => v.IdSedeCompania == Parametros.CodigoSedeCompania);
+            var vista = await consulta.ToListAsync(cancellationToken);
 
             // A blank display code falls back to the company currency for the label, as it did
             // for the query above.

@@ -28,16 +28,16 @@ namespace PribeBex.Base.Modelos.Mivonex.Reporting.Reportes.Ventas
             // in the display currency. Rows in other currencies are left out rather than
             // converted.
             var codigoMoneda = string.IsNullOrWhiteSpace(Parametros.CodigoMonedaMostrar) ? Compania.CodigoMoneda : Parametros.CodigoMonedaMostrar;
-            var croom = context.VistaMcpendientes.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == codigoMoneda && v.IdVenta != null);
+            var consulta = context.VistaMcpendientes.Where(v => v.Fecha >= Parametros.RangoFecha.Desde && v.Fecha < Parametros.RangoFecha.HastaMas1 && v.MonedaTransaccion == codigoMoneda && v.IdVenta != null);
             // A blank code means no filter at that level. Several codes given together must all
             // match.
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoGrupoCompania))
-                croom = croom.Where(v => v.GrupoCompaniaSede == Parametros.CodigoGrupoCompania);
+                consulta = consulta.Where(v => v.GrupoCompaniaSede == Parametros.CodigoGrupoCompania);
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoCompania))
-                croom = croom.Where(v => v.IdCompania == Parametros.CodigoCompania);
+                consulta = consulta.Where(v => v.IdCompania == Parametros.CodigoCompania);
             if(!string.IsNullOrWhiteSpace(Parametros.CodigoSedeCompania))
-                croom = croom.Where(v => v.IdSedeCompania == Parametros.CodigoSedeCompania);
-            var vista = await croom.ToListAsync(cancellationToken);
+                consulta = consulta.Where(v => v.IdSedeCompania == Parametros.CodigoSedeCompania);
+            var vista = await consulta.ToListAsync(cancellationToken);
 
             // The company currency is used to filter and label the result when no display code
             // was given.
