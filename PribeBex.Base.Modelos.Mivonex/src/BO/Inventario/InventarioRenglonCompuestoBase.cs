@@ -74,8 +74,8 @@ public class InventarioRenglonCompuestoBase : RenglonBase
                 IdItem = Item,
                 IdUnidad = Unidad,
                 
-                CostoUnitario = (decimal)0.00,
-                ExtCostoUnitario = (decimal)0.00,
+                CostoUnitario = 0.00m,
+                ExtCostoUnitario = 0.00m,
                 EsMp = 0,
                 Cant = CantTmp
             };

@@ -111,7 +111,7 @@ public class ComandaFactory(
 					// purchase document as the customer name.
 					RenglonComanda renglon = new()
 					{
-						cpoCODIGOVENTA = modoCorrelativoVentaPerpetua ? (int)(m.IdVenta ?? 0) : (int)(m.IdVentaNavigation.CorrelativoDia ?? 0),
+						cpoCODIGOVENTA = modoCorrelativoVentaPerpetua ? m.IdVenta ?? 0 : m.IdVentaNavigation.CorrelativoDia ?? 0,
 						cpoESTACION = registroEstacion.Nombre,
 						cpoCODIGOITEM = m.IdItem,
 						cpoReferenciaItem = m.ItemsUnidadesInvCapas.ItemsUnidadesInv.ItemsUnidades.IdItemNavigation.ReferenciaFabrica,
