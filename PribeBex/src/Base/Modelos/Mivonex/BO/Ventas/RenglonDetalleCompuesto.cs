@@ -34,8 +34,9 @@ public class RenglonDestalleCompuestoOpciones
 	}
 
 	/// <summary>
-	/// Options that change the line: extras that were picked plus removable ingredients that were
-	/// unchecked, i.e. kept ingredients are not listed.
+	/// Options that make up the line (VentaCuentaRestaurant adds them as its components): extras
+	/// that were picked plus removable ingredients left unchecked, i.e. kept. A checked removable
+	/// ingredient is one taken out, so it is not listed.
 	/// </summary>
 	public List<RenglonDetalleCompuestoOpcionesOpciones> OpcionesVentaResultantes()
 	{
@@ -53,8 +54,8 @@ public class RenglonDestalleCompuestoOpciones
 			.ToList()
 			.Select(s => $"Con {s.Titulo}")
 			.ToList();
-		// Here removals are listed when Seleccionado is true, the opposite sense from
-		// OpcionesVentaResultantes.
+		// A checked removable ingredient is one taken out, so it reads "Sin"; these are the ones
+		// OpcionesVentaResultantes leaves out.
 		var subt2 = r.OpcionesVentaQuitar
 			.Where(o => o.Seleccionado)
 			.ToList() 
