@@ -41,7 +41,7 @@ public class CobrosPendientes : ObservableObject
     {
         // Created lazily through NuevaLista, so the totals are subscribed from the first access.
         get => _deudas ?? (_deudas = NuevaLista());
-        set { if (!EqualityComparer<ObservableCollection<Deuda>?>.Default.Equals(_deudas, value)) PropiedadDeudasReemplazando(value)(); SetProperty(ref _deudas, value); }
+        set { if (_deudas != value) PropiedadDeudasReemplazando(value)(); SetProperty(ref _deudas, value); }
     }
 
     private Action PropiedadDeudasReemplazando(ObservableCollection<Deuda> value)
