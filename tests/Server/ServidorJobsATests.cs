@@ -66,6 +66,16 @@ public class ServidorJobsATests(ServidorFixture f)
     }
 
     [Fact]
+    public async Task BuscarClientesTraeLosClientesDelTermino()
+    {
+        var cliente = await f.ClienteConToken();
+
+        var clientes = await ServidorFixture.Contenido(await cliente.PostAsJsonAsync("/api/buscar/Clientes", new { c = "EMP01", s = "DEF", TerminoBusqueda = "V-12345678" }));
+
+        Assert.Equal(["V12345678: Cliente de contado"], clientes.EnumerateArray().Select(c => c.GetProperty("sugestion").GetString()));
+    }
+
+    [Fact]
     public async Task ParroquiasYCuentasBancariasDeLaCompania()
     {
         var cliente = await f.ClienteConToken();

@@ -82,17 +82,15 @@ public static class Busqueda
     }
 
     /// <summary>
-    /// Same filter as BuscarItems, but with no row cap, so an empty term with no paging loads every
-    /// visible item.
+    /// Same word filter as BuscarItems over the clients (code, name and tax id), but with no row
+    /// cap, so an empty term with no paging loads every client.
     /// </summary>
-    public static async Task<List<Item>> BuscarClientes(Paginacion paginacion, MivonexInvContext contextoDb, string terminoBusqueda, CancellationToken cancellationToken = default)
+    public static async Task<List<Cliente>> BuscarClientes(Paginacion paginacion, MivonexInvContext contextoDb, string terminoBusqueda, CancellationToken cancellationToken = default)
     {
         List<string> filtrosEnUso = ListadoPalabrasBusqueda(terminoBusqueda);
 
-        IQueryable<Items> query = contextoDb.Items
-            .AsNoTrackingWithIdentityResolution()
-            .Where(i => i.Oculto == 0)
-            ;
+        IQueryable<Clientes> query = contextoDb.Clientes
+            .AsNoTrackingWithIdentityResolution();
 
         if (filtrosEnUso != null && filtrosEnUso.Any())
         {
@@ -101,9 +99,8 @@ public static class Busqueda
                 filtrosEnUso.ForEach(p =>
                 {
                     query = query.Where(q =>
-                       q.IdItem.Contains(p)
-                       || q.Descripcion.Contains(p) || q.Descripcion2.Contains(p)
-                       || q.IdMarcaNavigation.Descripcion.Contains(p));
+                       q.IdCliente.Contains(p)
+                       || q.Descripcion.Contains(p) || q.Rif.Contains(p));
                 });
             }
             else
@@ -111,15 +108,10 @@ public static class Busqueda
                 filtrosEnUso.ForEach(p =>
                 {
                     query = query.Where(q =>
-                       q.Descripcion.Contains(p) || q.Descripcion2.Contains(p)
-                       || q.IdMarcaNavigation.Descripcion.Contains(p));
+                       q.Descripcion.Contains(p) || q.Rif.Contains(p));
                 });
             }
         }
-
-        query = query.AsNoTracking()
-            .Include(m => m.IdMarcaNavigation)
-            .Include(c => c.IdDepartamentoNavigation);
 
         if (paginacion != null)
         {
@@ -128,13 +120,10 @@ public static class Busqueda
 
         return (await query.AsNoTracking()
             .ToListAsync(cancellationToken))
-            .Select(s => new Item()
+            .Select(s => new Cliente()
             {
-                Codigo = s.IdItem,
-                Sugestion = s.IdItem + ": " + s.DescripcionCompleta,
-                CodigoMarca = s.IdMarca,
-                CodigoDepartamento = s.IdDepartamento,
-                CodigoClase = s.IdDepartamentoNavigation.ClaseDepartamento
+                Codigo = s.IdCliente,
+                Sugestion = s.IdCliente + ": " + s.Descripcion
             })
             .ToList()
             ;

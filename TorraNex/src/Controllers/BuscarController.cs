@@ -36,7 +36,7 @@ public class BuscarController : SyretroController
         {
             var paginacion = PaginacionPorDefecto();
 
-            return await PribeBex.Base.Modelos.Mivonex.Fichas.Busqueda.BuscarItems(paginacion, servicio.InvContext, model.TerminoBusqueda);
+            return await PribeBex.Base.Modelos.Mivonex.Fichas.Busqueda.BuscarClientes(paginacion, servicio.InvContext, model.TerminoBusqueda);
         });
 
     private static PribeBex.Base.Fichas.ElementosBusqueda.Paginacion PaginacionPorDefecto()
