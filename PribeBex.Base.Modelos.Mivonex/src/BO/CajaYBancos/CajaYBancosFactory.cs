@@ -30,15 +30,11 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.CajaYBancos
             List<CajaAbierta> tablaCajasAbiertas = null;
 
             UsuarioDbMivonex? usuarioActual = await UsuarioDbMivonex.GetUsuarioActualAsync(contextoSecurity);
-            // The three lookups start together and are all awaited before their results are read.
-            // Each delegate is async, so StartNew returns the outer task, and the await here
-            // covers only the start of each query unless TArea unwraps it.
-            List<Task> proxTasks = [
-TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.CajaApertura.Where(ca => ca.IdUsuario == usuarioActual.Login && ca.IdEmpresa == compania.CodigoCompania && ca.Finalizado== BaseConstantes.NO && ca.SedeConfig == compania.CodigoSede).FirstOrDefaultAsync(); }),
-                    TArea.Factory.StartNew(async () => { tablaJornada = await contextoDb.JornadaCaja.AsNoTracking().Where(t => t.IdCompania == compania.CodigoCompania && t.IdSedeCompania == compania.CodigoSede).ToListAsync(); }),
-                    TArea.Factory.StartNew(async () => { tablaCajasAbiertas = await contextoDb.CajaAbierta.AsNoTracking().Where(t => t.IdCompania == compania.CodigoCompania && t.IdSedeCompania == compania.CodigoSede).ToListAsync(); }),
-];
-            await Task.WhenAll(proxTasks);
+            // The three lookups run one after another, each awaited before the next starts: two of
+            // them share contextoDb, which runs one operation at a time.
+            tablaCajaApertura = await contextoSecurity.CajaApertura.Where(ca => ca.IdUsuario == usuarioActual.Login && ca.IdEmpresa == compania.CodigoCompania && ca.Finalizado== BaseConstantes.NO && ca.SedeConfig == compania.CodigoSede).FirstOrDefaultAsync();
+            tablaJornada = await contextoDb.JornadaCaja.AsNoTracking().Where(t => t.IdCompania == compania.CodigoCompania && t.IdSedeCompania == compania.CodigoSede).ToListAsync();
+            tablaCajasAbiertas = await contextoDb.CajaAbierta.AsNoTracking().Where(t => t.IdCompania == compania.CodigoCompania && t.IdSedeCompania == compania.CodigoSede).ToListAsync();
 
             #region [ Moneda ]
             Moneda monedaDefecto = await Moneda.ObtenerMonedaDefecto(contextoSecurity);
@@ -53,10 +49,9 @@ TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.
             Moneda monedaCajaApertura = await Moneda.ObtenerMonedaExtranjera(contextoSecurity, compania, tablaCajaApertura!.CodigoMonedaSecundaria!);
             #endregion
             #region logica pago con vuelto
-            // The query starts here but is only awaited when the result is built, so it overlaps
-            // the rate and day checks. Credit is left out, and the order puts forms that allow
-            // change first, then physical forms.
-            var proxFormaDePagoVuelto = contextoDb.FormasDePago
+            // The query is awaited here, before the rate lookup below uses the same context. Credit
+            // is left out, and the order puts forms that allow change first, then physical forms.
+            var proxFormaDePagoVuelto = await contextoDb.FormasDePago
                 .AsNoTracking()
                 .Where(t => t.IdMivonex == BaseConstantes.NO.ToString()
                 && t.IdCrm != PribeBex.Base.Modelos.Crm.Constantes.ModuleCacheConstants.Forma_De_Pago_Credito)
@@ -88,9 +83,6 @@ TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.
             CajaAbierta? cajaSeleccionada = tablaCajasAbiertas.FirstOrDefault(t => t.Caja == codigoCaja);
             cajaSeleccionada.ThrowIfNull();
 
-            // The same tasks were awaited earlier, so this second wait returns at once.
-            await Task.WhenAll(proxTasks);
-
             return new InfoPagoValidacion()
             {
                 Referencia = new ReferenciaMonetaria()
@@ -102,7 +94,7 @@ TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.
                     MonedaExtranjera = monedaCajaApertura
                 },
                 RequiereOVueltoAcumulado = false,
-                FormasDePagoVuelto= (await proxFormaDePagoVuelto).Select(t=> new MedioDePagoVueltoModel(t)).ToList(),
+                FormasDePagoVuelto= proxFormaDePagoVuelto.Select(t=> new MedioDePagoVueltoModel(t)).ToList(),
                 RequiereVuelto = false,
                 CajaValida = tablaCajaApertura != null || tablaJornada.All(t => t.FechaCierre != null && t.HoraCierre != null),
                 MontoCaja = cajaSeleccionada.SaldoActual.GetValueOrDefault(),
@@ -263,9 +255,11 @@ TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.
         public static async Task<CierreDeCaja> GetEstadoCaja(MivonexInvContext contextoDb, Compania compania, int? codigoJornada, string? codigoCajaAbierta, bool quitarAnulados = true, CancellationToken cancellationToken = default)
         {
             var cierreDeCaja = new CierreDeCaja();
-            // The query does not use the day or open-till arguments, so it reads every row in the
-            // view. When voided rows are removed, rows with a null sale flag are still kept.
-            var registros = await contextoDb.VistaCierreDeCaja.AsNoTracking().Where(c => !quitarAnulados || c.IdVentaF != false).ToListAsync(cancellationToken);
+            // Only this company and site's rows: those of the given day, or with no day those not yet
+            // in one, of the open till when a till is given; voided rows are left out when asked.
+            var registros = await contextoDb.VistaCierreDeCaja.AsNoTracking().Where(c => c.IdCompania == compania.CodigoCompania && c.IdSedeCompania == compania.CodigoSede
+                && c.IdJornada == codigoJornada && (codigoCajaAbierta == null || c.IdCaja == codigoCajaAbierta)
+                && (!quitarAnulados || !c.Anulado)).ToListAsync(cancellationToken);
             #region balance Monedas
             // Currency balances go straight into the day total as one concept per row, without
             // grouping, before the totals are added.
@@ -284,14 +278,6 @@ TArea.Factory.StartNew(async () => { tablaCajaApertura = await contextoSecurity.
             #region Compras
 
             LlenarSeccion(registros, SeccionCierreDeCaja.COMPRAS, cierreDeCaja.Egresos, false);
-
-            #endregion
-
-            #region SUBTOTAL
-
-            // This first subtotal runs before other expenses, withdrawals and second-currency
-            // sections are filled, so those are only added by the final call.
-            TotalizarCaja(cierreDeCaja);
 
             #endregion
 
