@@ -118,4 +118,30 @@ public class UsuariosTests
         Assert.True(await usuario.AutenticarPIN(sec, 11111));
         Assert.False(usuario.TienePermiso(sec, clave));
     }
+
+    [Fact]
+    public async Task Ver_cuentas_por_pagar_no_concede_ver_cuentas_por_cobrar()
+    {
+        using var sec = BaseDatosPrueba.Seguridad();
+        var id = BaseDatosPrueba.Codigo("U");
+        var grupo = BaseDatosPrueba.Codigo("G");
+        sec.Grupos.Add(new Grupos { IdGrupo = grupo, Descripcion = "Grupo " + grupo });
+        foreach (var clave in new[] { ClavesPermisos.CuentasXPagarVer, ClavesPermisos.CuentasXCobrarVer })
+        {
+            if (!await sec.DetalleArbol.AnyAsync(d => d.IdCategoria == clave.Numero && d.IdModulo == clave.Modulo))
+            {
+                sec.DetalleArbol.Add(new DetalleArbol { IdCategoria = clave.Numero, IdModulo = clave.Modulo, Nombre = "Permiso " + clave.Numero });
+                await sec.SaveChangesAsync();
+            }
+        }
+        var cxp = ClavesPermisos.CuentasXPagarVer;
+        sec.Permisos.Add(new Permisos { IdGrupo = grupo, Permiso = cxp.Numero, IdModulo = cxp.Modulo, GrupoCliente = UsuarioDbMivonex.UsuarioMain, Creado = DateTime.Now });
+        (await CrearUsuarioAsync(sec, id, id.ToLowerInvariant() + "@pruebas.com")).IdGrupo = grupo;
+        await sec.SaveChangesAsync();
+
+        var usuario = new UsuarioDbMivonex();
+        Assert.True(await usuario.AutenticarUsuarioWebAsync(sec, Token(id.ToLowerInvariant() + "@pruebas.com")));
+        Assert.True(usuario.TienePermiso(sec, ClavesPermisos.CuentasXPagarVer));
+        Assert.False(usuario.TienePermiso(sec, ClavesPermisos.CuentasXCobrarVer));
+    }
 }

@@ -207,10 +207,10 @@ namespace PribeBex.Base.Modelos.Mivonex.Usuarios
         #region CUENTAS X COBRAR
 
         /// <summary>
-        /// Codes inside this region do not share a range. They include 20071, 25028 to 25031 and
-        /// 488, so a code's position in the file does not tell you its numeric band.
+        /// Codes inside this region do not share a range. They are 25028 to 25031 and 488, so a
+        /// code's position in the file does not tell you its numeric band.
         /// </summary>
-        public static ClavePermiso CuentasXCobrarVer { get { return _CuentasXCobrarVer ??= new ClavePermiso(20071, MODULOPERMISO_SYRETRO); } }
+        public static ClavePermiso CuentasXCobrarVer { get { return _CuentasXCobrarVer ??= new ClavePermiso(25029, MODULOPERMISO_SYRETRO); } }
         public static ClavePermiso CuentasXCobrarNotaDebito { get { return _CuentasXCobrarNotaDebito ??= new ClavePermiso(25030, MODULOPERMISO_SYRETRO); } }
         public static ClavePermiso CuentasXCobrarNotaCredito { get { return _CuentasXCobrarNotaCredito ??= new ClavePermiso(25031, MODULOPERMISO_SYRETRO); } }
         public static ClavePermiso CuentasXCobrarCambiarVencimiento { get { return _CuentasXCobrarCambiarVencimiento ??= new ClavePermiso(488, MODULOPERMISO_SYRETRO); } }
@@ -221,9 +221,8 @@ namespace PribeBex.Base.Modelos.Mivonex.Usuarios
         #region CUENTAS X PAGAR 20070 al 20100
 
         /// <summary>
-        /// Built with code 20071 and module SYRETRO, the same pair as CuentasXCobrarVer. Because
-        /// each property still has its own backing field, the two are separate instances with equal
-        /// Numero and Modulo.
+        /// Built with code 20071 and module SYRETRO, in this region's range; the receivables view
+        /// key has its own code, 25029.
         /// </summary>
         public static ClavePermiso CuentasXPagarVer { get { return _CuentasXPagarVer ??= new ClavePermiso(20071, MODULOPERMISO_SYRETRO); } }
 
