@@ -16,6 +16,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario
             switch (modalidadCantidadItem)
             {
                 case ModalidadCantidadItem.BalanzaKg:
+                case ModalidadCantidadItem.BalanzaLibras:
                 case ModalidadCantidadItem.Decimales:
                     return true;
             }

@@ -60,6 +60,10 @@ public class RenglonVentaBase<T>
             acumulador.Cantidades ??= new Cantidades();
             acumulador.Cantidades.Piezas = (acumulador.Cantidades.Piezas ?? 0) + (sumando.Cantidades.Piezas ?? 0);
             acumulador.Cantidades.Kilos = (acumulador.Cantidades.Kilos ?? 0) + (sumando.Cantidades.Kilos ?? 0);
+            acumulador.Cantidades.Fraccionado = (acumulador.Cantidades.Fraccionado ?? 0) + (sumando.Cantidades.Fraccionado ?? 0);
+            acumulador.Cantidades.MetrosCuadrados = (acumulador.Cantidades.MetrosCuadrados ?? 0) + (sumando.Cantidades.MetrosCuadrados ?? 0);
+            acumulador.Cantidades.MetrosCubicos = (acumulador.Cantidades.MetrosCubicos ?? 0) + (sumando.Cantidades.MetrosCubicos ?? 0);
+            acumulador.Cantidades.Pies = (acumulador.Cantidades.Pies ?? 0) + (sumando.Cantidades.Pies ?? 0);
         }
         acumulador.SubTotal += sumando.SubTotal;
         acumulador.Descuentos += sumando.Descuentos;
