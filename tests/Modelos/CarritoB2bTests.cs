@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using PribeBex.Base.Modelos.Mivonex.BO.CarritoPedidos;
 using PribeBex.Base.Modelos.Mivonex.BO.Companias;
 using PribeBex.Base.Modelos.Mivonex.BO.Ventas;
@@ -40,5 +41,27 @@ public class CarritoB2bTests
 
         var vacio = await factory.QuitarRenglonDelCarritoB2b(inv, sec, usuario, agregado.Id!.Value);
         Assert.Empty(vacio.Renglones);
+    }
+
+    [Fact]
+    public async Task En_una_lista_automatica_un_precio_no_fijo_se_calcula_del_costo()
+    {
+        using var sec = BaseDatosPrueba.Seguridad();
+        using var inv = BaseDatosPrueba.Inventario();
+        var compania = await Compania.GetCompania(sec, "EMP01", "DEF");
+        var usuario = await BaseDatosPrueba.VendedorAutenticadoAsync(sec, inv);
+        await BaseDatosPrueba.AsegurarRegistrosDefAsync(inv);
+        // Costo 50 y precio guardado 100; la lista pasa a automática con 60% de margen y su precio deja de ser fijo.
+        var item = await BaseDatosPrueba.CrearItemAsync(inv, 100m);
+        var lista = await inv.ListaDePrecios.FindAsync(item);
+        (lista!.Automatico, lista.PorcentajeUtilidad) = (1, 0.6m);
+        (await inv.Precios.SingleAsync(p => p.IdLista == item)).Fijo = 0;
+        await inv.SaveChangesAsync();
+        var factory = new CarritoPedidosFactory(compania, usuario) { ConfiguracionHablador = new ConfiguracionHablador() };
+
+        var carrito = await factory.AgregarRenglonACarritoB2b(inv, sec, BaseDatosPrueba.Renglon(item, 2));
+
+        // 2 x 125 (50 / (1 - 0.6)) más el 16% de IVA.
+        Assert.Equal(290m, carrito!.MontoActual);
     }
 }

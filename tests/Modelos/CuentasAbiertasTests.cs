@@ -70,4 +70,33 @@ public class CuentasAbiertasTests
         // 3 x 50 más el 16% de IVA.
         Assert.Equal((150m, 174m, ambiente, mesa), (venta.SubTotal, venta.GranTotal, venta.Ambiente, venta.Mesa));
     }
+
+    [Fact]
+    public async Task La_primera_sede_de_un_cliente_nuevo_es_la_principal_y_las_siguientes_no()
+    {
+        using var sec = BaseDatosPrueba.Seguridad();
+        using var inv = BaseDatosPrueba.Inventario();
+        var compania = await Compania.GetCompania(sec, "EMP01", "DEF");
+        var usuario = await BaseDatosPrueba.VendedorAutenticadoAsync(sec, inv);
+        await BaseDatosPrueba.AsegurarRegistrosDefAsync(inv);
+        var item = await BaseDatosPrueba.CrearItemAsync(inv, 50m);
+        var (ambiente, codigoCliente) = (BaseDatosPrueba.Codigo("A"), BaseDatosPrueba.Codigo("CL"));
+        inv.Ambientes.Add(new Ambientes { IdAmbiente = ambiente, Descripcion = "Terraza", Activo = 1, Tipo = 2 });
+        inv.Mesas.AddRange(new Mesas { IdAmbiente = ambiente, IdMesa = "M1", Descripcion = "Mesa 1", Activa = 1, NumeroPuestos = 2 },
+            new Mesas { IdAmbiente = ambiente, IdMesa = "M2", Descripcion = "Mesa 2", Activa = 1, NumeroPuestos = 2 });
+        await inv.SaveChangesAsync();
+
+        // Una cuenta en cada mesa, con el cliente y una sede nueva (sin código), como la agrega quien toma el pedido.
+        foreach (var (mesa, direccion) in new[] { ("M1", "Caracas"), ("M2", "Valencia") })
+        {
+            var cuenta = Assert.Single((await Factory(compania, usuario, ambiente, mesa).Generar(inv, sec)).Cuentas);
+            cuenta.Renglones.Add(BaseDatosPrueba.Renglon(item, 1));
+            cuenta.Cliente = new Cliente { Id = codigoCliente, Nombre = "Cliente " + codigoCliente };
+            cuenta.SedeSeleccionada = new ClienteSede { Nombre = "Sede " + direccion, Direccion = direccion };
+            Assert.False((await FactoryGuardar(compania, usuario).GuardarCuenta(inv, sec, cuenta, new Estacion(), sinComanda: true)).SemaforoConcurrencia!.HuboError);
+        }
+
+        var sedes = await inv.ClientesSedes.AsNoTracking().Where(s => s.IdCliente == codigoCliente).OrderBy(s => s.IdSede).Select(s => new { s.IdSede, s.Direccion, s.EsPrincipal }).ToListAsync();
+        Assert.Equal([("DEF", "Caracas", (byte)1), ("S00002", "Valencia", (byte)0)], sedes.Select(s => (s.IdSede, s.Direccion, s.EsPrincipal)));
+    }
 }

@@ -378,6 +378,14 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas
                             pvpItem.TasaDeCambio = monedaExtranjera.TasaPagos();
                         }
                     }
+                    else if (pvpItem.Calculo.EsAutomatico)
+                    {
+                        // A price row that is not fixed on an automatic list is computed from cost
+                        // with the list's method, margin and rounding, as when there is no row.
+                        var monedaExtranjera = await PribeBex.Base.Modelos.Mivonex.BO.Dinero.Moneda.ObtenerMonedaExtranjera(contextoSecurity, compania, "USD", cancellationToken);
+                        pvpItem.TasaDeCambio = monedaExtranjera.TasaPagos();
+                        pvpItem.PrecioObtenidoMonedaLocal = pvpItem.Costo.PrecioCalculadoMonedaLocal(pvpItem.Calculo, pvpItem.TasaDeCambio);
+                    }
                 }
             }
 
@@ -606,7 +614,7 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Ventas
                             Descripcion = sede.Nombre ?? "Sede",
                             IdCliente = registroCliente.IdCliente,
                             Direccion = sede.Direccion,
-                            EsPrincipal = (byte)(registroCliente.ClientesSedes.Count == 0 ? 0 : 1),
+                            EsPrincipal = (byte)(registroCliente.ClientesSedes.Count == 0 ? 1 : 0),
                             IdZona = "DEF",
                             Activo = 1,
                             PersonaContacto = sede.PersonaContacto,
