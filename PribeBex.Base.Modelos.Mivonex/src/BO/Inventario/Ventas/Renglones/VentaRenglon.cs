@@ -261,6 +261,12 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas.Renglones
                     x.SoloLectura = true;
                 }
 
+                // Variant rows are rebuilt on every save, like the destinations above, so a
+                // re-saved line does not append a second copy of them.
+                if (Variantes is not null)
+                {
+                    x.MovimientoInventarioAVariantes.Clear();
+                }
                 int orden = default;
                 // Variant order starts at 1 and follows list order; the counter is
                 // pre-incremented, so the first variant gets Orden 1.
