@@ -26,7 +26,9 @@ public class CarritoB2bTests
         // Sin carrito no hay renglón que quitar.
         Assert.Null(await factory.QuitarRenglonDelCarritoB2b(inv, sec, usuario, 1));
 
-        var carrito = await factory.AgregarRenglonACarritoB2b(inv, sec, BaseDatosPrueba.Renglon(item, 2));
+        var renglon = BaseDatosPrueba.Renglon(item, 2);
+        renglon.Variantes = ["Sin hielo"];
+        var carrito = await factory.AgregarRenglonACarritoB2b(inv, sec, renglon);
 
         Assert.NotNull(carrito);
         var agregado = Assert.Single(carrito.Renglones);
@@ -38,6 +40,11 @@ public class CarritoB2bTests
         // El mismo artículo otra vez reemplaza la cantidad del renglón, con su impuesto: 5 x 365 más el 16%.
         var reemplazado = Assert.Single((await factory.AgregarRenglonACarritoB2b(inv, sec, BaseDatosPrueba.Renglon(item, 5)))!.Renglones);
         Assert.Equal((5m, 2117m), (reemplazado.Cant, (await factory.ObtenerCarritoB2b(inv, sec))!.MontoActual));
+        // El renglón reemplazado conserva sus variantes.
+        await using (var otro = BaseDatosPrueba.Inventario())
+        {
+            Assert.Equal("Sin hielo", (await otro.MovimientoInventarioA.SingleAsync(m => m.IdMovimientoInventario == agregado.Id)).SumarioVariantes);
+        }
 
         var vacio = await factory.QuitarRenglonDelCarritoB2b(inv, sec, usuario, agregado.Id!.Value);
         Assert.Empty(vacio.Renglones);

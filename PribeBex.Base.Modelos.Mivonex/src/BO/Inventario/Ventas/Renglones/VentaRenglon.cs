@@ -183,8 +183,13 @@ namespace PribeBex.Base.Modelos.Mivonex.BO.Inventario.Ventas.Renglones
                 x.PrecioUnitario = _precioUnit;
                 x.DescuentoUnitario = DctoUnit;
 
-                x.SumarioVariantes = DescripcionVariantes;
-                x.TieneVariantes = Numeros.Numero10(!string.IsNullOrWhiteSpace(x.SumarioVariantes));
+                // A line loaded from the database carries no variant list, so re-saving it keeps
+                // its stored variants and their summary.
+                if (Variantes is not null)
+                {
+                    x.SumarioVariantes = DescripcionVariantes;
+                    x.TieneVariantes = Numeros.Numero10(!string.IsNullOrWhiteSpace(x.SumarioVariantes));
+                }
 
                 x.SumarioNotas = Notas;
                 x.TieneNotas = !string.IsNullOrWhiteSpace(Notas);
